@@ -1,0 +1,18 @@
+using Elsavio.Core.WebApi;
+using Elsavio.Core.WebApi.Request.Campaign;
+using UniRx;
+using Elsavio.Core.WebApi.Response.Campaign;
+
+namespace Elsavio.Campaign
+{
+    public class WebApiRequester
+    {
+        public WebApiRequester()
+        {
+        }
+        public static IObservable<ListResponse> List()
+        {
+            return GlobalContainer.WebApiRequester.Get<ListResponse>("Campaign/List");
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Elsavio.Core.WebApi.Response.Character
+{
+	/// <summary>
+	/// キャラクター召喚結果
+	/// </summary>
+	public class CharacterSummonsResult
+	{
+		/// <summary>
+		/// <para>キャラクター</para>
+		/// </summary>
+		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+	}
+}

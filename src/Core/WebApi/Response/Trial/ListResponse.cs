@@ -1,0 +1,17 @@
+#region
+
+using Elsavio.Core.WebApi.Response.Master;
+using Elsavio.Core.WebApi.Response.Stage;
+
+#endregion
+
+namespace Elsavio.Core.WebApi.Response.Trial
+{
+    /// <summary>
+    /// Server reply listing the trials, one entry per trial.
+    /// </summary>
+    public class ListResponse
+    {
+        public Trial[] Trials { get; set; }
+    }
+}
