@@ -1,0 +1,1 @@
+// Stand-in library root: each subfolder stands in for one outside library.
