@@ -1,7 +1,6 @@
 using UnityEngine;
 using MsgPack;
 
-using Elsavio.Core.Game.Networks.Messages;
 
 namespace Elsavio {
 

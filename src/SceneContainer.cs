@@ -17,6 +17,25 @@ public class SceneContainer {
     return _container.Get<T>();
   }
 
+  /// <summary>
+  /// The scene's own requester and clock when the scene registered them, else the global ones.
+  /// </summary>
+  public static Elsavio.WebApi.IWebApiRequester GetWebApiRequester() {
+    return _getOrGlobal(() => GlobalContainer.WebApiRequester);
+  }
+
+  public static TimeHandler GetTimeHandler() {
+    return _getOrGlobal(() => GlobalContainer.TimeHandler);
+  }
+
+  static T _getOrGlobal<T>(Func<T> global) {
+    try {
+      return _container.Get<T>();
+    } catch (System.Collections.Generic.KeyNotFoundException) {
+      return global();
+    }
+  }
+
   public static void Register<T>(Func<T> factory) {
     _container.SetFactory(factory);
   }

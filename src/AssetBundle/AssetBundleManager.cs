@@ -9,11 +9,11 @@ using UniRx;
 using Elsavio.MonoBehaviours;
 using Elsavio.Core.Game.AssetBundle;
 using Elsavio.Core.Game.Sound;
-using Elsavio.Utils;
 using Elsavio.Character;
 using System.IO;
 using Flaggs.Extensions.Heam;
 namespace Elsavio.AssetBundle{
+using Master = Elsavio.Core.WebApi.Response.Master;
 public class AssetBundleManager {
   int[] _bundledCharacters = new int[]{};
   fenvanor.AssetManager _assetManager = new fenvanor.AssetManager();
@@ -285,18 +285,18 @@ public class AssetBundleManager {
 		return _loadAssetBundleContainerFromMemoryOrCacheOrDownload(assetBundleMaster, true);
   }
 
-	public IObservable<AssetBundleManager> LoadForFirstScene(UniRx.IProgress<ProgressStatus> progress = null, UniRx.IProgress<float> downloadProgress = null) {
+	public IObservable<AssetBundleManager> LoadForFirstScene(IProgress<ProgressStatus> progress = null, IProgress<float> downloadProgress = null) {
     return _loadAll (GlobalContainer.MasterManager.AssetBundleMaster.GetAssetBundlesByMaxGroup (Step.Minimum),
       progress, downloadProgress);
 	}
 
-	public IObservable<AssetBundleManager> LoadAll(Step step, UniRx.IProgress<ProgressStatus> progress = null, UniRx.IProgress<float> downloadProgress = null)
+	public IObservable<AssetBundleManager> LoadAll(Step step, IProgress<ProgressStatus> progress = null, IProgress<float> downloadProgress = null)
 	{
     return _loadAll (GlobalContainer.MasterManager.AssetBundleMaster.GetAssetBundlesByMaxGroup (step),
       progress, downloadProgress);
 	}
 
-	IObservable<AssetBundleManager> _loadAll(Master.AssetBundle[] assetBundleMasters, UniRx.IProgress<ProgressStatus> progress = null, UniRx.IProgress<float> downloadProgress = null)
+	IObservable<AssetBundleManager> _loadAll(Master.AssetBundle[] assetBundleMasters, IProgress<ProgressStatus> progress = null, IProgress<float> downloadProgress = null)
 	{
 		return _loadAssetBundleManifest()
 		  .Do(_cacheAssetBundleManifest)
@@ -436,7 +436,7 @@ public class AssetBundleManager {
       });
 	}
 
-  IObservable<AssetBundleContainer> _loadAssetBundleContainersFromMemoryOrCacheOrDownload(Master.AssetBundle[] assetBundleMasters, UniRx.IProgress<ProgressStatus> progress = null, UniRx.IProgress<float> downloadProgress = null)
+  IObservable<AssetBundleContainer> _loadAssetBundleContainersFromMemoryOrCacheOrDownload(Master.AssetBundle[] assetBundleMasters, IProgress<ProgressStatus> progress = null, IProgress<float> downloadProgress = null)
 	{
     var rootBundleNames = assetBundleMasters.Select(master => _getAssetBundleName(master));
     var allDependencyBundleNames = rootBundleNames.SelectMany(bandleName => _assetBundleManifest.GetAllDependencies(bandleName));
@@ -467,7 +467,7 @@ public class AssetBundleManager {
       ).Concat();
 	}
 
-  IObservable<AssetBundleContainer> _loadAssetBundleContainerFromMemoryOrCacheOrDownload(Master.AssetBundle assetBundleMaster, bool isCheckDependency = false, UniRx.IProgress<float> progress = null, UniRx.IProgress<float> downloadProgress = null)
+  IObservable<AssetBundleContainer> _loadAssetBundleContainerFromMemoryOrCacheOrDownload(Master.AssetBundle assetBundleMaster, bool isCheckDependency = false, IProgress<float> progress = null, IProgress<float> downloadProgress = null)
   {
     string bundleName = _getAssetBundleName(assetBundleMaster);
     Debug.Log("### " + bundleName);
@@ -514,12 +514,12 @@ public class AssetBundleManager {
     return assetBundleObservable;
   }
 
-  IObservable<AssetBundleContainer> _loadAssetBundleContainerFromCacheOrDownload(Master.AssetBundle assetBundleMaster, UniRx.IProgress<float> progress = null, UniRx.IProgress<float> downloadProgress = null)
+  IObservable<AssetBundleContainer> _loadAssetBundleContainerFromCacheOrDownload(Master.AssetBundle assetBundleMaster, IProgress<float> progress = null, IProgress<float> downloadProgress = null)
   {
 		return _loadAssetBundleFromCacheOrDownload(assetBundleMaster, progress, downloadProgress).Select(assetBundle => new AssetBundleContainer(assetBundleMaster, assetBundle));
   }
 
-  IObservable<UnityEngine.AssetBundle> _loadAssetBundleFromCacheOrDownload(Master.AssetBundle assetBundleMaster, UniRx.IProgress<float> progress = null, UniRx.IProgress<float> downloadProgress = null)
+  IObservable<UnityEngine.AssetBundle> _loadAssetBundleFromCacheOrDownload(Master.AssetBundle assetBundleMaster, IProgress<float> progress = null, IProgress<float> downloadProgress = null)
   {
 		string bundleName = _getAssetBundleName(assetBundleMaster);
 		var hash = GlobalContainer.MasterManager.ConfigMaster.GetAssetBundleVersionHash();

@@ -3,7 +3,6 @@ using Flaggs.Extensions.Heam;
 using Elsavio.MonoBehaviours;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi.Response.Master;
-using Flaggs.MsgPack;
 using Elsavio.Core.Game;
 using UniLinq;
 

@@ -2,8 +2,6 @@ using System;
 using UniRx;
 using UnityEngine;
 using Flaggs.Cache;
-using Flaggs.Sound;
-using Flaggs.MsgPack;
 using Flaggs.Extensions.Heam;
 using Elsavio.MonoBehaviours;
 using Elsavio.Core.Game.Character;

@@ -1,5 +1,4 @@
 using System;
-using Flaggs.MsgPack;
 using UniRx;
 using UnityEngine;
 using UniLinq;

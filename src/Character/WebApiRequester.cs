@@ -1,9 +1,7 @@
 using UniRx;
 using System;
 using System.Collections.Generic;
-using Flaggs.WebApi;
 using DateTime = System.DateTime;
-using Dictionary = Flaggs.MsgPack.Dictionary;
 using Elsavio.Core.WebApi.Request.Character.Action;
 using Elsavio.Core.Game;
 

@@ -52,14 +52,14 @@ namespace Elsavio.CharacterList
 		{
 			// Each close button both closes the panel and plays sound 2001003, the same sound the
 			// back-button path plays directly.
-			UniRx.ObservableExtensions.Subscribe<int>((UniRx.IObservable<int>)this.btnCloseCharacterStory.OnEnableClick, (System.Action<int>)(_ => this.CloseCharacterStoryPanel()));
-			UniRx.ObservableExtensions.Subscribe<bool>((UniRx.IObservable<bool>)this.btnCloseCharacterStory.OnPlaySE, (System.Action<bool>)(_ => Elsavio.UI.SoundController.Instance.PlaySE(2001003u)));
-			UniRx.ObservableExtensions.Subscribe<int>((UniRx.IObservable<int>)this.btnCloseCharacterStoryOverlay.OnEnableClick, (System.Action<int>)(_ => this.CloseCharacterStoryPanel()));
-			UniRx.ObservableExtensions.Subscribe<bool>((UniRx.IObservable<bool>)this.btnCloseCharacterStoryOverlay.OnPlaySE, (System.Action<bool>)(_ => Elsavio.UI.SoundController.Instance.PlaySE(2001003u)));
+			UniRx.ObservableExtensions.Subscribe<int>((IObservable<int>)this.btnCloseCharacterStory.OnEnableClick, (System.Action<int>)(_ => this.CloseCharacterStoryPanel()));
+			UniRx.ObservableExtensions.Subscribe<bool>((IObservable<bool>)this.btnCloseCharacterStory.OnPlaySE, (System.Action<bool>)(_ => Elsavio.UI.SoundController.Instance.PlaySE(2001003u)));
+			UniRx.ObservableExtensions.Subscribe<int>((IObservable<int>)this.btnCloseCharacterStoryOverlay.OnEnableClick, (System.Action<int>)(_ => this.CloseCharacterStoryPanel()));
+			UniRx.ObservableExtensions.Subscribe<bool>((IObservable<bool>)this.btnCloseCharacterStoryOverlay.OnPlaySE, (System.Action<bool>)(_ => Elsavio.UI.SoundController.Instance.PlaySE(2001003u)));
 			// BackButtonController is a singleton, so this close-modal event also arrives while
 			// the panel is hidden. The isOpen check keeps a hidden panel from starting a fade or
 			// playing the close sound.
-			UniRx.DisposableExtensions.AddTo<System.IDisposable>(UniRx.ObservableExtensions.Subscribe<bool>((UniRx.IObservable<bool>)Elsavio.UI.BackButtonController.Instance.OnCloseModal, (System.Action<bool>)(_ => {
+			UniRx.DisposableExtensions.AddTo<System.IDisposable>(UniRx.ObservableExtensions.Subscribe<bool>((IObservable<bool>)Elsavio.UI.BackButtonController.Instance.OnCloseModal, (System.Action<bool>)(_ => {
 				if (!this.isOpen) {
 					return;
 				}

@@ -14,7 +14,7 @@ namespace Elsavio.Event
         /// <summary>
         ///     開催中イベント
         /// </summary>
-        public static UniRx.IObservable<GetSummariesResponse> GetSummaries()
+        public static IObservable<GetSummariesResponse> GetSummaries()
         {
             return GlobalContainer.WebApiRequester.Get<GetSummariesResponse>("Event/GetSummaries");
         }

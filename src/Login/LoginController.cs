@@ -6,7 +6,6 @@ using UnityEngine.Networking;
 using System;
 using System.Linq;
 
-using Flaggs.Cryptic;
 
 using UniRx;
 using Elsavio.BattleScene.Bridge;

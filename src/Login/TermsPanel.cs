@@ -2,6 +2,7 @@ using System;
 using Uween;
 using UnityEngine;
 using UniRx;
+using Elsavio.UI;
 
 namespace Elsavio.Login
 {

@@ -6,6 +6,7 @@ using Elsavio.Core.Game.AssetBundle;
 
 namespace Elsavio.Master
 {
+	using AssetBundle = Elsavio.Core.WebApi.Response.Master.AssetBundle;
 	// アセットバンドルマスターのレスポンスクラス
 	public class AssetBundleMaster : AbstractMaster<AssetBundleMasterResponse>
 	{

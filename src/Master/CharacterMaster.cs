@@ -1,10 +1,7 @@
 using Flaggs.Extensions.Heam;
 using Elsavio.WebApi;
-using Elsavio.WebApi.Request.Master;
-using Elsavio.Core.WebApi.Request.Master;
 using Elsavio.Core.WebApi.Response.Master;
 using System.Collections.Generic;
-using Flaggs.Security.File.Unity35;
 using System;
 using UniLinq;
 using FlatBuffers;
@@ -55,7 +52,7 @@ namespace Elsavio.Master
             UnityEngine.Debug.Log("### " + this.GetType().Name + " :" + (_t2 - _t1));
         }
 
-        public virtual UniRx.IObservable<Elsavio.Master.IMaster> Load(Elsavio.WebApi.IWebApiRequester webApiRequester)
+        public virtual IObservable<Elsavio.Master.IMaster> Load(Elsavio.WebApi.IWebApiRequester webApiRequester)
         {
             // These locals shadow the _t1/_t2 fields, so this timing does not affect
             // setStart/setEnd.

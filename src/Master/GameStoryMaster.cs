@@ -1,10 +1,7 @@
-using Elsavio.Core.WebApi.Request.Master;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.WebApi;
-using Elsavio.WebApi.Request.Master;
 
 using System.Collections.Generic;
-using Flaggs.Security.File.Unity35;
 using UniLinq;
 
 namespace Elsavio.Master

@@ -1,10 +1,6 @@
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.WebApi;
-using Elsavio.WebApi.Request.Master;
-using Elsavio.Core.WebApi.Request.Master;
 
-using Flaggs.Security.File.Unity35;
-using Flaggs.Random;
 using UniLinq;
 
 namespace Elsavio.Master

@@ -1,17 +1,15 @@
 using Flaggs.Extensions.Heam;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.WebApi;
-using Elsavio.WebApi.Request.Master;
-using Elsavio.Core.WebApi.Request.Master;
 
 using System.Collections.Generic;
-using Flaggs.Security.File.Unity35;
 using UniLinq;
 using UnityEngine;
 using FlatBuffers;
 
 namespace Elsavio.Master
 {
+    using Gear = Elsavio.Core.WebApi.Response.Master.Gear;
     /// <summary>
     /// Builds every lookup table on the first ID query; the array getters read _response directly
     /// and need no cache.

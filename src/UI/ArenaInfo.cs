@@ -9,7 +9,6 @@ using Elsavio.Core.WebApi.Response.Arena;
 using UniLinq;
 using UniRx;
 using Elsavio.Core.WebApi.Request.Home;
-using Elsavio.Core.WebApi.Response.Item;
 using Elsavio.Core.Game.Character;
 
 namespace Elsavio.UI{

@@ -7,11 +7,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Elsavio.Localization;
-using UnityEngine.Serialization;
 using Uween;
 using DG.Tweening;
-using FluentSyntax;
-using Uween.Equations;
 
 
 namespace Elsavio.UI

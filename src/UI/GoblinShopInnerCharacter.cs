@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UniRx;
-using UniRx.InternalUtil;
 using DG.Tweening;
 using Uween;
-using FluentBinding;
 using Elsavio;
 using Elsavio.UI;
 using Elsavio.Core.Game.GameCharacter;

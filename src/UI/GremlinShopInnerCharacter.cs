@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UniRx;
-using UniRx.InternalUtil;
 using Uween;
-using FluentBinding;
 using Elsavio;
 using Elsavio.UI;
 using Elsavio.Core.Game.GameCharacter;

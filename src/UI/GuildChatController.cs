@@ -6,7 +6,6 @@ using Elsavio.Core.Game.EntryPoint;
 using Elsavio.Core.Game;
 using System.Linq;
 using Elsavio.Core.Photon;
-using PhotonHashTable = ExitGames.Client.Photon.Hashtable;
 using Elsavio.Core.WebApi.Response.GuildChat;
 using Elsavio.Core.WebApi.Response.Guild;
 

@@ -6,7 +6,6 @@ using UniRx;
 using Elsavio.Core.WebApi.Response.LoginBonus;
 using Elsavio.Core.WebApi.Response.Possession;
 using Elsavio.Core.Game.LoginBonus;
-using Elsavio.Core.WebApi.Response.Item;
 using Elsavio.Core.Game.Item;
 using Elsavio.LoginBonus;
 

@@ -8,7 +8,6 @@ using Elsavio.Core;
 using UniRx;
 using Uween;
 using CriMana;
-using UI;
 
 namespace Elsavio.UI
 {

@@ -51,7 +51,7 @@ namespace Elsavio.UI
             });
         }
 
-        public void OpenBulkReceivePanel(PresentBox[] receiveList)
+        public void OpenBulkReceivePanel(Elsavio.Core.WebApi.Response.PresentBox.PresentBox[] receiveList)
         {
             // 表示済みのデータを削除
             foreach (Transform child in receiveItemWrapper.transform)

@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UniRx;
 using UniRx.Triggers;
-using Ninject;
 using Elsavio.Localization;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi.Response.Trial;

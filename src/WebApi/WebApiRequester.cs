@@ -39,7 +39,7 @@ namespace Elsavio.WebApi
 			}
 		}
 
-		public UniRx.IObservable<bool> LoginForUnityEditor(){
+		public IObservable<bool> LoginForUnityEditor(){
 			if (!string.IsNullOrEmpty (GlobalContainer.SessionID)) {
 				return Observable.Return(true);
 			}
@@ -48,14 +48,14 @@ namespace Elsavio.WebApi
 
 		#region Request
 
-		public UniRx.IObservable<TRes> Get<TRes> (string path)
+		public IObservable<TRes> Get<TRes> (string path)
 		{
 			var url = _baseUrl + path;
 			GlobalContainer.Logger.Debug("[REQUEST]" + url);
 			return _request<TRes> (ObservableWWW.GetWWW (url, _headers)).Do (_ => GlobalContainer.Logger.Debug("[RESPONSE]" + url));
 		}
 
-		public UniRx.IObservable<TRes> Get<TReq,TRes> (string path, TReq requestParam)
+		public IObservable<TRes> Get<TReq,TRes> (string path, TReq requestParam)
 		{
 			var builder = new StringBuilder ();
 			PropertyInfo[] info = typeof(TReq).GetProperties ();
@@ -73,7 +73,7 @@ namespace Elsavio.WebApi
 			return Get<TRes> (path + "?" + builder.ToString());
 		}
 
-		public UniRx.IObservable<TRes> Post<TReq,TRes> (string path, TReq requestParam)
+		public IObservable<TRes> Post<TReq,TRes> (string path, TReq requestParam)
 		{
 			var form = new WWWForm ();
 			PropertyInfo[] info = typeof(TReq).GetProperties ();
@@ -95,24 +95,24 @@ namespace Elsavio.WebApi
 			return Post<TRes> (path, form);
 		}
 
-		public UniRx.IObservable<T> Post<T> (string path)
+		public IObservable<T> Post<T> (string path)
 		{
 			var form = new WWWForm ();
 			form.AddField ("_d", 1);
 			return Post<T> (path, form);
 		}
 
-		public UniRx.IObservable<T> Post<T> (string path, WWWForm form)
+		public IObservable<T> Post<T> (string path, WWWForm form)
 		{
 			var url = _baseUrl + path;
 			GlobalContainer.Logger.Debug("[REQUEST]" + url);
 			return _request<T> (ObservableWWW.PostWWW (url, form, _headers)).Do (_ => GlobalContainer.Logger.Debug("[RESPONSE]" + url));
 		}
 
-        private UniRx.IObservable<T> _request<T> (UniRx.IObservable<WWW> requestAndGetBytes)
+        private IObservable<T> _request<T> (IObservable<WWW> requestAndGetBytes)
 		{
 			//リクエストを送信
-			UniRx.IObservable<T> request = null;
+			IObservable<T> request = null;
 			request = requestAndGetBytes
 				.Do (www => {
 				if (!fenvanor.ServiceManager.Instance.isConnectedToInternet ()) {

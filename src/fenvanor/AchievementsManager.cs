@@ -6,7 +6,6 @@ namespace fenvanor
     using UniRx;
     using UnityEngine;
     using VoxelBusters.NativePlugins;
-    using VoxelBusters.NativePlugins.GameServices;
     using VoxelBusters.NativePlugins.Internal;
 
     /// <summary>

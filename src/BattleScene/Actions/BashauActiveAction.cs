@@ -1,5 +1,3 @@
-using Flaggs.Cache.Unity;
-using Flaggs.Unity;
 using Elsavio.Attributes;
 using Elsavio.BattleScene.Actions.Attributes;
 using Elsavio.BattleScene.Actions.Roles;

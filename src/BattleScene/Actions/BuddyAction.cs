@@ -1,6 +1,4 @@
-using Flaggs.Unity;
 using Flaggs.Cache;
-using UnityEngine.Assertions;
 using Elsavio.BattleScene.Models;
 using Elsavio.Grid;
 using Elsavio.Core.Game.Battle;

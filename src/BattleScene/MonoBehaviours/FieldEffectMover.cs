@@ -1,5 +1,4 @@
 using System;
-using RoundFramework;
 using UniRx;
 using UniRx.Triggers;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Elsavio.Core.Game.Battle;
-using RoundFramework;
 using System;
 using UniRx;
 using UnityEngine;

@@ -14,13 +14,13 @@ namespace Elsavio.BattleScene.UI
             No = dropItemNo;
         }
 
-        public UniRx.IObservable<DropItemUI> LoadView(IUIController uiController)
+        public IObservable<DropItemUI> LoadView(IUIController uiController)
         {
             return LoadView()
                 .Select(_ => { return this; });
         }
 
-        protected override UniRx.IObservable<IDropItemUIView> _loadView()
+        protected override IObservable<IDropItemUIView> _loadView()
         {
             return SceneContainer.GetFactory().BuildDropItemUIView(ItemID)
                 .Do(v =>
@@ -32,7 +32,7 @@ namespace Elsavio.BattleScene.UI
                 });
         }
 
-        public UniRx.IObservable<Elsavio.BattleScene.Sound.SoundEvent> GetOnCommandSoundObservable()
+        public IObservable<Elsavio.BattleScene.Sound.SoundEvent> GetOnCommandSoundObservable()
         {
             return _uiView.GetOnCommandSoundObservable();
         }

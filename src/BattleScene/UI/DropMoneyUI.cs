@@ -14,7 +14,7 @@ namespace Elsavio.BattleScene.UI
             _characterView = characterView;
         }
 
-        public UniRx.IObservable<DropMoneyUI> LoadView(IUIController uiController)
+        public IObservable<DropMoneyUI> LoadView(IUIController uiController)
         {
             // The view is placed on the world canvas before this model is emitted, so subscribers
             // receive an already placed view.
@@ -23,12 +23,12 @@ namespace Elsavio.BattleScene.UI
                 .Select(_ => { return this; });
         }
 
-        protected override UniRx.IObservable<IDropMoneyUIView> _loadView()
+        protected override IObservable<IDropMoneyUIView> _loadView()
         {
             return SceneContainer.GetFactory().BuildDropMoneyUIView();
         }
 
-        public UniRx.IObservable<DropMoneyUI> Drop()
+        public IObservable<DropMoneyUI> Drop()
         {
             // Emits this model each time the view's drop emits.
             return _uiView.Drop(_characterView)

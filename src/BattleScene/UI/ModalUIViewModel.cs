@@ -9,7 +9,7 @@ namespace Elsavio.BattleScene.UI
             _name = name;
         }
 
-        protected override UniRx.IObservable<IModalUIView> _loadView()
+        protected override IObservable<IModalUIView> _loadView()
         {
             // The stored name picks which modal view the factory builds.
             return SceneContainer.GetFactory().BuildModalUIView(_name);

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using DG.Tweening;
 using UniRx;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using Image = UnityEngine.UI.Image;
 

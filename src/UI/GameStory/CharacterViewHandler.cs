@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
-using Feature;
 using UniLinq;
 using Flaggs.Extensions.Heam;
 using Elsavio.Core.Game.GameStory;

@@ -22,7 +22,7 @@ namespace Elsavio.UI.GameStory
     /// <summary>
     /// 上へ持ち上げるアニメーション
     /// </summary>
-    public UniRx.IObservable<bool> PlayCurtainOpen()
+    public IObservable<bool> PlayCurtainOpen()
     {
       return _play(ANIMATION_OEPN, false);
     }
@@ -30,7 +30,7 @@ namespace Elsavio.UI.GameStory
     /// <summary>
     /// 下へおろすアニメーション
     /// </summary>
-    public UniRx.IObservable<bool> PlayCurtainClose()
+    public IObservable<bool> PlayCurtainClose()
     {
       return _play(ANIMATION_CLOSE, false);
     }

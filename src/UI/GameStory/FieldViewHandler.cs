@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UniRx;
 using UnityEngine;
-using Feature;
 using UniLinq;
 using Flaggs.Extensions.Heam;
 using Elsavio.UI.Views;
@@ -126,10 +125,10 @@ namespace Elsavio.UI.GameStory
 
     private IObservable<T> _loadObjectFromResourceAsync<T>(string filePath) where T : UnityEngine.Object
     {
-      return Observable.FromCoroutine<T>((UniRx.IObserver<T> observer, UniRx.CancellationToken cancellationToken)=>this._loadObjectFromResourceCoroutine<T>(filePath, observer, cancellationToken));
+      return Observable.FromCoroutine<T>((IObserver<T> observer, UniRx.CancellationToken cancellationToken)=>this._loadObjectFromResourceCoroutine<T>(filePath, observer, cancellationToken));
     }
 
-    private IEnumerator _loadObjectFromResourceCoroutine<T>(string filePath, UniRx.IObserver<T> observer, UniRx.CancellationToken cancellationToken) where T : UnityEngine.Object
+    private IEnumerator _loadObjectFromResourceCoroutine<T>(string filePath, IObserver<T> observer, UniRx.CancellationToken cancellationToken) where T : UnityEngine.Object
     {
       var request = Resources.LoadAsync(filePath, typeof(T));
       // Polls once per frame until loaded or cancelled.

@@ -7,8 +7,8 @@ using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Core.WebApi.Response;
 
 namespace fenvanor.flat {
-	public class Helpers{
-		public static Elsavio.Core.WebApi.Response.Master.Sound Convert(Sound fs)
+	public static class Helpers{
+		public static Elsavio.Core.WebApi.Response.Master.Sound Convert(this Sound fs)
 		{
 			Elsavio.Core.WebApi.Response.Master.Sound csSound = new Elsavio.Core.WebApi.Response.Master.Sound();
 			csSound.ID = fs.ID;
@@ -18,7 +18,7 @@ namespace fenvanor.flat {
 			csSound.PlayType = (Elsavio.Core.Game.Sound.SoundPlayType)fs.PlayType;
 			return csSound;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.Character Convert(Character flatc)
+		public static Elsavio.Core.WebApi.Response.Master.Character Convert(this Character flatc)
 		{
 			Elsavio.Core.WebApi.Response.Master.Character csCharacter = new Elsavio.Core.WebApi.Response.Master.Character();
 			
@@ -86,7 +86,7 @@ namespace fenvanor.flat {
 			}
 			return csCharacter;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.CharacterActionSequence Convert(CharacterActionSequence flatcas)
+		public static Elsavio.Core.WebApi.Response.Master.CharacterActionSequence Convert(this CharacterActionSequence flatcas)
 		{
 			var csCharacterActionSequence = new Elsavio.Core.WebApi.Response.Master.CharacterActionSequence();
 			csCharacterActionSequence.CharacterID = flatcas.CharacterID;
@@ -104,7 +104,7 @@ namespace fenvanor.flat {
 			csCharacterActionSequence.ActionSequence10 = flatcas.ActionSequence10;
 			return csCharacterActionSequence;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.CharacterAnimationSound Convert(CharacterAnimationSound flatcas)
+		public static Elsavio.Core.WebApi.Response.Master.CharacterAnimationSound Convert(this CharacterAnimationSound flatcas)
 		{
 			var csCharacterAnimationSound = new Elsavio.Core.WebApi.Response.Master.CharacterAnimationSound();
 			csCharacterAnimationSound.CharacterID = flatcas.CharacterID;
@@ -115,7 +115,7 @@ namespace fenvanor.flat {
 			csCharacterAnimationSound.SoundID = flatcas.SoundID;
 			return csCharacterAnimationSound;
 		}
-		public static Elsavio.Core.WebApi.Response.GearEnchantLevel Convert(GearEnchantLevel flatgel)
+		public static Elsavio.Core.WebApi.Response.GearEnchantLevel Convert(this GearEnchantLevel flatgel)
 		{
 			var csGearEnchantLevel = new Elsavio.Core.WebApi.Response.GearEnchantLevel();
 			csGearEnchantLevel.GearID = flatgel.GearID;
@@ -125,7 +125,7 @@ namespace fenvanor.flat {
 			csGearEnchantLevel.Gold = flatgel.Gold;
 			return csGearEnchantLevel;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.Gear Convert(Gear flatg)
+		public static Elsavio.Core.WebApi.Response.Master.Gear Convert(this Gear flatg)
 		{
 			var csGear = new Elsavio.Core.WebApi.Response.Master.Gear();
 			csGear.ID = flatg.ID;
@@ -169,7 +169,7 @@ namespace fenvanor.flat {
 			
 			return csGear;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.Attribute Convert(Attribute flata)
+		public static Elsavio.Core.WebApi.Response.Master.Attribute Convert(this Attribute flata)
 		{
 			var csAttribute = new Elsavio.Core.WebApi.Response.Master.Attribute();
 			csAttribute.ID = flata.ID;
@@ -199,7 +199,7 @@ namespace fenvanor.flat {
 			
 			return csAttribute;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.ShadowCharacter Convert(ShadowCharacter flatsc)
+		public static Elsavio.Core.WebApi.Response.Master.ShadowCharacter Convert(this ShadowCharacter flatsc)
 		{
 			var csShadowCharacter = new Elsavio.Core.WebApi.Response.Master.ShadowCharacter();
 			csShadowCharacter.ID = flatsc.ID;
@@ -228,7 +228,7 @@ namespace fenvanor.flat {
 			
 			return csShadowCharacter;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.CharacterEffect Convert(CharacterEffect flate)
+		public static Elsavio.Core.WebApi.Response.Master.CharacterEffect Convert(this CharacterEffect flate)
 		{
 			var csCharacterEffect = new Elsavio.Core.WebApi.Response.Master.CharacterEffect();
 			csCharacterEffect.ID = flate.ID;
@@ -250,7 +250,7 @@ namespace fenvanor.flat {
 			
 			return csCharacterEffect;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.CharacterEvolutionType Convert(CharacterEvolutionType faltev)
+		public static Elsavio.Core.WebApi.Response.Master.CharacterEvolutionType Convert(this CharacterEvolutionType faltev)
 		{
 			var csCharacterEvolutionType = new Elsavio.Core.WebApi.Response.Master.CharacterEvolutionType();
 			csCharacterEvolutionType.Type = faltev.Type;
@@ -259,14 +259,14 @@ namespace fenvanor.flat {
 			csCharacterEvolutionType.NecessaryGold = faltev.NecessaryGold;
 			return csCharacterEvolutionType;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.ActionLevelUpPayment Convert(ActionLevelUpPayment flatalp)
+		public static Elsavio.Core.WebApi.Response.Master.ActionLevelUpPayment Convert(this ActionLevelUpPayment flatalp)
 		{
 			var csActionLevelUpPayment = new Elsavio.Core.WebApi.Response.Master.ActionLevelUpPayment();
 			csActionLevelUpPayment.Gold = flatalp.Gold;
 			csActionLevelUpPayment.Level = flatalp.Level;
 			return csActionLevelUpPayment;
 		}
-		public static Elsavio.Core.WebApi.Response.Master.Action Convert(Action flata)
+		public static Elsavio.Core.WebApi.Response.Master.Action Convert(this Action flata)
 		{
 			var csAction = new Elsavio.Core.WebApi.Response.Master.Action();
 

@@ -1,5 +1,3 @@
-using Flaggs.Cache.Unity;
-using Flaggs.Unity;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.BattleScene.Actions.Roles;
 

@@ -12,6 +12,6 @@ namespace Elsavio.Core.WebApi.Response.Arena
 		/// <summary>
 		/// <para>プレイヤーステータス</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.FrameWork.PlayerStatus PlayerStatus { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerStatus PlayerStatus { get; set; }
 	}
 }

@@ -8,6 +8,6 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>キャラクター</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 	}
 }

@@ -12,6 +12,6 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>強化後のキャラ情報、ただし、できるできないはクライアント側で行うのでfalseで届けられてもおかしくない値になる</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 	}
 }

@@ -8,7 +8,7 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>装備変更後のキャラ情報、キャラ優先のためできないというデータは飛ばさない</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 		/// <summary>
 		/// <para>装備変更後のギア情報、ギア優先のためできないというデータは流さない</para>
 		/// </summary>

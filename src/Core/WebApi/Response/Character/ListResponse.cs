@@ -8,6 +8,6 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>プレイヤーキャラ一覧</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter[] PlayerCharacters { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter[] PlayerCharacters { get; set; }
 	}
 }

@@ -8,10 +8,10 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>Response.FrameWork.PlayerStatus</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.FrameWork.PlayerStatus PlayerStatus { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerStatus PlayerStatus { get; set; }
 		/// <summary>
 		/// <para>Response.Character.PlayerCharacter</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 	}
 }

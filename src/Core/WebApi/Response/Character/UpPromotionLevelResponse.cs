@@ -8,7 +8,7 @@ namespace Elsavio.Core.WebApi.Response.Character
 		/// <summary>
 		/// <para>キャラクター</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 		/// <summary>
 		/// <para>プレゼントBOX内アイテム増減(正確にはPossessionObject)</para>
 		/// </summary>

@@ -8,6 +8,6 @@ namespace Elsavio.Core.WebApi.Response.Debug
 		/// <summary>
 		/// プレイヤーステータス
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.FrameWork.PlayerStatus PlayerStatus { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerStatus PlayerStatus { get; set; }
 	}
 }

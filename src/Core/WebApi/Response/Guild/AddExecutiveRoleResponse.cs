@@ -12,6 +12,6 @@ namespace Elsavio.Core.WebApi.Response.Guild
 		/// <summary>
 		/// <para>対象プレイヤーのステータス情報</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Player.OtherPlayerStatus TargetPlayer { get; set; }
+		public Elsavio.Core.WebApi.Response.OtherPlayerStatus TargetPlayer { get; set; }
 	}
 }

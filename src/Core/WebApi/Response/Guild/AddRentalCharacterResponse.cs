@@ -12,6 +12,6 @@ namespace Elsavio.Core.WebApi.Response.Guild
 		/// <summary>
 		/// <para>プレイヤーキャラ</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Character.PlayerCharacter PlayerCharacter { get; set; }
+		public Elsavio.Core.WebApi.Response.PlayerCharacter PlayerCharacter { get; set; }
 	}
 }

@@ -12,6 +12,6 @@ namespace Elsavio.Core.WebApi.Response.Guild
 		/// <summary>
 		/// <para>新リーダーの他人プレイヤー状態</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Player.OtherPlayerStatus NewLeader { get; set; }
+		public Elsavio.Core.WebApi.Response.OtherPlayerStatus NewLeader { get; set; }
 	}
 }

@@ -8,7 +8,7 @@ namespace Elsavio.Core.WebApi.Response.Guild
 		/// <summary>
 		/// <para>他プレイヤーステータス</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Player.OtherPlayerStatus OtherPlayerStatus { get; set; }
+		public Elsavio.Core.WebApi.Response.OtherPlayerStatus OtherPlayerStatus { get; set; }
 		/// <summary>
 		/// <para>ギルドメンバーのアリーナ情報</para>
 		/// </summary>

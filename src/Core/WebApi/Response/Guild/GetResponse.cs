@@ -16,6 +16,6 @@ namespace Elsavio.Core.WebApi.Response.Guild
 		/// <summary>
 		/// <para>リーダー情報</para>
 		/// </summary>
-		public Elsavio.Core.WebApi.Response.Player.OtherPlayerStatus Leader { get; set; }
+		public Elsavio.Core.WebApi.Response.OtherPlayerStatus Leader { get; set; }
 	}
 }

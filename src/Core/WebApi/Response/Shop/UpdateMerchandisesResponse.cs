@@ -1,4 +1,3 @@
-using Elsavio.Core.WebApi.Response.Character.CharacterInformation;
 
 namespace Elsavio.Core.WebApi.Response.Shop
 {

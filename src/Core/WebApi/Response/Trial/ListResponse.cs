@@ -1,7 +1,6 @@
 #region
 
 using Elsavio.Core.WebApi.Response.Master;
-using Elsavio.Core.WebApi.Response.Stage;
 
 #endregion
 

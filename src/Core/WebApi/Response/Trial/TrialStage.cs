@@ -2,7 +2,6 @@
 
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Core.WebApi.Response.Possession;
-using Elsavio.Core.WebApi.Response.Stage;
 
 #endregion
 

@@ -1,0 +1,60 @@
+using Elsavio.UI;
+
+namespace Elsavio.BattleScene.Bridge
+{
+	/// <summary>
+	/// Keeps what the next battle is (its category, stage or opponent, and the player's party) and
+	/// loads the battle scene, which reads it back.
+	/// </summary>
+	public static class Transition
+	{
+		private const string SCENE_NAME = "BattleScene";
+
+		public static BattleCategory BattleCategory { get; private set; }
+
+		public static uint ID { get; private set; }
+
+		public static uint[] PlayerCharacterIDs { get; private set; }
+
+		public static uint MercenaryID { get; private set; }
+
+		public static void TransitToTutorialBattle()
+		{
+			_transit(BattleCategory.Tutorial, 0, new uint[0], 0);
+		}
+
+		public static void TransitToDebugBattle()
+		{
+			_transit(BattleCategory.Debug, 0, new uint[0], 0);
+		}
+
+		public static void TransitToFixedBattle(uint fixedBattleID)
+		{
+			_transit(BattleCategory.Fixed, fixedBattleID, new uint[0], 0);
+		}
+
+		public static void TransitToArenaBattle(uint opponentPlayerID, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			_transit(BattleCategory.Arena, opponentPlayerID, playerCharacterIDs, mercenaryID);
+		}
+
+		public static void TransitToTrialBattle(uint stageID, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			_transit(BattleCategory.Trial, stageID, playerCharacterIDs, mercenaryID);
+		}
+
+		public static void TransitToTrainingBattle(uint stageID, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			_transit(BattleCategory.Training, stageID, playerCharacterIDs, mercenaryID);
+		}
+
+		private static void _transit(BattleCategory battleCategory, uint id, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			BattleCategory = battleCategory;
+			ID = id;
+			PlayerCharacterIDs = playerCharacterIDs;
+			MercenaryID = mercenaryID;
+			UILoading.Instance.LoadScene(SCENE_NAME);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace Elsavio.Core.Game.Arena
+{
+    public enum OffenseOrDefense
+    {
+        Offense,
+        Defense,
+    }
+}

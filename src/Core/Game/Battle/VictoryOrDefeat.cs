@@ -1,0 +1,8 @@
+namespace Elsavio.Core.Game.Battle
+{
+    public enum VictoryOrDefeat
+    {
+        Win = 1,
+        Loss = 2,
+    }
+}

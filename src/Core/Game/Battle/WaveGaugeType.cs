@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Battle
+{
+    public enum WaveGaugeType
+    {
+    }
+}

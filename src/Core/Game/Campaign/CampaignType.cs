@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Campaign
+{
+    public enum CampaignType
+    {
+    }
+}

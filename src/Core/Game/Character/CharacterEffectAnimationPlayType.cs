@@ -1,0 +1,7 @@
+namespace Elsavio.Core.Game.Character
+{
+    public enum CharacterEffectAnimationPlayType
+    {
+        Loop = 0,
+    }
+}

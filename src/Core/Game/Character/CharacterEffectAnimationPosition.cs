@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Character
+{
+    public enum CharacterEffectAnimationPosition
+    {
+    }
+}

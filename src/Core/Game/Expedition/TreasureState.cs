@@ -1,0 +1,13 @@
+namespace Elsavio.Core.Game.Expedition
+{
+    public enum TreasureState
+    {
+        NotOpen = 0,
+        BronzeClose,
+        BronzeOpen,
+        SilverClose,
+        SilverOpen,
+        GoldClose,
+        GoldOpen,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Elsavio.Core.Game.GameStory
+{
+    public enum AdditionalCharacterAnimationEffect
+    {
+        Secret = 1,
+    }
+}

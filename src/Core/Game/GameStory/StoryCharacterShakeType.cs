@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.GameStory
+{
+    public enum StoryCharacterShakeType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Item
+{
+    public enum MiscItemCategory
+    {
+    }
+}

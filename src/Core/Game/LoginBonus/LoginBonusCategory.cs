@@ -1,0 +1,8 @@
+namespace Elsavio.Core.Game.LoginBonus
+{
+    public enum LoginBonusCategory
+    {
+        StartUp = 1,
+        Monthly = 2,
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Player
+{
+    public enum Country
+    {
+    }
+}

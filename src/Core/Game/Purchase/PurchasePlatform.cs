@@ -1,0 +1,9 @@
+namespace Elsavio.Core.Game.Purchase
+{
+    public enum PurchasePlatform
+    {
+        GooglePlay = 1,
+        MockValidReceipt = 100,
+        MockInvalidReceipt = 101,
+    }
+}

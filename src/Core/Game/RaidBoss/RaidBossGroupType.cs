@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.RaidBoss
+{
+    public enum RaidBossGroupType
+    {
+    }
+}

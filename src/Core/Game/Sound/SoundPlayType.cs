@@ -1,0 +1,6 @@
+namespace Elsavio.Core.Game.Sound
+{
+    public enum SoundPlayType
+    {
+    }
+}

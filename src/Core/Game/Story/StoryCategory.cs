@@ -1,0 +1,7 @@
+namespace Elsavio.Core.Game.Story
+{
+    public enum StoryCategory
+    {
+        NormalStory = 1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Elsavio.Core.Game.Training
+{
+    public enum TrainingType
+    {
+        Damage = 1,
+        DefeatingNum = 2,
+    }
+}

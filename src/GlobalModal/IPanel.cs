@@ -1,0 +1,9 @@
+namespace Elsavio.GlobalModal
+{
+    public interface IPanel
+    {
+        void SetTexts(string textKey);
+
+        void SetActive(bool value);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Elsavio.MonoBehaviours
+{
+	/// <summary>
+	/// A view that is a Unity MonoBehaviour of the game's.
+	/// </summary>
+	public interface IMonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,165 @@
+// Stand-in of the game's web-API server (the real one can't be had): a small HTTP server on 127.0.0.1
+// that answers each /api/<Group>/<Action> with the MessagePack body of ServerResponse<T>
+// (Content, GlobalError, ServerUnixTime = now). The content is the fixture file
+// responses/<Group>/<Action>.json, written as JSON and sent as MessagePack (objects become maps keyed
+// by member name). A fixture whose only key is "GlobalError" is sent as the envelope's GlobalError.
+// Other paths are served from files/. No game rules; a path without a fixture answers 404.
+// "{host}" in a fixture stands for this server's own base URL.
+using System;
+using System.Buffers;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+using MessagePack;
+
+namespace GameServer
+{
+    public class FixtureServer : IDisposable
+    {
+        /// <summary>One request as the server saw it: its path and its form or query fields.</summary>
+        public class Request
+        {
+            public string Path;
+            public Dictionary<string, List<string>> Fields = new Dictionary<string, List<string>>();
+            public string Field(string name) => Fields.TryGetValue(name, out var v) ? v[0] : null;
+        }
+
+        readonly HttpListener _listener = new HttpListener();
+        readonly string[] _fixtureDirs;
+        readonly string _filesDir;
+        readonly List<Request> _requests = new List<Request>();
+
+        public string Url { get; }
+
+        /// <summary>The fixture folders searched in order: the set's folder first (if any), then responses/.</summary>
+        public FixtureServer(string fixtureSet = null, string root = null)
+        {
+            root ??= AppContext.BaseDirectory;
+            var dirs = new List<string>();
+            if (!string.IsNullOrEmpty(fixtureSet))
+                dirs.Add(Path.IsPathRooted(fixtureSet) ? fixtureSet : Path.Combine(root, "sets", fixtureSet));
+            dirs.Add(Path.Combine(root, "responses"));
+            _fixtureDirs = dirs.ToArray();
+            _filesDir = Path.Combine(root, "files");
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port;
+            _listener.Prefixes.Add(Url + "/");
+            _listener.Start();
+            new Thread(_serve) { IsBackground = true, Name = "GameServer" }.Start();
+        }
+
+        public Request[] Requests { get { lock (_requests) return _requests.ToArray(); } }
+
+        public void Dispose()
+        {
+            try { _listener.Stop(); _listener.Close(); } catch (ObjectDisposedException) { }
+        }
+
+        void _serve()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = _listener.GetContext(); }
+                catch (Exception) { return; }
+                try { _answer(context); }
+                catch (Exception e) { Console.Error.WriteLine("[GameServer] " + e); context.Response.StatusCode = 500; }
+                finally { context.Response.Close(); }
+            }
+        }
+
+        void _answer(HttpListenerContext context)
+        {
+            var path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/');
+            var request = new Request { Path = path };
+            _addFields(request, context.Request.Url.Query.TrimStart('?'));
+            if (context.Request.HasEntityBody)
+                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                    _addFields(request, reader.ReadToEnd());
+            lock (_requests) _requests.Add(request);
+
+            byte[] body = null;
+            if (path.StartsWith("api/"))
+            {
+                var file = _fixtureDirs.Select(d => Path.Combine(d, path.Substring(4) + ".json")).FirstOrDefault(File.Exists);
+                if (file != null) body = Envelope(File.ReadAllText(file).Replace("{host}", Url));
+            }
+            else
+            {
+                var file = Path.Combine(_filesDir, path);
+                if (File.Exists(file)) body = File.ReadAllBytes(file);
+            }
+            if (body == null)
+            {
+                context.Response.StatusCode = 404;
+                return;
+            }
+            context.Response.ContentType = "application/x-msgpack";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+        }
+
+        static void _addFields(Request request, string encoded)
+        {
+            foreach (var pair in encoded.Split('&', StringSplitOptions.RemoveEmptyEntries))
+            {
+                var kv = pair.Split('=', 2);
+                var key = WebUtility.UrlDecode(kv[0]);
+                if (!request.Fields.TryGetValue(key, out var values)) request.Fields[key] = values = new List<string>();
+                values.Add(kv.Length > 1 ? WebUtility.UrlDecode(kv[1]) : "");
+            }
+        }
+
+        /// <summary>The ServerResponse envelope of a fixture's JSON, as MessagePack.</summary>
+        public static byte[] Envelope(string fixtureJson)
+        {
+            using var doc = JsonDocument.Parse(fixtureJson);
+            var root = doc.RootElement;
+            var isError = root.ValueKind == JsonValueKind.Object && root.EnumerateObject().Count() == 1 && root.TryGetProperty("GlobalError", out _);
+            var buffer = new ArrayBufferWriter<byte>();
+            var writer = new MessagePackWriter(buffer);
+            writer.WriteMapHeader(3);
+            writer.Write("Content");
+            if (isError) writer.WriteNil(); else Write(ref writer, root);
+            writer.Write("GlobalError");
+            if (isError) Write(ref writer, root.GetProperty("GlobalError")); else writer.WriteNil();
+            writer.Write("ServerUnixTime");
+            writer.Write((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            writer.Flush();
+            return buffer.WrittenSpan.ToArray();
+        }
+
+        /// <summary>Writes JSON as MessagePack: objects as maps keyed by member name.</summary>
+        public static void Write(ref MessagePackWriter writer, JsonElement e)
+        {
+            switch (e.ValueKind)
+            {
+                case JsonValueKind.Object:
+                    writer.WriteMapHeader(e.EnumerateObject().Count());
+                    foreach (var p in e.EnumerateObject()) { writer.Write(p.Name); Write(ref writer, p.Value); }
+                    break;
+                case JsonValueKind.Array:
+                    writer.WriteArrayHeader(e.GetArrayLength());
+                    foreach (var item in e.EnumerateArray()) Write(ref writer, item);
+                    break;
+                case JsonValueKind.String: writer.Write(e.GetString()); break;
+                case JsonValueKind.Number:
+                    if (e.TryGetInt64(out var l)) writer.Write(l);
+                    else if (e.TryGetUInt64(out var u)) writer.Write(u);
+                    else writer.Write(e.GetDouble());
+                    break;
+                case JsonValueKind.True: writer.Write(true); break;
+                case JsonValueKind.False: writer.Write(false); break;
+                default: writer.WriteNil(); break;
+            }
+        }
+    }
+}
