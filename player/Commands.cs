@@ -66,6 +66,7 @@ namespace Elsavio.Player
                 case Text text: sb.Append(" [Text \"").Append(Escape(text.text)).Append("\"]"); break;
                 case InputField input: sb.Append(" [InputField \"").Append(Escape(input.text)).Append("\"]"); break;
                 case Button button: sb.Append(button.interactable ? " [Button]" : " [Button not interactable]"); break;
+                case Elsavio.BtnCommon btn: sb.Append(btn.isEnable ? " [Button]" : " [Button not interactable]"); break;
             }
         }
 

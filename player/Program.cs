@@ -37,10 +37,13 @@ namespace Elsavio.Player
             }
         }
 
-        /// <summary>The game server stand-in (issue "game server stand-in and the start") starts here on 127.0.0.1
-        /// and a free port, and sets ELSAVIO_WEB_API_HOST to its URL unless the variable is already set.</summary>
+        /// <summary>Starts the game server stand-in on 127.0.0.1 and a free port, with the fixture set named by
+        /// ELSAVIO_FIXTURE_SET, and points ELSAVIO_WEB_API_HOST at it, unless that variable is already set.</summary>
         static void StartGameServer()
         {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ELSAVIO_WEB_API_HOST"))) return;
+            var server = new GameServer.FixtureServer(Environment.GetEnvironmentVariable("ELSAVIO_FIXTURE_SET"));
+            Environment.SetEnvironmentVariable("ELSAVIO_WEB_API_HOST", server.Url);
         }
     }
 }

@@ -1,8 +1,11 @@
 // The scene table: which of the game's MonoBehaviours each scene holds (each on its own GameObject, its serialized
-// fields filled by the engine stand-in), and the lengths of the serialized arrays the code needs.
+// fields filled by the engine stand-in), and each scene's set-up: what its scene file sets in the Inspector (objects
+// saved inactive, field values, event listeners).
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Elsavio.Player
 {
@@ -12,25 +15,64 @@ namespace Elsavio.Player
 
         // Types are named, not referenced, while the game's files still join the build one by one: a type that is not
         // compiled yet is left out of its scene (and reported on standard error).
-        static readonly (string Scene, string[] Types)[] Scenes =
+        static readonly (string Scene, string[] Types, Action Setup)[] Scenes =
         {
             ("Login", new[]
             {
                 "Elsavio.UI.UILoading", "Elsavio.UI.BackButtonController", "Elsavio.UI.SoundController",
-                "fenvanor.ServiceManager", "UnityAdsController", "Elsavio.Login.LoginController",
+                "fenvanor.ServiceManager", "UnityAdsController", "Elsavio.GlobalModal.GlobalModalController",
+                "Elsavio.Login.LoginController",
+            }, () =>
+            {
+                Inactive("LoginController/termsPanel", "LoginController/changeNamePanel", "LoginController/cacheClearConfirmPanel",
+                    "LoginController/ngWordAlert", "LoginController/_btnPlayerDebug", "LoginController/_downloadingBarContainer");
+                Set("LoginController/changeNamePanel/btnDecideName", "Elsavio.BtnCommon", "isEnable", false);
+                Listen("LoginController/changeNamePanel/inputField", "LoginController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
             }),
+            ("Main", new[]
+            {
+                "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.MyPageController",
+            }, null),
+            ("BattleScene", new string[0], null),
         };
 
         public static void Register()
         {
             var game = typeof(Elsavio.Container).Assembly;
-            foreach (var (scene, names) in Scenes)
+            foreach (var (scene, names, setup) in Scenes)
             {
                 var types = names.Select(n => (Name: n, Type: game.GetType(n))).ToList();
                 foreach (var missing in types.Where(t => t.Type == null))
                     Console.Error.WriteLine("scene " + scene + ": " + missing.Name + " is not in the build yet");
-                Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray());
+                Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray(), setup);
             }
+        }
+
+        static void Inactive(params string[] paths)
+        {
+            foreach (var path in paths) GameObject.Find(path)?.SetActive(false);
+        }
+
+        static Component Component(string path, string typeName)
+        {
+            var go = GameObject.Find(path);
+            return go == null ? null : go.GetComponents<Component>().FirstOrDefault(c => c.GetType().FullName == typeName);
+        }
+
+        static void Set(string path, string typeName, string field, object value)
+        {
+            var c = Component(path, typeName);
+            c?.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(c, value);
+        }
+
+        /// <summary>An InputField's change event calling a public method of a component, as a listener set in the Inspector.</summary>
+        static void Listen(string inputPath, string targetPath, string typeName, string method)
+        {
+            var input = GameObject.Find(inputPath)?.GetComponent<InputField>();
+            var target = Component(targetPath, typeName);
+            if (input == null || target == null) return;
+            var m = target.GetType().GetMethod(method, new[] { typeof(string) });
+            input.onValueChanged.AddListener(text => m.Invoke(target, new object[] { text }));
         }
     }
 }

@@ -2,7 +2,6 @@ using UniRx;
 using System;
 using System.Collections.Generic;
 using DateTime = System.DateTime;
-using Elsavio.Core.WebApi.Request.Character.Action;
 using Elsavio.Core.Game;
 
 namespace Elsavio.Character {

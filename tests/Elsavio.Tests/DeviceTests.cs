@@ -25,6 +25,7 @@ namespace Elsavio.Tests
                 {
                     Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, server.Url);
                     GlobalContainer.Clear();
+                    new GameObject("ServiceManager").AddComponent<fenvanor.ServiceManager>();
                     var handler = new fenvanor.PurchaseHandler();
                     bool? paid = null;
                     handler.buyProduct("gem_100", 1).Subscribe(result => paid = result);

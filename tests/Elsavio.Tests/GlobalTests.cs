@@ -26,18 +26,28 @@ namespace Elsavio.Tests
         const uint CLOSED_AT = 1700007200;
         const string MAINTENANCE = "{\"GlobalError\":{\"UnderMaintenance\":true,\"MaintenanceOpenedAt\":1700000000,\"MaintenanceClosedAt\":1700007200,\"OfficialWebsiteUrl\":\"https://elsavio.invalid/\"}}";
 
+        const string ASSET_BUNDLE = "{\"MasterVersion\":\"1\",\"AssetBundles\":[{\"ID\":1,\"Step\":1,\"ResourceType\":9,\"Version\":1,\"BundleName\":\"sound/bgm\"}]}";
+
+        readonly string _root;
         readonly string _fixtures;
         readonly GameServer.FixtureServer _server;
 
         public GlobalTests()
         {
             Host.Reset();
-            _fixtures = Path.Combine(Path.GetTempPath(), "elsavio-global-" + Guid.NewGuid().ToString("N"));
+            _root = Path.Combine(Path.GetTempPath(), "elsavio-global-" + Guid.NewGuid().ToString("N"));
+            _fixtures = Path.Combine(_root, "set");
             Directory.CreateDirectory(Path.Combine(_fixtures, "Master"));
             _fixture("Master/ConfigMaster", CONFIG);
             _fixture("Master/TextMaster", TEXT);
             _fixture("Master/GameStoryMaster", GAME_STORY);
-            _server = new GameServer.FixtureServer(_fixtures);
+            _fixture("Master/AssetBundleMaster", ASSET_BUNDLE);
+            // The asset-bundle manifest and one bundle, as the engine stand-in reads them (text lists).
+            var bundles = Path.Combine(_root, "files", "assetbundles", "1.0.8", "Android");
+            Directory.CreateDirectory(Path.Combine(bundles, "sound"));
+            File.WriteAllText(Path.Combine(bundles, "Android"), "sound/bgm\n");
+            File.WriteAllText(Path.Combine(bundles, "sound", "bgm"), "assets/elsavio/assetbundles/sound/bgm/bgm_title.ogg\n");
+            _server = new GameServer.FixtureServer(_fixtures, _root);
             Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
             GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
             GlobalContainer.SetMasterVersion(null);
@@ -51,7 +61,7 @@ namespace Elsavio.Tests
         {
             _server.Dispose();
             Host.Reset();
-            Directory.Delete(_fixtures, true);
+            Directory.Delete(_root, true);
         }
 
         void _fixture(string path, string json)
@@ -86,6 +96,36 @@ namespace Elsavio.Tests
             Assert.Equal("1", GlobalContainer.MasterVersion);
             Assert.Equal("https://elsavio.invalid/", GlobalContainer.MasterManager.ConfigMaster.GetOfficialWebsiteUrl());
             Assert.Equal("Under maintenance", GlobalContainer.LocalizationManager.GetText("GlobalModal.MaintenancePanel.Default.Message"));
+        }
+
+        class Progress<T> : IProgress<T>
+        {
+            public readonly List<T> Reports = new List<T>();
+            public void Report(T value) { Reports.Add(value); }
+        }
+
+        [Fact]
+        public void LoadAllLoadsEveryMasterAndTheBundlesOfTheStep()
+        {
+            _await(GlobalContainer.LoadMinimum());
+            var phases = new Progress<Type>();
+            var masters = new Progress<ProgressStatus>();
+            var bundles = new Progress<ProgressStatus>();
+
+            Assert.True(_await(GlobalContainer.LoadAll(Elsavio.Core.Game.AssetBundle.Step.Minimum, phases, masters, bundles, new Progress<float>())));
+
+            Assert.Equal(new[] { typeof(MasterManager), typeof(Elsavio.AssetBundle.AssetBundleManager) }, phases.Reports);
+            Assert.Equal(masters.Reports.Last().Max, masters.Reports.Last().Current);
+            Assert.Equal(new ProgressStatus(1, 1), bundles.Reports.Single());
+            Assert.Single(_paths("Master/ConfigMaster"));   // held since LoadMinimum
+            var manager = GlobalContainer.MasterManager;
+            Assert.Equal("sound/bgm", manager.AssetBundleMaster.GetAssetBundlesByMaxGroup(Elsavio.Core.Game.AssetBundle.Step.Minimum).Single().BundleName);
+            Assert.Equal(3, manager.GameStoryMaster.GetGameStory(7).Messages.Length);
+            Assert.Equal(101u, manager.ItemMaster.GetSoul(10000101).CharacterID);
+            Assert.NotNull(manager.HelpMaster.LotTip());
+            Assert.Equal(100u, manager.LevelMaster.GetPlayerLevelByLevel(2).Exp);
+            Assert.Equal("BGM/bgm_title", manager.SoundMaster.Get(1001002).Path);
+            Assert.Equal(101u, manager.CharacterMaster.Get(101).ID);
         }
 
         [Fact]

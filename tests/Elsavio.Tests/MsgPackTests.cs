@@ -1,5 +1,3 @@
-// Waits for src/MessagePackSerializers and the response DTOs to join src/Elsavio.csproj: then delete this #if and the #endif at the end.
-#if MSGPACK_SERIALIZERS_IN_BUILD
 using System.Collections.Generic;
 using System.IO;
 using Elsavio.Core.Game.Battle;
@@ -51,8 +49,8 @@ namespace Elsavio.Tests
 				MasterVersion = "v12",
 				Sounds = new[]
 				{
-					new Sound { ID = 7, Path = "bgm/title", Type = SoundType.Bgm, ChannelNum = 2 },
-					new Sound { ID = 70000, Path = "voice/a", Type = SoundType.Voice, ChannelNum = 1 },
+					new Core.WebApi.Response.Master.Sound { ID = 7, Path = "bgm/title", Type = SoundType.Bgm, ChannelNum = 2 },
+					new Core.WebApi.Response.Master.Sound { ID = 70000, Path = "voice/a", Type = SoundType.Voice, ChannelNum = 1 },
 				},
 			};
 			var bytes = Context.GetSerializer<SoundMasterResponse>().PackSingleObject(master);
@@ -79,7 +77,7 @@ namespace Elsavio.Tests
 		{
 			var response = new ServerResponse<SoundMasterResponse>
 			{
-				Content = new SoundMasterResponse { MasterVersion = "m1", Sounds = new[] { new Sound { ID = 3, Type = SoundType.SE } } },
+				Content = new SoundMasterResponse { MasterVersion = "m1", Sounds = new[] { new Core.WebApi.Response.Master.Sound { ID = 3, Type = SoundType.SE } } },
 				ServerUnixTime = 1500000000u,
 			};
 			var back = RoundTrip(response);
@@ -241,4 +239,3 @@ namespace Elsavio.Tests
 		}
 	}
 }
-#endif

@@ -1,5 +1,5 @@
 // Stand-in for Flaggs.Extensions.Heam (in-house framework): EnumerableExtensions.ToArrayWithOptimization, an array of a
-// sequence (copied in one go from a collection), or of the selected values of the items that pass a filter, in one pass.
+// sequence (copied in one go from a collection), or of the selected values of (the items that pass a filter), in one pass.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,11 @@ namespace Flaggs.Extensions.Heam
 				return array;
 			}
 			return new List<T>(source).ToArray();
+		}
+
+		public static TResult[] ToArrayWithOptimization<T, TResult>(this IEnumerable<T> source, Func<T, TResult> selector)
+		{
+			return ToArrayWithOptimization(source, item => true, selector);
 		}
 
 		public static TResult[] ToArrayWithOptimization<T, TResult>(this IEnumerable<T> source, Func<T, bool> predicate, Func<T, TResult> selector)

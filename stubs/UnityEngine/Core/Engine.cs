@@ -12,6 +12,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> Live = new List<GameObject>();
         internal static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
+        internal static readonly Dictionary<string, Action> SceneSetups = new Dictionary<string, Action>();
         internal static readonly Dictionary<(Type, string), int> ArrayLengths = new Dictionary<(Type, string), int>();
         internal static string ActiveScene = "", PendingScene;
         internal static float LevelLoadTime;
@@ -399,6 +400,7 @@ namespace UnityEngine
                     if (!_sceneComponents.ContainsKey(t)) _sceneComponents[t] = c;
                 }
                 foreach (var c in made) Fill(c, c.gameObject, 0);
+                if (SceneSetups.TryGetValue(name, out var setup) && setup != null) setup();
             }
             finally { _sceneComponents = null; Suspend--; }
             foreach (var g in roots) RefreshTree(g);

@@ -73,6 +73,14 @@ namespace UnityEngine
         /// <summary>Scene table: the scene's name and the MonoBehaviour types it holds, each on its own GameObject.</summary>
         public static void RegisterScene(string name, params Type[] components) => Engine.Scenes[name] = components;
 
+        /// <summary>Registers a scene with its set-up, run after its objects are built and filled and before any of
+        /// them wakes: what a scene file sets in the Inspector (objects saved inactive, values, event listeners).</summary>
+        public static void RegisterScene(string name, Type[] components, Action setup)
+        {
+            Engine.Scenes[name] = components;
+            Engine.SceneSetups[name] = setup;
+        }
+
         /// <summary>The length that a serialized array (or List) field gets when a scene or a prefab is built.</summary>
         public static void SetArrayLength(Type type, string field, int length) => Engine.ArrayLengths[(type, field)] = length;
 
