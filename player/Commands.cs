@@ -101,7 +101,7 @@ namespace Elsavio.Player
             if (pressed != null) ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
             if (clickTarget != null && clickTarget == pressed) ExecuteEvents.Execute(clickTarget, data, ExecuteEvents.pointerClickHandler);
             Host.Frame();
-            return clickTarget == null ? "nothing at " + path + " takes a click" : null;
+            return clickTarget is null ? "nothing at " + path + " takes a click" : null;
         }
 
         /// <summary>Sets an InputField's text as typing does: its change event, then its end-edit event. Runs a frame.</summary>

@@ -67,7 +67,7 @@ public class GlobalContainer {
   /// </summary>
   public static void Clear() {
     _container.Clear();
-    _container.SetFactory(() => new Config(Environment.GetEnvironmentVariable(WEB_API_HOST_SETTING)));
+    _container.SetFactory(() => new Config(_webApiHost()));
     _container.SetFactory<IWebApiRequester>(() => new Elsavio.WebApi.WebApiRequester());
     _container.SetFactory(() => new MasterManager());
     _container.SetFactory(() => new LocalizationManager());
@@ -149,6 +149,16 @@ public class GlobalContainer {
     return Observable.Defer(() => MasterManager.TextMaster.Load(WebApiRequester))
       .Do(_ => LocalizationManager.LoadAll())
       .Select(_ => Unit.Default);
+  }
+
+  static string _webApiHost() {
+    var host = Environment.GetEnvironmentVariable(WEB_API_HOST_SETTING);
+    if (string.IsNullOrEmpty(host)) {
+      Debug.LogError(WEB_API_HOST_SETTING + " is not set, so the web API cannot be reached.");
+      return host;
+    }
+    // WebApiRequester adds "/api/".
+    return host.TrimEnd('/');
   }
 
   public static void SetPlayerIDAndSessionID(uint playerId, string sessionId) {

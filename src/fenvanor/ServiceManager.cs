@@ -148,6 +148,7 @@ namespace fenvanor
 		}
 
 		void Start () {
+            _analytics.init();
             _lnController.init();
             NPBinding.NotificationService.RegisterNotificationTypes (NotificationType.Alert | NotificationType.Badge | NotificationType.Sound);
             _purchaseHandler = new PurchaseHandler();

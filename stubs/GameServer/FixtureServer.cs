@@ -97,6 +97,7 @@ namespace GameServer
                 var file = Path.Combine(_filesDir, path);
                 if (File.Exists(file)) body = File.ReadAllBytes(file);
             }
+            Console.Error.WriteLine("[GameServer] " + context.Request.HttpMethod + " " + path + (body == null ? " 404" : ""));
             if (body == null)
             {
                 context.Response.StatusCode = 404;

@@ -83,6 +83,11 @@ namespace Elsavio.Tests
             return value;
         }
 
+        static Button _button(Component panel, string name)
+        {
+            return panel.GetComponentsInChildren<Button>().Single(b => b.gameObject.name == name);
+        }
+
         string[] _paths(string path)
         {
             return _server.Requests.Select(r => r.Path).Where(p => p == "api/" + path).ToArray();
@@ -126,6 +131,21 @@ namespace Elsavio.Tests
             Assert.Equal(100u, manager.LevelMaster.GetPlayerLevelByLevel(2).Exp);
             Assert.Equal("BGM/bgm_title", manager.SoundMaster.Get(1001002).Path);
             Assert.Equal(101u, manager.CharacterMaster.Get(101).ID);
+        }
+
+        [Fact]
+        public void ClearCacheEndsTheSessionAndDropsTheLoadedServices()
+        {
+            _await(GlobalContainer.LoadMinimum());
+            GlobalContainer.SetPlayerIDAndSessionID(5, "session");
+            var masters = GlobalContainer.MasterManager;
+
+            GlobalContainer.ClearCache();
+
+            Assert.Null(GlobalContainer.SessionID);
+            Assert.Null(GlobalContainer.MasterVersion);
+            Assert.Equal(GlobalContainer.GUEST_PLAYER_ID, GlobalContainer.PlayerID);
+            Assert.NotSame(masters, GlobalContainer.MasterManager);
         }
 
         [Fact]
@@ -199,6 +219,27 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void SoundManagerPlaysTheSoundsOfSoundMaster()
+        {
+            _await(GlobalContainer.MasterManager.SoundMaster.Load(GlobalContainer.WebApiRequester));
+            var sound = GlobalContainer.SoundManager;
+            _await(sound.SetUp(1f, 0.5f, 1f));
+            _await(sound.PreloadSounds(new uint[] { 1001002, 2001001 }));
+
+            // An SE reports true once played to its end; a BGM as soon as it has started and keeps playing.
+            Assert.True(_await(sound.Play(2001001, string.Empty)));
+            Assert.True(_await(sound.Play(1001002, string.Empty)));
+            var sources = UnityEngine.Object.FindObjectsOfType<AudioSource>();
+            var bgm = Assert.Single(sources);
+            Assert.True(bgm.loop);
+            sound.SetSubVolume(Elsavio.Core.Game.Sound.SoundType.Bgm, 0.25f);
+            Assert.Equal(0.25f, bgm.volume);
+            sound.Stop(1001002, string.Empty);
+            Host.Frame();
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType<AudioSource>());
+        }
+
+        [Fact]
         public void MaintenanceOpensItsPanelWithTheTimesAndRetrySendsTheRequestAgain()
         {
             _await(GlobalContainer.LoadMinimum());
@@ -221,7 +262,8 @@ namespace Elsavio.Tests
             Assert.False(loaded);
 
             _fixture("Master/GameStoryMaster", GAME_STORY);
-            panel.onRetry();
+            // The player's tap on the panel's retry button.
+            _button(panel, "_retryButton").Press();
 
             Assert.True(Host.RunUntil(() => loaded, 15f), "not loaded after retry");
             Assert.Equal(2, _paths("Master/GameStoryMaster").Length);
@@ -248,7 +290,7 @@ namespace Elsavio.Tests
 
             _fixture("Master/GameStoryMaster", GAME_STORY);
             Host.RunUntil(() => UnityEngine.Object.FindObjectOfType<MaintenancePanel>() != null, 5f);
-            UnityEngine.Object.FindObjectOfType<MaintenancePanel>().onRetry();
+            _button(UnityEngine.Object.FindObjectOfType<MaintenancePanel>(), "_retryButton").Press();
 
             Assert.True(Host.RunUntil(() => order.Count == 2, 15f));
             Assert.Equal(new[] { "story", "config" }, order);

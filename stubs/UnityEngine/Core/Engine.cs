@@ -78,7 +78,7 @@ namespace UnityEngine
                 Send(mb, "OnEnable");
             }
             else if (!on && mb.isOn) { mb.isOn = false; Send(mb, "OnDisable"); }
-            if (!go.activeInHierarchy) StopCoroutines(c => c.owner == mb);
+            if (!go.activeInHierarchy) StopCoroutines(c => ReferenceEquals(c.owner, mb));
         }
 
         internal static List<GameObject> Tree(GameObject root)
@@ -167,7 +167,7 @@ namespace UnityEngine
             mb.destroyed = true;
             behaviours.Remove(mb);
             pendingStart.Remove(mb);
-            StopCoroutines(c => c.owner == mb);
+            StopCoroutines(c => ReferenceEquals(c.owner, mb));
             invokes.RemoveAll(i => i.owner == mb);
         }
 
