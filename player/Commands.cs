@@ -31,7 +31,7 @@ namespace Elsavio.Player
             {
                 case "show": _out.Write(Show()); break;
                 case "tap" when parts.Length >= 2: Report(Tap(string.Join(" ", parts.Skip(1)))); break;
-                case "type" when parts.Length >= 2: Report(Type(parts[1], parts.Length > 2 ? parts[2] : "")); break;
+                case "type" when parts.Length >= 2: Report(Type(parts[1], TypedText(line, parts[1]))); break;
                 case "wait" when parts.Length == 2 && float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var s): Wait(s); break;
                 case "key" when parts.Length == 2 && parts[1] == "back": KeyBack(); break;
                 case "quit": return false;
@@ -39,6 +39,14 @@ namespace Elsavio.Player
             }
             _out.Flush();
             return !QuitRequested;
+        }
+
+        /// <summary>The text of "type PATH TEXT": all after the one space that follows PATH, spaces kept.</summary>
+        static string TypedText(string line, string path)
+        {
+            var rest = line.TrimStart().Substring(4).TrimStart();
+            rest = rest.Substring(path.Length);
+            return rest.Length > 0 ? rest.Substring(1) : "";
         }
 
         void Report(string error) { if (error != null) _out.WriteLine(error); }

@@ -24,10 +24,11 @@ namespace Elsavio.Player
                 "Elsavio.Login.LoginController",
             }, () =>
             {
-                Inactive("LoginController/termsPanel", "LoginController/changeNamePanel", "LoginController/cacheClearConfirmPanel",
-                    "LoginController/ngWordAlert", "LoginController/_btnPlayerDebug", "LoginController/_downloadingBarContainer");
+                Set("LoginController/btnStartGame", "Elsavio.BtnCommon", "isEnable", false);
                 Set("LoginController/changeNamePanel/btnDecideName", "Elsavio.BtnCommon", "isEnable", false);
                 Listen("LoginController/changeNamePanel/inputField", "LoginController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
+                Inactive("LoginController/termsPanel", "LoginController/changeNamePanel", "LoginController/cacheClearConfirmPanel",
+                    "LoginController/ngWordAlert", "LoginController/_btnPlayerDebug", "LoginController/_downloadingBarContainer");
             }),
             ("Main", new[]
             {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UniRx;
 using System;
 using Elsavio.Localization;
-using Elsavio.Battle;
 
 namespace Elsavio
 {

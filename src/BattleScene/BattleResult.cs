@@ -15,7 +15,6 @@ using System.IO;
 using System.Linq;
 using UniRx;
 using UnityEngine;
-using Elsavio.Core.Game.Battle.Action;
 using Elsavio.Core.WebApi.Response.RaidBoss;
 
 namespace Elsavio.BattleScene

@@ -1,5 +1,4 @@
 using Elsavio.Core.WebApi;
-using Elsavio.Core.WebApi.Request.Campaign;
 using UniRx;
 using Elsavio.Core.WebApi.Response.Campaign;
 

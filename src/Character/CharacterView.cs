@@ -6,7 +6,6 @@ using Flaggs.Extensions.Heam;
 using Elsavio.MonoBehaviours;
 using Elsavio.Core.Game.Character;
 using System.Collections.Generic;
-using Elsavio.Core.WebApi.Extensions;
 using Elsavio.Core.WebApi.Response.Master;
 using System.Text.RegularExpressions;
 using Elsavio.Core.Game;

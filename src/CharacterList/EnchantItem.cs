@@ -2,7 +2,6 @@ using UnityEngine;
 using Elsavio.Core.Game.Character;
 using UnityEngine.UI;
 using UniRx;
-using Elsavio.Character.Evolution;
 
 namespace Elsavio.CharacterList
 {

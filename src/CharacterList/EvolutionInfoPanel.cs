@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Elsavio;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi.Response;
-using Elsavio.Character.Evolution;
 using Elsavio.UI;
 using UniRx;
 

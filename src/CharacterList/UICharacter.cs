@@ -1,6 +1,5 @@
 using UnityEngine;
 using UniRx;
-using Elsavio.Core.Extension;
 using Elsavio.Core.Game.Character;
 using System.Collections.Generic;
 using Spine;

@@ -1,12 +1,6 @@
-using Elsavio.Core.Game.Attribute;
-using Elsavio.Core.Game.Buff;
 using Elsavio.Core.Game.Character;
-using Elsavio.Core.Game.Skill;
 using Elsavio.Core.WebApi.Response.Character;
 using Elsavio.Core.WebApi.Response.Master;
-using Elsavio.Debug;
-using MasterSkills = Elsavio.Core.WebApi.Response.Master.Skills;
-using EquippedSkill = Elsavio.Core.WebApi.Response.Character.EquippedSkill;
 
 namespace Elsavio.Game
 {

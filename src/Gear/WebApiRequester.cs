@@ -1,5 +1,4 @@
 using UniRx;
-using Elsavio.Core.WebApi.Response.GameStory;
 using Elsavio.Core.WebApi.Response.Gear;
 
 namespace Elsavio.Gear

@@ -5,5 +5,6 @@ namespace Elsavio.MonoBehaviours
 	/// </summary>
 	public interface IMonoBehaviour
 	{
+		void SetActive(bool active);
 	}
 }

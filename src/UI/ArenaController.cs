@@ -286,7 +286,7 @@ namespace Elsavio.UI
                     // Only the first unconfirmed suggestion is shown.
                     if (res.UnconfirmedSuggestions.Length > 0)
                     {
-                        var ReviewModal = Instantiate(Resources.Load<ReviewModal>("UI/ReviewModal"));
+                        var ReviewModal = Instantiate(Resources.Load<Elsavio.UI.ReviewModal>("UI/ReviewModal"));
                         ReviewModal.OpenModal(res.UnconfirmedSuggestions[0], SuggestionTrigger.ArenaWin10);
                     }
                 }).Subscribe(_ => { });

@@ -8,7 +8,6 @@ using Elsavio.Core.Game.Item;
 using Elsavio.Core.WebApi.Response.Arena;
 using UniLinq;
 using UniRx;
-using Elsavio.Core.WebApi.Request.Home;
 using Elsavio.Core.Game.Character;
 
 namespace Elsavio.UI{

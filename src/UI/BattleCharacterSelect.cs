@@ -59,6 +59,22 @@ namespace Elsavio.UI
 		}
 
 		/// <summary>
+		/// The owned character of the given character ID, or null when it is not owned.
+		/// </summary>
+		public PlayerCharacter GetPlayerCharacter(uint characterID)
+		{
+			return _playerCharacters.FirstOrDefault(character => character.CharacterID == characterID);
+		}
+
+		/// <summary>
+		/// A character was just obtained: the list is fetched again so that it holds it.
+		/// </summary>
+		public void SetNewCharacter(uint characterID)
+		{
+			ReloadCharacterList();
+		}
+
+		/// <summary>
 		/// The party last saved under key, as player-character IDs; empty when none was saved.
 		/// </summary>
 		public uint[] GetDefaultCharacter(string key)

@@ -4,7 +4,6 @@ using UniRx;
 using Uween;
 using Elsavio.Core.Game.Player;
 using Elsavio.Player.VipLevel.Bonus;
-using Elsavio.Model.Masters;
 using Elsavio.Core.WebApi.Response;
 using Elsavio.Core.WebApi.Response.Story;
 using Elsavio.Story;

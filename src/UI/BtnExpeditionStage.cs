@@ -58,7 +58,7 @@ namespace Elsavio.UI
                 // 7 give the second 7). Aggregate throws if PlayerCharacters is empty.
                 PlayerCharacter maxLevelCharacter = stageData.PlayerCharacters.Aggregate((a, b) => a.Level <= b.Level ? b : a);
                 uint _characterID = maxLevelCharacter.CharacterID;
-                Character _character = GlobalContainer.MasterManager.CharacterMaster.Get(_characterID);
+                var _character = GlobalContainer.MasterManager.CharacterMaster.Get(_characterID);
                 bool _isDeca = new CharacterTagSet(_character.TagFlags).IsDeca;
                 characterID = _characterID;
                 skinLevel = new Skin(maxLevelCharacter.EvolutionLevel, _isDeca).GetSkinLevel();

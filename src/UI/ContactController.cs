@@ -1,7 +1,6 @@
 #region
 
 using Elsavio.CustomerSupport;
-using Elsavio.Scene;
 using System;
 using System.Collections;
 using System.Text.RegularExpressions;

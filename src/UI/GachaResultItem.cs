@@ -10,17 +10,12 @@ using Elsavio.Core.WebApi.Response.Character;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Core.WebApi.Response.Story;
 using Elsavio.Core.WebApi.Response.Possession;
-using Elsavio.Core.WebApi.Response.Update;
-using Elsavio.Core.WebApi.Response.Party;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.Game.Item;
-using Elsavio.Debug;
-using PartyType = Elsavio.Core.Game.Party.PartyType;
-using BattleType = Elsavio.Core.Game.Battle.BattleType;
-using DIContainerStatus = Elsavio.Core.Game.DI.DIContainerStatus;
 
 namespace Elsavio.UI
 {
+	using Random = UnityEngine.Random;
     /// <summary>
     /// One drawn card. It shows its back after StartInitialAnimation and flips on pointer enter.
     /// Characters, hit-effect items and souls that reach the needed count stop on a middle card

@@ -5,7 +5,6 @@ using DG.Tweening;
 using Uween;
 using Elsavio;
 using Elsavio.UI;
-using Elsavio.Core.Game.GameCharacter;
 using Elsavio.Master;
 
 namespace Elsavio.UI {

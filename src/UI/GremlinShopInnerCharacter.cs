@@ -4,7 +4,6 @@ using UniRx;
 using Uween;
 using Elsavio;
 using Elsavio.UI;
-using Elsavio.Core.Game.GameCharacter;
 using Elsavio.Master;
 
 namespace Elsavio.UI {

@@ -2,11 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using UniRx;
-using Elsavio.Core.Game.EntryPoint;
 using Elsavio.Core.Game;
 using System.Linq;
-using Elsavio.Core.Photon;
-using Elsavio.Core.WebApi.Response.GuildChat;
 using Elsavio.Core.WebApi.Response.Guild;
 
 namespace Elsavio.UI
@@ -33,7 +30,7 @@ namespace Elsavio.UI
 
         private List<GameObject> noticeList = new List<GameObject>();
 
-        public void Init(Guild guildData)
+        public void Init(Core.WebApi.Response.Guild.Guild guildData)
         {
             // Without btnChat nothing is subscribed, so the chat can never open.
             if(btnChat == null)

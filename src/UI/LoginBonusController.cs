@@ -171,7 +171,7 @@ namespace Elsavio.UI
         /// Builds the monthly grid: hides unused tabs and item slots, marks each day's state, and
         /// records which reward is claimable.
         /// </summary>
-        private void SetMonthlyLoginBonus(LoginBonus data)
+        private void SetMonthlyLoginBonus(Core.WebApi.Response.LoginBonus.LoginBonus data)
         {
             // 七日間ではない月に対応
             int offsetDaies = 7;
@@ -212,9 +212,9 @@ namespace Elsavio.UI
                     // Only the first possession is shown on the grid, so every reward must carry
                     // at least one.
                     PossessionObject content = data.Rewards[i].PossessionObjects[0];
-                    LoginBonusItem.ItemState state = data.Rewards[i].HasAlreadyReceivedReward ? LoginBonusItem.ItemState.Received : LoginBonusItem.ItemState.Close;
+                    LoginBonusItem.ItemState state = data.Rewards[i].HasAlreadyReceivedReward ? LoginBonusItem.ItemState.IsReceived : LoginBonusItem.ItemState.DisableReceive;
 
-                    if (state == LoginBonusItem.ItemState.Received)
+                    if (state == LoginBonusItem.ItemState.IsReceived)
                     {
                         selectIndex = i;
                     }
@@ -269,7 +269,7 @@ namespace Elsavio.UI
         /// Same layout as the monthly list but without tabs; the last claimable reward in the list
         /// wins.
         /// </summary>
-        private void SetStartUpLoginBonus(LoginBonus data)
+        private void SetStartUpLoginBonus(Core.WebApi.Response.LoginBonus.LoginBonus data)
         {
             startUpLoginBonusID = data.ID;
             startUpLoginBonusTitle = GlobalContainer.LocalizationManager.GetText(data.TextKey);
@@ -280,7 +280,7 @@ namespace Elsavio.UI
                 if (i < data.Rewards.Length)
                 {
                     PossessionObject content = data.Rewards[i].PossessionObjects[0];
-                    LoginBonusItem.ItemState state = data.Rewards[i].HasAlreadyReceivedReward ? LoginBonusItem.ItemState.Received : LoginBonusItem.ItemState.Close;
+                    LoginBonusItem.ItemState state = data.Rewards[i].HasAlreadyReceivedReward ? LoginBonusItem.ItemState.IsReceived : LoginBonusItem.ItemState.DisableReceive;
 
                     if (data.Rewards[i].CanReceiveReward)
                     {

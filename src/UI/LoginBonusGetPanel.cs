@@ -5,7 +5,6 @@ using UniRx;
 using Elsavio.Core.Game.Item;
 using Elsavio.Core.WebApi.Response.LoginBonus;
 using Elsavio.Core.WebApi.Response.Possession;
-using Elsavio.Item;
 using Elsavio.Character;
 
 namespace Elsavio.UI

@@ -56,7 +56,7 @@ namespace Elsavio.UI {
         public void PlayAppearAnimation() {
             // Unity's int Random.Range excludes the upper bound, so animNo is 1 or 2 and "appear1"
             // is never chosen.
-            int animNo = Random.Range(1, this.appearAnimList.Length);
+            int animNo = UnityEngine.Random.Range(1, this.appearAnimList.Length);
 
             this.isAppear = true;
             this.isIdle = false;
@@ -71,7 +71,7 @@ namespace Elsavio.UI {
         public void OnPointerClick(PointerEventData ped) {
             if (!this.isIdle) return;
             // Picks 0 to 3, so any of the four tap animations can play.
-            int animNo = Random.Range(0, this.tapAnimList.Length);
+            int animNo = UnityEngine.Random.Range(0, this.tapAnimList.Length);
 
             this.isIdle = false;
             this.skeletonAnimation.state.SetAnimation(0, this.tapAnimList[animNo], false);

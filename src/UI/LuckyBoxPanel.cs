@@ -1,6 +1,5 @@
 using fenvanor;
 
-using Elsavio.Core.Game.PurchaseBox;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Core.WebApi.Response.Purchase;
 using Elsavio.Master;

@@ -7,7 +7,6 @@ using Elsavio.Core.Game.GameContent;
 using Elsavio.Core.WebApi.Response;
 using Elsavio.Guild;
 using Elsavio.Core.Game.Player;
-using Elsavio.Core.WebApi.Response.Advertising;
 
 namespace Elsavio.UI
 {

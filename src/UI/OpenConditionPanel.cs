@@ -6,7 +6,6 @@ using Elsavio.Core.Game.GameContent;
 using Elsavio.Core.WebApi.Response;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi.Response.Character;
-using Elsavio.Core.WebApi.RequestData.Character;
 using Elsavio.Character;
 
 namespace Elsavio.UI

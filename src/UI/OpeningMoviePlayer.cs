@@ -4,6 +4,7 @@ using CriMana;
 
 namespace Elsavio.UI
 {
+	using Player = CriMana.Player;
 	public class OpeningMoviePlayer : CriManaMovieControllerForUI
 	{
 		private Player.Status _status;

@@ -1,7 +1,10 @@
 using UniRx;
 using UnityEngine;
+using System.Linq;
+using Elsavio.Core.Game.GameContent;
 using Elsavio.Core.Game.Player;
 using Elsavio.Core.WebApi.Response;
+using Elsavio.Core.WebApi.Response.Players;
 using Elsavio.Repositories.Server;
 
 namespace Elsavio.UI
@@ -24,6 +27,30 @@ namespace Elsavio.UI
 		public Subject<uint> OnChangedGem = new Subject<uint>();
 
 		public Subject<ushort> OnChangedStamina = new Subject<ushort>();
+
+		/// <summary>
+		/// The contents a level-up opened, after UpdatePlayerExp saw the level rise.
+		/// </summary>
+		public Subject<GameContent[]> OnUpPlayerLevel = new Subject<GameContent[]>();
+
+		/// <summary>
+		/// The trigger ID (Core.Game.Quest.TriggerID) of a daily quest the player just made
+		/// progress on.
+		/// </summary>
+		public Subject<uint> OnUpdateDailyQuest = new Subject<uint>();
+
+		/// <summary>
+		/// The modals any screen may open: the gem shop, the "not enough gems" message (its OK
+		/// opens the gem shop) and the "BP cannot be recovered" message.
+		/// </summary>
+		[SerializeField]
+		private GemChargeModal gemChargeModal;
+
+		[SerializeField]
+		private AlertModal notEnoughGemModal;
+
+		[SerializeField]
+		private AlertModal bpRecoverModal;
 
 		private PlayerStatus _playerStatus;
 
@@ -122,6 +149,44 @@ namespace Elsavio.UI
 			_playerStatusRepository.Get()
 				.Do(status => _setPlayerStatus(status))
 				.Subscribe(_ => { });
+		}
+
+		/// <summary>
+		/// Takes the experience a battle brought. On a level-up the status is fetched again and
+		/// OnUpPlayerLevel reports the contents the new level opened.
+		/// </summary>
+		public void UpdatePlayerExp(AddPlayerExpResult result)
+		{
+			if (result == null || !result.LevelUp) {
+				return;
+			}
+			_playerStatus.Level = result.CurrentPlayerLevel;
+			var contents = (result.OpenGameContentIDs ?? new uint[0]).Select(id => new GameContent(id)).ToArray();
+			OnUpPlayerLevel.OnNext(contents);
+			UpdatePlayerStatus(null);
+		}
+
+		public void UpdateDailyQuest(uint triggerID)
+		{
+			OnUpdateDailyQuest.OnNext(triggerID);
+		}
+
+		/// <summary>
+		/// Opens the gem shop; a product ID opens straight into that product's confirmation.
+		/// </summary>
+		public void OpenGemChargeModal(uint productID)
+		{
+			gemChargeModal.Open(productID);
+		}
+
+		public void OpenNotEnoughGemModal()
+		{
+			notEnoughGemModal.OnOpen(() => gemChargeModal.Open());
+		}
+
+		public void OpenBPRecoverModal()
+		{
+			bpRecoverModal.OnOpen();
 		}
 
 		private void _setPlayerStatus(PlayerStatus playerStatus)

@@ -363,7 +363,7 @@ namespace Elsavio.UI
             }
         }
 
-        public void SetGuildInfo(Guild guildData)
+        public void SetGuildInfo(Core.WebApi.Response.Guild.Guild guildData)
         {
             // 見習いギルドだったら
             if(guildData.Category == GuildCategory.Beginner)

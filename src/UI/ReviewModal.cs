@@ -19,7 +19,7 @@ namespace Elsavio.UI
             [SerializeField] private BtnCommon btnRefuseReview = null;
             [SerializeField] private BtnCommon btnClose = null;
             private uint suggestionID = 0;
-            private SuggestionTrigger suggestionTrigger = null;
+            private SuggestionTrigger suggestionTrigger = default;
             
             private void Start()
             {

@@ -68,7 +68,7 @@ namespace Elsavio.UI
             }
 
             // The int overload excludes the max, so the index stays inside the list.
-            int animNum = Random.Range(0, tapAnimList.Length);
+            int animNum = UnityEngine.Random.Range(0, tapAnimList.Length);
             isIdle = false;
             skeletonAnimation.state.SetAnimation(0, tapAnimList[animNum], false);
         }

@@ -85,7 +85,7 @@ namespace Elsavio.UI
             {
                 // The int overload excludes the max: with 3 variants this picks "shop_idle1" to
                 // "shop_idle3".
-                var idleNum = Random.Range(1, idleAnimationNum + 1);
+                var idleNum = UnityEngine.Random.Range(1, idleAnimationNum + 1);
                 skeletonAnimation.state.SetAnimation(0, ANIM_IDLE + idleNum, true);
             }
             else
@@ -98,7 +98,7 @@ namespace Elsavio.UI
 
         public void PlayAppearAnimation(ShopController.ShopType type)
         {
-            var animCount = Random.Range(1, appearAnimationNum + 1);
+            var animCount = UnityEngine.Random.Range(1, appearAnimationNum + 1);
             // Tap numbering restarts with each entrance.
             tapCount = 0;
 
@@ -132,7 +132,7 @@ namespace Elsavio.UI
 
         public void PlayTalkAnimation()
         {
-            var animCount = Random.Range(1, talkAnimationNum + 1);
+            var animCount = UnityEngine.Random.Range(1, talkAnimationNum + 1);
             isIdle = false;
             skeletonAnimation.state.SetAnimation(0, ANIM_TALK + animCount, false);
             OnPlayTalk.OnNext(animCount);
@@ -141,7 +141,7 @@ namespace Elsavio.UI
         public void PlayReactionAnimation()
         {
             // With reactionAnimationNum 0 no animation is set, yet listeners still receive 1.
-            var animCount = Random.Range(1, reactionAnimationNum + 1);
+            var animCount = UnityEngine.Random.Range(1, reactionAnimationNum + 1);
 
             if (reactionAnimationNum > 0)
             {

@@ -7,13 +7,10 @@ using DG.Tweening;
 
 using Elsavio;
 using Elsavio.UI;
-using Elsavio.Core.Game.Network;
 using Elsavio.Localization;
 
 using Elsavio.BattleScene.Bridge;
 using BridgeTransition = Elsavio.BattleScene.Bridge.Transition;
-using BridgeChapterSetting = Elsavio.BattleScene.Bridge.ChapterSetting;
-using Archive = Elsavio.Core.Game.Network.Response.Archive;
 using Flaggs.Cache;
 
 namespace Elsavio.UI
@@ -182,7 +179,7 @@ namespace Elsavio.UI
 				for(int i = 0; i < lockInfoCharacters.Length; i++) {
 					// Each character ID is looked up in the character master, and the names are
 					// joined with "/".
-					Character characterData = GlobalContainer.MasterManager.CharacterMaster.Get(lockInfoCharacters[i]);
+					var characterData = GlobalContainer.MasterManager.CharacterMaster.Get(lockInfoCharacters[i]);
 					if(i == 0) {
 						buffCharacter += localizationManager.GetText (characterData.TextKey + ".Name");	
 					} else {

@@ -303,7 +303,7 @@ namespace Elsavio.UI
           chapterData.EpisodeDataList[episodeIndex].NormalAchievement == 0 &&
           chapterData.EpisodeDataList[episodeIndex].GameStoryID != 107)
       {
-        GameStory storyMaster = GlobalContainer.MasterManager.GameStoryMaster.GetGameStory(chapterData.EpisodeDataList[episodeIndex].GameStoryID);
+        var storyMaster = GlobalContainer.MasterManager.GameStoryMaster.GetGameStory(chapterData.EpisodeDataList[episodeIndex].GameStoryID);
         // A story with a single message is not played as a prologue.
         if (storyMaster.Messages.Length > 1)
         {

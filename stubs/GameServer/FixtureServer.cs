@@ -70,9 +70,15 @@ namespace GameServer
                 HttpListenerContext context;
                 try { context = _listener.GetContext(); }
                 catch (Exception) { return; }
-                try { _answer(context); }
-                catch (Exception e) { Console.Error.WriteLine("[GameServer] " + e); context.Response.StatusCode = 500; }
-                finally { context.Response.Close(); }
+                try
+                {
+                    _answer(context);
+                    context.Response.Close();
+                }
+                catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is IOException)
+                {
+                    // The client went away or the server was stopped while answering.
+                }
             }
         }
 

@@ -1,15 +1,7 @@
 using System;
 using System.Linq;
-using Elsavio.Battle;
-using Elsavio.BattleScene.Actions.Animation.Interfaces;
 using Elsavio.BattleScene.Actions.Roles;
-using Elsavio.BattleScene.Actions.TargetFinders;
-using Elsavio.BattleScene.Interfaces;
-using Elsavio.BattleScene.Main;
-using Elsavio.BattleScene.SpriteAnimations.CaptionAnimation.Annotation;
-using Elsavio.Caption.Animation;
 using Elsavio.Character;
-using Elsavio.Core.Game.Battle.Types;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Sound;

@@ -1,13 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Elsavio.Battle;
-using Elsavio.BattleScene.Actions.Animation.Interfaces;
 using Elsavio.BattleScene.Actions.Roles;
-using Elsavio.BattleScene.Actions.TargetFinders;
-using Elsavio.BattleScene.Interfaces;
-using Elsavio.BattleScene.Main;
-using Elsavio.BattleScene.SpriteAnimations.CaptionAnimation.Annotation;
-using Elsavio.Caption.Animation;
 using Elsavio.Character;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Sound;

@@ -1,13 +1,8 @@
-using Elsavio.Attributes;
 using Elsavio.BattleScene.Actions.Attributes;
 using Elsavio.BattleScene.Actions.Roles;
-using Elsavio.BattleScene.Models;
-using Elsavio.Battle.Extensions;
 using Elsavio.Core.Game.Battle;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Grid;
-using Elsavio.ResourceManager;
-using Elsavio.UI.Management;
 using UnityEngine;
 using UniLinq;
 using System;

@@ -1,11 +1,8 @@
 using Flaggs.Cache;
-using Elsavio.BattleScene.Models;
 using Elsavio.Grid;
 using Elsavio.Core.Game.Battle;
 using Elsavio.BattleScene.Actions.Attributes;
 using Elsavio.Core.WebApi.Response.Master;
-using Elsavio.Attributes;
-using Elsavio.Battle.Extensions;
 
 namespace Elsavio.BattleScene.Actions
 {

@@ -1,5 +1,3 @@
-using Elsavio.BattleScene.Management;
-using Elsavio.BattleScene.Models;
 
 namespace Elsavio.BattleScene.Actions
 {

@@ -1,6 +1,5 @@
 using Elsavio.BattleScene.Actions.Roles;
 using Elsavio.Grid;
-using Elsavio.ResourceManagement;
 using System;
 using System.Collections.Generic;
 using UniRx;

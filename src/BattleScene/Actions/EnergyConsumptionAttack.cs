@@ -4,6 +4,7 @@ using UniRx;
 using Elsavio.Core.Game.Character;
 using Elsavio.Character;
 using Elsavio.Grid;
+using Elsavio.BattleScene.Actions.Roles;
 
 namespace Elsavio.BattleScene.Actions
 {

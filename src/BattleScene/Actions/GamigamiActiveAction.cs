@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elsavio.Core.Extension.Collections;
 using Elsavio.Core.WebApi.Response.Master;
 using Elsavio.Grid;
 using Elsavio.BattleScene.Actions.Roles;

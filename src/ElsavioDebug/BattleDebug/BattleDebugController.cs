@@ -2,7 +2,6 @@ using System;
 using Elsavio;
 using Elsavio.Core.WebApi.Response.Debug;
 using Elsavio.UI;
-using Elsavio.WebApi.Request;
 using UniRx;
 using UnityEngine;
 using UnityEngine.UI;

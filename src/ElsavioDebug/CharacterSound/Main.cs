@@ -16,7 +16,6 @@ using Elsavio.Character;
 using Elsavio.Core.Game.Character;
 using Elsavio.Core.WebApi;
 using Elsavio.Core.WebApi.Response.Master;
-using Elsavio.Engine;
 using Elsavio.Grid;
 using Elsavio.Random;
 using Elsavio.Sound;

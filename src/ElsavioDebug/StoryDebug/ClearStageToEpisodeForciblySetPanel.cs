@@ -2,7 +2,6 @@ using Elsavio.Core.Game.Story;
 using System;
 using Elsavio.UI;
 using Elsavio.Core.WebApi.Response.Debug;
-using Elsavio.Core.WebApi.Response.Versus;
 using UnityEngine.UI;
 using UniRx; 
 

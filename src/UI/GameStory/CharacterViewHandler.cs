@@ -8,7 +8,6 @@ using Flaggs.Extensions.Heam;
 using Elsavio.Core.Game.GameStory;
 using Elsavio.Core.Game.Character;
 using Elsavio.Master;
-using Elsavio.UI.Views;
 
 namespace Elsavio.UI.GameStory
 {

@@ -5,7 +5,6 @@ using UniRx;
 using UnityEngine;
 using UniLinq;
 using Flaggs.Extensions.Heam;
-using Elsavio.UI.Views;
 
 namespace Elsavio.UI.GameStory
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Elsavio.Core.WebApi.Response.Master;
-using Elsavio.Core.WebApi.Request.GameMaster;
 using Elsavio.Core.Game;
 using Elsavio.Core.Game.GameStory;
 

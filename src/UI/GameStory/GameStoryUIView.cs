@@ -7,8 +7,6 @@ using UniRx;
 using UniLinq;
 using Cysanor.Extensions.Heam;
 using Elsavio.BattleScene.MonoBehaviours;
-using Elsavio.BattleScene.Data;
-using Elsavio.Core.Game.BattleScene.Data;
 using Elsavio.Core.Game.GameStory;
 using Elsavio.Core.Game.Sound;
 

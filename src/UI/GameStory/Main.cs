@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using Elsavio.UI.Notification;
 using UniRx;
 using Elsavio.BattleScene.MonoBehaviours;
 using Elsavio.Core.WebApi.Response;

@@ -4,9 +4,7 @@ using Elsavio.BattleScene.MonoBehaviours;
 using Elsavio.Grid;
 using Elsavio.Core.Game.GameStory;
 using Elsavio.Core.WebApi.Response;
-using Elsavio.Core.Game.Element;
 using Elsavio.Core.Game.Character;
-using Elsavio.Core.Game.Skill;
 using UnityEngine;
 using UniRx;
 

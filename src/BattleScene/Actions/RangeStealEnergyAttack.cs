@@ -1,0 +1,12 @@
+namespace Elsavio.BattleScene.Actions
+{
+	/// <summary>
+	/// Attacks the targets in range on every trigger, as RangeAttack does.
+	/// </summary>
+	public class RangeStealEnergyAttack : RangeAttack
+	{
+		public RangeStealEnergyAttack(Elsavio.Core.WebApi.Response.Master.Action data) : base(data)
+		{
+		}
+	}
+}

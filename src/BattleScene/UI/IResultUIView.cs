@@ -1,0 +1,10 @@
+using Elsavio.BattleScene.MonoBehaviours;
+
+namespace Elsavio.BattleScene.UI {
+    /// <summary>
+    /// The battle result modal.
+    /// </summary>
+    public interface IResultUIView : IModalUIView {
+        void SetParent(Elsavio.MonoBehaviours.MonoBehaviour parent, bool worldPositionStays);
+    }
+}

@@ -1,0 +1,15 @@
+namespace Elsavio.Character
+{
+	/// <summary>
+	/// An animation of a Spine view: its name, its length and the times of the events that were
+	/// asked for.
+	/// </summary>
+	public class AnimationInformation
+	{
+		public string Name { get; set; }
+
+		public float Duration { get; set; }
+
+		public float[] EventTimes { get; set; }
+	}
+}

@@ -1,0 +1,209 @@
+using System.Collections.Generic;
+using System.Linq;
+using Elsavio.Core.Game.Story;
+using Elsavio.Core.WebApi.Response.Story;
+using UniRx;
+using UnityEngine;
+
+namespace Elsavio.UI
+{
+	/// <summary>
+	/// Root of the Story scene. Loads the chapter list, builds a chapter panel for each chapter, opens
+	/// the map of the episode chosen (or the one the queries name on a return), loads an episode's
+	/// stages when the map asks for them, and passes the chosen stage to the stage panel.
+	/// </summary>
+	public class StoryController : MonoBehaviour
+	{
+		/// <summary>
+		/// The world of the map, as the "WorldType" query holds it.
+		/// </summary>
+		public enum DifficultWorldType
+		{
+			DifficultWorldNormal = 0,
+			DifficultWorldElite = 1,
+		}
+
+		/// <summary>
+		/// A chapter as the panels show it. Index is its position in the chapter list.
+		/// </summary>
+		public class ChapterData
+		{
+			public uint ID;
+			public int Index;
+			public string Name;
+			public ushort NecessaryPlayerLevel;
+			public bool IsOpenNormal;
+			public bool IsOpenElite;
+			public bool IsClearNormal;
+			public uint FixedBattleID;
+			public EpisodeData[] EpisodeDataList;
+			public int SelectedEpisodeIndex;
+			public uint SelectedStageID;
+		}
+
+		/// <summary>
+		/// An episode as the panels show it. The stage lists stay null until the episode is loaded.
+		/// </summary>
+		public class EpisodeData
+		{
+			public uint ID;
+			public int Index;
+			public int TotalNo;
+			public string Name;
+			public uint GameStoryID;
+			public uint[] previousEpisodeIDList;
+			public uint[] NextEpisodeIDList;
+			public uint[] NecessaryCharacterIDList;
+			public bool IsOpenNormal;
+			public bool IsOpenElite;
+			public bool IsClearNormal;
+			public bool IsClearElite;
+			public uint NormalAchievement;
+			public uint EliteAchievement;
+			public uint NormalMaxAchievement;
+			public uint EliteMaxAchievement;
+			public int NormalMainStageLength;
+			public int EliteMainStageLength;
+			public StoryStageInfo.StageData[] NormalStageDataList;
+			public StoryStageInfo.StageData[] EliteStageDataList;
+		}
+
+		/// <summary>
+		/// A side's rank of 4 in an episode summary means the side does not exist.
+		/// </summary>
+		private const ushort NOT_EXIST_RANK = 4;
+
+		[SerializeField]
+		private StorySelect storySelect;
+		[SerializeField]
+		private StoryMap storyMap;
+		[SerializeField]
+		private StoryStageInfo storyStageInfo;
+
+		private List<ChapterData> chapterDataList = new List<ChapterData>();
+
+		/// <summary>
+		/// The chapter whose map is open.
+		/// </summary>
+		private ChapterData openedChapter;
+
+		private void Start()
+		{
+			storySelect.OnSelectStory.Subscribe(selected => {
+				var chapter = chapterDataList[selected["Chapter"]];
+				chapter.SelectedEpisodeIndex = selected["Episode"];
+				storySelect.CloseStorySelect();
+				openedChapter = chapter;
+				// The chapter panels report the normal list as 0 and the hard list as 1.
+				storyMap.OpenMap(chapter, selected["IsNormal"] == 0);
+			}).AddTo(this);
+
+			storyMap.OnLoadNormalEpisode.Subscribe(index => LoadEpisode(index, true)).AddTo(this);
+			storyMap.OnLoadEliteEpisode.Subscribe(index => LoadEpisode(index, false)).AddTo(this);
+			storyMap.OnSelectStage.Subscribe(stageData => storyStageInfo.Open(stageData)).AddTo(this);
+			storyMap.OnCloseMap.Subscribe(clearEpisodeID => {
+				storyStageInfo.Close();
+				storySelect.OpenStorySelect(clearEpisodeID);
+			}).AddTo(this);
+
+			Elsavio.Story.WebApiRequester.ChapterList().Do(res => {
+				SetChapters(res.StoryChapters);
+			}).Subscribe(_ => {});
+		}
+
+		private void SetChapters(StoryChapter[] chapters)
+		{
+			var localizationManager = GlobalContainer.LocalizationManager;
+			for (var i = 0; i < chapters.Length; i++) {
+				var chapter = chapters[i];
+				var data = new ChapterData {
+					ID = chapter.ID,
+					Index = i,
+					Name = localizationManager.GetText(chapter.TextKey + ".Name"),
+					NecessaryPlayerLevel = chapter.NecessaryPlayerLevel,
+					IsOpenNormal = chapter.NormalStoryIsOpen,
+					IsOpenElite = chapter.BackStoryIsOpen,
+					IsClearNormal = chapter.NormalStoryIsClear,
+					FixedBattleID = chapter.FixedBattleID,
+					EpisodeDataList = chapter.Episodes.Select((episode, index) => new EpisodeData {
+						ID = episode.ID,
+						Index = index,
+						TotalNo = episode.No,
+						Name = localizationManager.GetText(episode.TextKey + ".Name"),
+						GameStoryID = episode.GameStoryID,
+						previousEpisodeIDList = episode.PreviousEpisodeIDs,
+						NextEpisodeIDList = episode.NextEpisodeIDs,
+						NecessaryCharacterIDList = episode.NecessaryCharacterIDs,
+						IsOpenNormal = episode.NormalStoryIsOpen && !episode.IsForciblyClosed,
+						IsOpenElite = episode.BackStoryIsOpen && !episode.IsForciblyClosed,
+						IsClearNormal = episode.NormalStoryIsClear,
+						IsClearElite = episode.BackStoryIsClear,
+						NormalAchievement = episode.NormalRank == NOT_EXIST_RANK ? 0u : episode.NormalRank,
+						EliteAchievement = episode.BackRank == NOT_EXIST_RANK ? 0u : episode.BackRank,
+					}).ToArray(),
+				};
+				chapterDataList.Add(data);
+				storySelect.CreateChapterPanel(data);
+			}
+			OpenDefault();
+		}
+
+		/// <summary>
+		/// Focuses the chapter of the "SelectedChapter" query, else the last open one; on a return
+		/// with "SelectedEpisode" set, opens that episode's map in the world of "WorldType".
+		/// </summary>
+		private void OpenDefault()
+		{
+			if (chapterDataList.Count == 0) {
+				return;
+			}
+			var chapterID = (uint)UILoading.Instance.GetQuery("SelectedChapter");
+			var chapter = chapterDataList.FirstOrDefault(c => c.ID == chapterID);
+			if (chapter == null) {
+				chapter = chapterDataList.LastOrDefault(c => c.IsOpenNormal) ?? chapterDataList[0];
+			}
+			storySelect.SetDefaultChapterPanel(chapter.ID);
+
+			var episodeID = (uint)UILoading.Instance.GetQuery("SelectedEpisode");
+			var episodeIndex = System.Array.FindIndex(chapter.EpisodeDataList, e => e.ID == episodeID);
+			if (episodeID == 0 || episodeIndex < 0) {
+				storySelect.OpenStorySelect(0);
+				return;
+			}
+			chapter.SelectedEpisodeIndex = episodeIndex;
+			storySelect.CloseStorySelect();
+			openedChapter = chapter;
+			var isNormal = UILoading.Instance.GetQuery("WorldType") != (int)DifficultWorldType.DifficultWorldElite;
+			storyMap.OpenMap(chapter, isNormal);
+		}
+
+		private void LoadEpisode(int index, bool isNormal)
+		{
+			var episode = openedChapter.EpisodeDataList[index];
+			Elsavio.Story.WebApiRequester.Episode(episode.ID, StoryCategory.NormalStory).Do(res => {
+				var stages = res.StoryEpisode.Stages.Select(stage => new StoryStageInfo.StageData {
+					StageID = stage.ID,
+					Type = stage.Type,
+					IsOpen = stage.IsOpen,
+					Rank = stage.Rank,
+					Stamina = stage.Stamina,
+					PlayCount = stage.BattleNum,
+					ResetNum = stage.ResetNum,
+				}).ToArray();
+				var mainStageLength = stages.Count(stage => stage.Type == StageType.NormalStage);
+				if (isNormal) {
+					episode.NormalStageDataList = stages;
+					episode.NormalAchievement = res.StoryEpisode.Rank;
+					episode.NormalMaxAchievement = res.StoryEpisode.MaxRank;
+					episode.NormalMainStageLength = mainStageLength;
+				} else {
+					episode.EliteStageDataList = stages;
+					episode.EliteAchievement = res.StoryEpisode.Rank;
+					episode.EliteMaxAchievement = res.StoryEpisode.MaxRank;
+					episode.EliteMainStageLength = mainStageLength;
+				}
+				storyMap.InitEpisodeMap(index, isNormal, true);
+			}).Subscribe(_ => {});
+		}
+	}
+}

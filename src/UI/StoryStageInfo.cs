@@ -1,0 +1,61 @@
+using Elsavio.Core.Game.Story;
+using UniRx;
+using UnityEngine;
+
+namespace Elsavio.UI
+{
+	/// <summary>
+	/// The panel of the stage chosen on a story map. It hands the stage to the quick battle panel
+	/// and, when the day's plays are used up, to the battle count reset panel.
+	/// </summary>
+	public class StoryStageInfo : MonoBehaviour
+	{
+		/// <summary>
+		/// One stage of an episode as the map and the stage panels show it.
+		/// </summary>
+		public class StageData
+		{
+			public uint StageID;
+			public StageType Type;
+			public bool IsOpen;
+			public byte Rank;
+			public ushort Stamina;
+			public uint PlayCount;
+			public uint ResetNum;
+		}
+
+		[SerializeField]
+		private QuickBattleController quickBattleController;
+		[SerializeField]
+		private BattleNumResetPanel battleNumResetPanel;
+
+		private StageData stageData;
+
+		private void Start()
+		{
+			quickBattleController.OnPlayQuickBattle.Subscribe(playCount => {
+				stageData.PlayCount = playCount;
+			}).AddTo(this);
+			quickBattleController.OnNoChance.Subscribe(_ => {
+				battleNumResetPanel.Open(stageData.StageID, stageData.ResetNum);
+			}).AddTo(this);
+			battleNumResetPanel.OnResetBattleNum.Subscribe(resetNum => {
+				stageData.ResetNum = resetNum;
+				stageData.PlayCount = 0;
+				quickBattleController.SetQuickBattle(stageData);
+			}).AddTo(this);
+		}
+
+		public void Open(StageData data)
+		{
+			stageData = data;
+			gameObject.SetActive(true);
+			quickBattleController.SetQuickBattle(data);
+		}
+
+		public void Close()
+		{
+			gameObject.SetActive(false);
+		}
+	}
+}

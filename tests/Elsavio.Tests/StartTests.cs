@@ -1,0 +1,89 @@
+using System.IO;
+using System.Linq;
+using Elsavio.Player;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Elsavio.Tests
+{
+    /// <summary>
+    /// The start job as the player runs it: the Login scene of the scene table against the game server
+    /// stand-in with its fixture sets, driven through the player's commands.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-start-" + Guid.NewGuid().ToString("N"));
+        readonly Commands _commands = new Commands(TextWriter.Null);
+        GameServer.FixtureServer _server;
+
+        void _startTitle(string fixtureSet)
+        {
+            Host.Reset();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
+            PlayerPrefs.Reload();
+            _server = new GameServer.FixtureServer(fixtureSet);
+            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
+            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
+            SceneTable.Register();
+            SceneManager.LoadScene(SceneTable.FirstScene);
+            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+        }
+
+        public void Dispose()
+        {
+            _server?.Dispose();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
+            PlayerPrefs.Reload();
+            if (Directory.Exists(_data)) Directory.Delete(_data, true);
+        }
+
+        static bool _decideEnabled() =>
+            GameObject.Find("changeNamePanel/btnDecideName").GetComponent<BtnCommon>().isEnable;
+
+        [Fact]
+        public void RegisteredPlayerLogsInAnonymouslyAndReachesMainAfterStart()
+        {
+            _startTitle(null);
+            var login = _server.Requests.Single(r => r.Path == "api/Account/LoginWithGooglePlayGamesAccount");
+            Assert.StartsWith("ANON_", login.Field("idToken"));
+            Assert.Equal(login.Field("idToken"), PlayerPrefs.GetString("Generic_User_id"));
+            Assert.Equal("1001", GameObject.Find("LoginController/txtID").GetComponent<UnityEngine.UI.Text>().text);
+
+            Assert.Null(_commands.Tap("btnStartGame"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f));
+        }
+
+        [Fact]
+        public void NewPlayerAgreesNamesAndIsRegisteredBeforeTheTutorialBattle()
+        {
+            _startTitle("newplayer");
+            Assert.Null(_commands.Tap("btnStartGame"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("termsPanel/btnAgreeTerms") != null, 5f));
+            Assert.Null(_commands.Tap("btnAgreeTerms"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("changeNamePanel/inputField") != null, 5f));
+
+            Assert.Null(_commands.Type("inputField", "   "));
+            Assert.False(_decideEnabled());
+            _commands.Tap("btnDecideName");
+            Assert.DoesNotContain(_server.Requests, r => r.Path == "api/Player/Register");
+
+            Assert.Null(_commands.Type("inputField", "Hero"));
+            Assert.True(_decideEnabled());
+            Assert.Null(_commands.Tap("btnDecideName"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "BattleScene", 10f));
+            Assert.Equal("Hero", _server.Requests.Single(r => r.Path == "api/Player/Register").Field("name"));
+        }
+
+        [Fact]
+        public void CacheClearReloadsTheTitleAndLoadsEverythingAgain()
+        {
+            _startTitle(null);
+            Assert.Null(_commands.Tap("_btnCacheClear"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("cacheClearConfirmPanel/btnOK") != null, 5f));
+            var before = _server.Requests.Length;
+            Assert.Null(_commands.Tap("cacheClearConfirmPanel/btnOK"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Skip(before).Any(r => r.Path == "api/Master/ConfigMaster"), 10f));
+            Assert.Equal("Login", SceneManager.GetActiveScene().name);
+        }
+    }
+}
