@@ -28,6 +28,10 @@ public class SceneContainer {
     return _getOrGlobal(() => GlobalContainer.TimeHandler);
   }
 
+  public static BattleScene.MonoBehaviours.Factory GetFactory() {
+    return _container.Get<BattleScene.MonoBehaviours.Factory>();
+  }
+
   static T _getOrGlobal<T>(Func<T> global) {
     try {
       return _container.Get<T>();

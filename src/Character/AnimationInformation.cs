@@ -11,5 +11,10 @@ namespace Elsavio.Character
 		public float Duration { get; set; }
 
 		public float[] EventTimes { get; set; }
+
+		/// <summary>
+		/// The event times as an action reads them: when each of its triggers fires.
+		/// </summary>
+		public float[] TriggerTimes { get { return EventTimes; } }
 	}
 }

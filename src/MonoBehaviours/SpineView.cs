@@ -22,6 +22,10 @@ namespace Elsavio.MonoBehaviours
 
 		private bool _isHooked;
 
+		private bool _isInitialized;
+
+		private Subject<bool> _onCompleteInitializeSubject = new Subject<bool>();
+
 		protected override void Awake()
 		{
 			base.Awake();
@@ -31,6 +35,17 @@ namespace Elsavio.MonoBehaviours
 		protected void Start()
 		{
 			_hook();
+			_isInitialized = true;
+			_onCompleteInitializeSubject.OnNext(true);
+			_onCompleteInitializeSubject.OnCompleted();
+		}
+
+		/// <summary>
+		/// True once the view has started, then completes; at once if it already has.
+		/// </summary>
+		public IObservable<bool> GetOnCompleteInitializeObservable()
+		{
+			return _isInitialized ? Observable.Return(true) : _onCompleteInitializeSubject.AsObservable();
 		}
 
 		public new virtual bool SetActive(bool active)

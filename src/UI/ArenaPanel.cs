@@ -74,7 +74,7 @@ namespace Elsavio.UI{
 			skinLevel = new Elsavio.Core.Game.Character.Skin(battleCharacterMaxLevel.EvolutionLevel, isDeca).GetSkinLevel();
 			orderInLayer = masterCharacter.OrderInLayer;
 			foreach (BattleCharacter status in data.DeckCharacters) {
-				CharacterStatus charaStatus = new CharacterStatus(status, GlobalContainer.MasterManager.CharacterMaster.Get(status.CharacterID));
+				Game.CharacterStatus charaStatus = new Game.CharacterStatus(status, GlobalContainer.MasterManager.CharacterMaster.Get(status.CharacterID));
 				// Each character's score is cast to int before summing.
 				totalScore += (int)charaStatus.Score;
 			}

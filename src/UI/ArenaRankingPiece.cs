@@ -37,7 +37,7 @@ namespace Elsavio.UI{
 			uint characterID = rankData.AvatarCharacterID;
 			int totalScore = 0;
 			foreach (BattleCharacter status in rankData.DeckCharacters) {
-				CharacterStatus charaStatus = new CharacterStatus(status, GlobalContainer.MasterManager.CharacterMaster.Get(status.CharacterID));
+				Game.CharacterStatus charaStatus = new Game.CharacterStatus(status, GlobalContainer.MasterManager.CharacterMaster.Get(status.CharacterID));
 				totalScore += (int)charaStatus.Score;
 			}
 

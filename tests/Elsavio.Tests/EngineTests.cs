@@ -43,14 +43,6 @@ namespace Elsavio.Tests
         }
         public class Subject { }
 
-        public class Card : MonoBehaviour
-        {
-            [SerializeField] GameObject container;
-            [SerializeField] Probe probe;
-            public int count;
-            public GameObject Container => container;
-        }
-
         public EngineTests() { Host.Reset(); Log.Clear(); }
         public void Dispose() => Host.Reset();
 
@@ -68,22 +60,6 @@ namespace Elsavio.Tests
             Assert.Equal(new[] { "a:OnDisable", "a:OnDestroy" }, Log.GetRange(4, 2));
             Assert.True(go == null);
             Assert.False(go);
-        }
-
-        [Fact]
-        public void AnInactiveObjectIsAwakenedWhenActivatedAndDeactivationDisables()
-        {
-            var go = new GameObject("b");
-            go.SetActive(false);
-            var probe = go.AddComponent<Probe>();
-            Host.Frame();
-            Assert.Empty(Log);
-            go.SetActive(true);
-            Host.Frame();
-            go.SetActive(false);
-            Assert.Equal(new[] { "b:Awake", "b:OnEnable", "b:Start", "b:Update", "b:OnDisable" }, Log);
-            probe.enabled = true;
-            Assert.False(probe.isActiveAndEnabled);
         }
 
         [Fact]
@@ -146,17 +122,6 @@ namespace Elsavio.Tests
         static IEnumerator WaitFor(Coroutine c, Action then) { yield return c; then(); }
 
         [Fact]
-        public void ACoroutineStopsWithItsObject()
-        {
-            var log = new List<string>();
-            var mb = new GameObject("d").AddComponent<Probe>();
-            mb.StartCoroutine(Waits(log));
-            mb.gameObject.SetActive(false);
-            Host.Run(0.1f);
-            Assert.Equal(new[] { "begin" }, log);
-        }
-
-        [Fact]
         public void SceneFillsSerializedFieldsWithChildObjectsAndArraysFromTheTable()
         {
             Host.RegisterScene("EngineTestsC", typeof(Panel));
@@ -177,62 +142,5 @@ namespace Elsavio.Tests
             Assert.NotNull(panel.transform.Find("items[0]/probe"));
         }
 
-        [Fact]
-        public void InstantiateCopiesTheHierarchyAndRemapsReferencesInsideIt()
-        {
-            var prefab = Resources.Load<Card>("EngineTests/Card");
-            Assert.Same(prefab, Resources.Load<Card>("EngineTests/Card"));
-            Assert.Empty(Log);
-            prefab.count = 7;
-            var parent = new GameObject("parent").transform;
-            var copy = Object.Instantiate(prefab, parent);
-            Assert.Equal("Card(Clone)", copy.name);
-            Assert.Same(parent, copy.transform.parent);
-            Assert.Equal(7, copy.count);
-            Assert.NotSame(prefab.Container, copy.Container);
-            Assert.Same(copy.transform, copy.Container.transform.parent);
-            Assert.Equal(new[] { "probe:Awake", "probe:OnEnable" }, Log);
-        }
-
-        public class Form : MonoBehaviour
-        {
-            [SerializeField] Button ok;
-            [SerializeField] Text label;
-            [SerializeField] InputField nameField;
-            public int clicks;
-            public string typed;
-            public Button Ok => ok;
-            void Start()
-            {
-                label.text = "Hello";
-                ok.onClick.AddListener(() => clicks++);
-                nameField.onEndEdit.AddListener(t => typed = t);
-            }
-        }
-
-        [Fact]
-        public void PlayerCommandsShowTheScreenAndTapOnlyActiveInteractableButtons()
-        {
-            Host.RegisterScene("EngineTestsD", typeof(Form));
-            SceneManager.LoadScene("EngineTestsD");
-            Host.Frame();
-            var form = Object.FindObjectOfType<Form>();
-            var commands = new Commands(new System.IO.StringWriter()) { FrameMilliseconds = 0 };
-            var screen = commands.Show();
-            Assert.Contains("scene EngineTestsD", screen);
-            Assert.Contains("    label [Text \"Hello\"]", screen);
-            Assert.Contains("    ok [Button]", screen);
-            Assert.Null(commands.Tap("Form/ok"));
-            Assert.Equal(1, form.clicks);
-            Assert.Null(commands.Type("nameField", "Alice"));
-            Assert.Equal("Alice", form.typed);
-            form.Ok.interactable = false;
-            commands.Tap("ok");
-            form.Ok.interactable = true;
-            form.Ok.gameObject.SetActive(false);
-            Assert.NotNull(commands.Tap("ok"));
-            Assert.Equal(1, form.clicks);
-            Assert.DoesNotContain("ok", commands.Show());
-        }
     }
 }

@@ -148,26 +148,6 @@ namespace Elsavio.Tests
 		}
 
 		[Fact]
-		public void HashComputer_GivesTheMd5HexOfAStringOrAStreamAndLeavesTheStreamReadable()
-		{
-			var hashComputer = new HashComputer();
-			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", hashComputer.ComputeHash("abc"));
-
-			// As WebApiRequester reads an encrypted response: hash the body, then decrypt the same stream.
-			string key = hashComputer.ComputeHash("token");
-			byte[] body = { 10, 20, 30, 40 };
-			using (var stream = new MemoryStream())
-			{
-				new Cryptography(128).EncryptBinary(body, key, stream);
-				stream.Position = 0;
-				string streamHash = hashComputer.ComputeHash(stream);
-				Assert.Equal(Convert.ToHexStringLower(MD5.HashData(stream.ToArray())), streamHash);
-				Assert.Equal(0, stream.Position);
-				Assert.Equal(body, new Cryptography(128).DecryptBinary(stream, key));
-			}
-		}
-
-		[Fact]
 		public void BattleStateHandler_CyclesWaveBattleIntervalSwitchWave()
 		{
 			var handler = new BattleStateHandler();

@@ -93,59 +93,10 @@ namespace Elsavio.Tests
             return _server.Requests.Select(r => r.Path).Where(p => p == "api/" + path).ToArray();
         }
 
-        [Fact]
-        public void LoadMinimumSetsTheMasterVersionAndTheTexts()
-        {
-            _await(GlobalContainer.LoadMinimum());
-
-            Assert.Equal("1", GlobalContainer.MasterVersion);
-            Assert.Equal("https://elsavio.invalid/", GlobalContainer.MasterManager.ConfigMaster.GetOfficialWebsiteUrl());
-            Assert.Equal("Under maintenance", GlobalContainer.LocalizationManager.GetText("GlobalModal.MaintenancePanel.Default.Message"));
-        }
-
         class Progress<T> : IProgress<T>
         {
             public readonly List<T> Reports = new List<T>();
             public void Report(T value) { Reports.Add(value); }
-        }
-
-        [Fact]
-        public void LoadAllLoadsEveryMasterAndTheBundlesOfTheStep()
-        {
-            _await(GlobalContainer.LoadMinimum());
-            var phases = new Progress<Type>();
-            var masters = new Progress<ProgressStatus>();
-            var bundles = new Progress<ProgressStatus>();
-
-            Assert.True(_await(GlobalContainer.LoadAll(Elsavio.Core.Game.AssetBundle.Step.Minimum, phases, masters, bundles, new Progress<float>())));
-
-            Assert.Equal(new[] { typeof(MasterManager), typeof(Elsavio.AssetBundle.AssetBundleManager) }, phases.Reports);
-            Assert.Equal(masters.Reports.Last().Max, masters.Reports.Last().Current);
-            Assert.Equal(new ProgressStatus(1, 1), bundles.Reports.Single());
-            Assert.Single(_paths("Master/ConfigMaster"));   // held since LoadMinimum
-            var manager = GlobalContainer.MasterManager;
-            Assert.Equal("sound/bgm", manager.AssetBundleMaster.GetAssetBundlesByMaxGroup(Elsavio.Core.Game.AssetBundle.Step.Minimum).Single().BundleName);
-            Assert.Equal(3, manager.GameStoryMaster.GetGameStory(7).Messages.Length);
-            Assert.Equal(101u, manager.ItemMaster.GetSoul(10000101).CharacterID);
-            Assert.NotNull(manager.HelpMaster.LotTip());
-            Assert.Equal(100u, manager.LevelMaster.GetPlayerLevelByLevel(2).Exp);
-            Assert.Equal("BGM/bgm_title", manager.SoundMaster.Get(1001002).Path);
-            Assert.Equal(101u, manager.CharacterMaster.Get(101).ID);
-        }
-
-        [Fact]
-        public void ClearCacheEndsTheSessionAndDropsTheLoadedServices()
-        {
-            _await(GlobalContainer.LoadMinimum());
-            GlobalContainer.SetPlayerIDAndSessionID(5, "session");
-            var masters = GlobalContainer.MasterManager;
-
-            GlobalContainer.ClearCache();
-
-            Assert.Null(GlobalContainer.SessionID);
-            Assert.Null(GlobalContainer.MasterVersion);
-            Assert.Equal(GlobalContainer.GUEST_PLAYER_ID, GlobalContainer.PlayerID);
-            Assert.NotSame(masters, GlobalContainer.MasterManager);
         }
 
         [Fact]

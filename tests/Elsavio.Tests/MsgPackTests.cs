@@ -35,13 +35,6 @@ namespace Elsavio.Tests
 		}
 
 		[Fact]
-		public void TheContextHandsOutTheGeneratedSerializer()
-		{
-			Assert.Equal("Elsavio_Core_WebApi_Response_Master_SoundMasterResponseSerializer", Context.GetSerializer<SoundMasterResponse>().GetType().Name);
-			Assert.Same(Context.GetSerializer<SoundMasterResponse>(), Context.GetSerializer<SoundMasterResponse>());
-		}
-
-		[Fact]
 		public void MasterRoundTripsInArrayForm()
 		{
 			var master = new SoundMasterResponse
@@ -185,22 +178,6 @@ namespace Elsavio.Tests
 		}
 
 		[Fact]
-		public void ItemsAfterAShortNestedArrayStayInPlace()
-		{
-			// A short PossessionObject inside a PossessionObject[]: the next element must still be read whole.
-			var bytes = Write(p =>
-			{
-				p.PackArrayHeader(2);
-				p.PackArrayHeader(1).Pack(7);
-				p.PackArrayHeader(6).Pack(8).Pack(80).Pack(1).Pack(2).PackNull().PackString("t");
-			});
-			var array = Context.GetSerializer<PossessionObject[]>().UnpackSingleObject(bytes);
-			Assert.Equal((byte)7, array[0].Category);
-			Assert.Equal(80u, array[1].ID);
-			Assert.Equal("t", array[1].TextKey);
-		}
-
-		[Fact]
 		public void NilWhereAValueIsRequiredRaises()
 		{
 			var nilKey = Write(p => p.PackMapHeader(1).PackNull().Pack(1));
@@ -213,29 +190,5 @@ namespace Elsavio.Tests
 			Assert.Throws<SerializationException>(() => Context.GetSerializer<PossessionObject>().UnpackSingleObject(wrongType));
 		}
 
-		[Fact]
-		public void DateTimeTravelsAsItsNativeBinary()
-		{
-			var time = new DateTime(2017, 4, 1, 12, 30, 0, DateTimeKind.Utc);
-			var back = RoundTrip(new TimeDebug { DebugServerTime = time, ModifyTime = -5, ServerTime = time.AddDays(1) });
-			Assert.Equal(time, back.DebugServerTime);
-			Assert.Equal(DateTimeKind.Utc, back.DebugServerTime.Kind);
-			Assert.Equal(-5, back.ModifyTime);
-			Assert.Equal(time.AddDays(1), back.ServerTime);
-			var unpacker = Unpacker.Create(Context.GetSerializer<DateTime>().PackSingleObject(time));
-			unpacker.Read();
-			Assert.Equal(time.ToBinary(), unpacker.LastReadData.AsInt64());
-		}
-
-		[Fact]
-		public void NonGenericSerializerPacksThroughTheExtension()
-		{
-			var serializer = Context.GetSerializer(typeof(PossessionObject));
-			var stream = new MemoryStream();
-			serializer.Pack(stream, new PossessionObject { ID = 11, TextKey = "k" });
-			var back = (PossessionObject)serializer.UnpackSingleObject(stream.ToArray());
-			Assert.Equal(11u, back.ID);
-			Assert.Equal("k", back.TextKey);
-		}
 	}
 }

@@ -92,10 +92,10 @@ namespace Elsavio.BattleScene.MonoBehaviours
 				_onCommandSoundSubject.OnNext(new SoundEvent() { SoundID = 2002104, Command = SoundCommand.Play });
 
 				// 画面上で上下する処理
-				float diffX = Random.Range(-1.0f, 1.0f);
+				float diffX = UnityEngine.Random.Range(-1.0f, 1.0f);
 				// The box spreads mostly sideways (±1 across, ±0.1 up or down), and z stays the
 				// same.
-				float diffY = Random.Range(-0.1f, 0.1f);
+				float diffY = UnityEngine.Random.Range(-0.1f, 0.1f);
 				Vector3 endPoint = new Vector3(_transform.position.x + diffX, _transform.position.y + diffY, _transform.position.z);
 				_transform.DOMove(endPoint, _moveDuration).SetEase(Ease.OutQuad);
 			}

@@ -382,7 +382,7 @@ namespace Elsavio.UI.GameStory
 
         private bool _hasAnimation(CharacterView characterView, CharacterAnimation animation)
         {
-            return characterView.GetAnimationNames().Any(animName => animName == Constant.ANIMATION_NAME_MAP[animation]);
+            return characterView.GetAnimationNames().Any(animName => animName == Elsavio.Core.Game.Character.Constant.ANIMATION_NAME_MAP[animation]);
         }
 
         /// <summary>
