@@ -20,8 +20,8 @@ namespace Elsavio.Player
             ("Login", new[]
             {
                 "Elsavio.UI.UILoading", "Elsavio.UI.BackButtonController", "Elsavio.UI.SoundController",
-                "fenvanor.ServiceManager", "UnityAdsController", "Elsavio.GlobalModal.GlobalModalController",
-                "Elsavio.Login.LoginController",
+                "fenvanor.ServiceManager", "UnityAdsController", "Elsavio.UI.ItemListManager",
+                "Elsavio.GlobalModal.GlobalModalController", "Elsavio.Login.LoginController",
             }, () =>
             {
                 Set("LoginController/btnStartGame", "Elsavio.BtnCommon", "isEnable", false);
@@ -33,13 +33,34 @@ namespace Elsavio.Player
             ("Main", new[]
             {
                 "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.MyPageController",
-            }, null),
+            }, () =>
+            {
+                foreach (var (button, scene) in new[] { ("btnShop", "Shop"), ("btnGacha", "Gacha"), ("btnGuild", "Guild"), ("btnStory", "Story"),
+                    ("btnArena", "Arena"), ("btnTrial", "Trial"), ("btnTraining", "Training"), ("btnExpedition", "Expedition"), ("btnRaidBoss", "RaidBoss") })
+                    Set("MyPageController/" + button, "Elsavio.UI.BtnLoadLevel", "sceneName", scene);
+                Inactive("MyPageController/openConditionPanel", "MyPageController/guildChatController", "MyPageController/btnExpedition",
+                    "MyPageController/debugButtonContainer", "MyPageController/quitApplicationPanel", "MyPageController/LoadImage",
+                    "MyPageController/_loadingBarContainer", "MyPageController/openingEffect", "MyPageController/iconDailyQuestAttention",
+                    "MyPageController/iconAchievedDailyQuest", "MyPageController/iconGachaNotice", "MyPageController/iconShopNotice",
+                    "MyPageController/iconEquipNotice", "MyPageController/iconSkillNotice", "MyPageController/iconBigBossNotice",
+                    "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
+            }),
             ("BattleScene", new string[0], null),
+        };
+
+        // Serialized arrays whose length the scene file gives: (type, field, length).
+        static readonly (string Type, string Field, int Length)[] ArrayLengths =
+        {
+            ("Elsavio.UI.MyPageController", "dailyQuestAttentionList", 3),
+            ("Elsavio.UI.LuckyBoxPanel", "luckyBoxItemList", 3),
+            ("Elsavio.UI.ShowAdsPanel", "rewardSprites", 3),
         };
 
         public static void Register()
         {
             var game = typeof(Elsavio.Container).Assembly;
+            foreach (var (type, field, length) in ArrayLengths)
+                if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
             foreach (var (scene, names, setup) in Scenes)
             {
                 var types = names.Select(n => (Name: n, Type: game.GetType(n))).ToList();

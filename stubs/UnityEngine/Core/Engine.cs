@@ -369,7 +369,7 @@ namespace UnityEngine
         }
 
         // ---- scenes and prefabs: serialized fields filled as a scene file would ----
-        const int MaxDepth = 4;
+        const int MaxDepth = 6;
         static Dictionary<Type, Component> _sceneComponents;
 
         internal static void LoadPendingScene()
