@@ -45,7 +45,12 @@ namespace Elsavio.Player
                     "MyPageController/iconEquipNotice", "MyPageController/iconSkillNotice", "MyPageController/iconBigBossNotice",
                     "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
             }),
-            ("BattleScene", new string[0], null),
+            ("BattleScene", new[]
+            {
+                "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
+                "Elsavio.BattleScene.MonoBehaviours.FollowCamera", "Elsavio.BattleScene.MonoBehaviours.TimeUIView",
+                "Elsavio.BattleScene.MonoBehaviours.InitialErrorPanel",
+            }, () => Inactive("InitialErrorPanel")),
         };
 
         // Serialized arrays whose length the scene file gives: (type, field, length).

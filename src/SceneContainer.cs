@@ -32,6 +32,10 @@ public class SceneContainer {
     return _container.Get<BattleScene.MonoBehaviours.Factory>();
   }
 
+  public static BattleScene.CharacterManager GetCharacterManager() {
+    return _container.Get<BattleScene.CharacterManager>();
+  }
+
   static T _getOrGlobal<T>(Func<T> global) {
     try {
       return _container.Get<T>();

@@ -11,8 +11,8 @@ namespace Elsavio.UI
 	/// The player's item counts (Inventory/Get), kept across scenes and changed locally as the
 	/// screens hand out or use items. Items are keyed by their item ID. When added souls reach
 	/// what a character not yet owned needs, it opens the character's get modal and reports it
-	/// through OnGetCharacter. (The evolution modal of an owned character, OnEvolutionCharacter,
-	/// waits for the character status that EvolutionCharacterModal needs.)
+	/// through OnGetCharacter; for an owned character it opens its evolution modal and reports it
+	/// through OnEvolutionCharacter.
 	/// Each scene that reads it holds one; the one kept from an earlier scene reloads the counts
 	/// when a new scene starts, and the new scene's copy is destroyed.
 	/// </summary>
@@ -21,6 +21,8 @@ namespace Elsavio.UI
 		public static ItemListManager Instance { get; private set; }
 
 		public Subject<GetCharacterModal> OnGetCharacter = new Subject<GetCharacterModal>();
+
+		public Subject<EvolutionCharacterModal> OnEvolutionCharacter = new Subject<EvolutionCharacterModal>();
 
 		private Dictionary<uint, uint> _itemCounts = new Dictionary<uint, uint>();
 
@@ -161,8 +163,8 @@ namespace Elsavio.UI
 			return next != null ? next.Soul : 0u;
 		}
 
-		// Souls that reach the need unlock a character not yet owned; the souls spent are taken
-		// off the count.
+		// Souls that reach the need unlock a character not yet owned or evolve an owned one; the
+		// souls spent are taken off the count.
 		private void _checkSoul(uint soulID, int getNum)
 		{
 			var soul = GlobalContainer.MasterManager.ItemMaster.GetSoul(soulID);
@@ -176,6 +178,12 @@ namespace Elsavio.UI
 			bool isOwned = BattleCharacterSelect.Instance != null
 				&& BattleCharacterSelect.Instance.GetPlayerCharacter(soul.CharacterID) != null;
 			if (isOwned) {
+				// The modal reads the counts as they stand before the souls are spent.
+				var evolutionModal = Instantiate(Resources.Load<EvolutionCharacterModal>("UI/EvolutionCharacterModal"));
+				evolutionModal.OpenModal(soul.CharacterID, getNum);
+				_itemCounts[soulID] = GetItemCount(soulID) - need;
+				OnEvolutionCharacter.OnNext(evolutionModal);
+				_needSouls.Remove(soul.CharacterID);
 				return;
 			}
 			_itemCounts[soulID] = GetItemCount(soulID) - need;

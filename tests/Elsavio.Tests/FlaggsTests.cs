@@ -6,6 +6,7 @@ using System.Threading;
 
 namespace Elsavio.Tests
 {
+	using Character = fenvanor.flat.Character;
 	// Inside the namespace, so that fenvanor.flat's Character and Gear come before the namespaces Elsavio.Character and Elsavio.Gear.
 	using Elsavio.BattleScene;
 	using Elsavio.Cache;

@@ -18,6 +18,12 @@ namespace Elsavio.Tests
 
         void _startTitle(string fixtureSet)
         {
+            _loadLogin(fixtureSet);
+            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+        }
+
+        void _loadLogin(string fixtureSet)
+        {
             Host.Reset();
             Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
             PlayerPrefs.Reload();
@@ -26,7 +32,6 @@ namespace Elsavio.Tests
             GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
             SceneTable.Register();
             SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
         }
 
         public void Dispose()
@@ -72,6 +77,18 @@ namespace Elsavio.Tests
             Assert.Null(_commands.Tap("btnDecideName"));
             Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "BattleScene", 10f));
             Assert.Equal("Hero", _server.Requests.Single(r => r.Path == "api/Player/Register").Field("name"));
+        }
+
+        [Fact]
+        public void MaintenanceOnTheServerOpensTheMaintenancePanelOnTheTitle()
+        {
+            var set = Path.Combine(_data, "maintenance");
+            Directory.CreateDirectory(Path.Combine(set, "Master"));
+            File.WriteAllText(Path.Combine(set, "Master", "ConfigMaster.json"),
+                "{\"GlobalError\":{\"UnderMaintenance\":true,\"MaintenanceOpenedAt\":1700000000,\"MaintenanceClosedAt\":1700007200}}");
+            _loadLogin(set);
+            Assert.True(Host.RunUntil(() => UnityEngine.Object.FindObjectOfType<Elsavio.GlobalModal.MaintenancePanel>() != null, 30f));
+            Assert.Null(GameObject.Find("LoginController/_tapToStart"));
         }
 
         [Fact]

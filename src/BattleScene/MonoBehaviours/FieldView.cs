@@ -1,3 +1,5 @@
+using UniRx;
+
 namespace Elsavio.BattleScene.MonoBehaviours
 {
 	/// <summary>
@@ -7,6 +9,25 @@ namespace Elsavio.BattleScene.MonoBehaviours
 	public class FieldView : UIView
 	{
 		private byte _waveNo = 1;
+
+		private bool _isInitialized;
+
+		private Subject<Unit> _onInitializeFinishSubject = new Subject<Unit>();
+
+		private void Start()
+		{
+			_isInitialized = true;
+			_onInitializeFinishSubject.OnNext(Unit.Default);
+			_onInitializeFinishSubject.OnCompleted();
+		}
+
+		/// <summary>
+		/// Tells once the field is set up (its Start has run); at once when it already is.
+		/// </summary>
+		public IObservable<Unit> GetOnInitializeFinishObservable()
+		{
+			return _isInitialized ? Observable.Return(Unit.Default) : _onInitializeFinishSubject.AsObservable();
+		}
 
 		/// <summary>
 		/// Starts the switch to the wave (the camera's move takes the duration).
