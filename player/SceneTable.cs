@@ -2,6 +2,7 @@
 // fields filled by the engine stand-in), and each scene's set-up: what its scene file sets in the Inspector (objects
 // saved inactive, field values, event listeners).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -45,6 +46,23 @@ namespace Elsavio.Player
                     "MyPageController/iconEquipNotice", "MyPageController/iconSkillNotice", "MyPageController/iconBigBossNotice",
                     "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
             }),
+            ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
+            {
+                Ids("GachaController", "Elsavio.UI.GachaController", "btnGachaList", "tabList", "btnDetailList", "btnCloseConfirmList");
+                Inactive(Elements("GachaController", "confirmPanelList", 8).Concat(new[] { "GachaController/detailPanel", "GachaController/gachaResult",
+                    "GachaController/notEnoughGoldAlert", "GachaController/notEnoughMedalAlert", "GachaController/characterContainer",
+                    "GachaController/gachaCommentWrappr", "GachaController/vipGachaNotOpenAlert" }).Concat(PartyPanel).ToArray());
+            }),
+            ("Arena", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.ArenaController" }, () =>
+            {
+                Inactive(new[] { "ArenaController/coolTimePanel", "ArenaController/arenaInfo", "ArenaController/arenaHistoryPanel",
+                    "ArenaController/arenaRankingPanel", "ArenaController/coolTimeRecoverModal", "ArenaController/arenaPlayCountResetModal",
+                    "ArenaController/shopNotOpenAlert" }.Concat(PartyPanel).ToArray());
+            }),
+            ("Training", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.TrainingController" },
+                () => TrialTraining("TrainingController")),
+            ("Trial", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.TrialController" },
+                () => TrialTraining("TrialController")),
             ("BattleScene", new[]
             {
                 "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
@@ -59,6 +77,14 @@ namespace Elsavio.Player
             ("Elsavio.UI.MyPageController", "dailyQuestAttentionList", 3),
             ("Elsavio.UI.LuckyBoxPanel", "luckyBoxItemList", 3),
             ("Elsavio.UI.ShowAdsPanel", "rewardSprites", 3),
+            ("Elsavio.UI.GachaController", "btnGachaList", 8), ("Elsavio.UI.GachaController", "confirmPanelList", 8),
+            ("Elsavio.UI.GachaController", "btnCloseConfirmList", 8), ("Elsavio.UI.GachaController", "tabList", 5),
+            ("Elsavio.UI.GachaController", "gachaPanelList", 5), ("Elsavio.UI.GachaController", "btnDetailList", 5),
+            ("Elsavio.UI.GachaController", "gachaCommentList", 5),
+            ("Elsavio.UI.ArenaController", "arenaPanelList", 3), ("Elsavio.UI.ArenaController", "arenaHistoryPieceList", 2),
+            ("Elsavio.UI.TrainingController", "panelList", 2), ("Elsavio.UI.TrialController", "panelList", 2),
+            ("Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList", 2), ("Elsavio.UI.TrialTrainingStageInfo", "enemyIconList", 5),
+            ("Elsavio.UI.TrialTrainingStageInfo", "btnEnemyCaptionList", 5), ("Elsavio.UI.TrialTrainingStageInfo", "itemIconList", 4),
         };
 
         public static void Register()
@@ -73,6 +99,28 @@ namespace Elsavio.Player
                     Console.Error.WriteLine("scene " + scene + ": " + missing.Name + " is not in the build yet");
                 Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray(), setup);
             }
+        }
+
+        static readonly string[] PartyPanel = { "BattleCharacterSelect/panel", "BattleCharacterSelect/selectMercenaryPanel" };
+
+        static void TrialTraining(string controller)
+        {
+            Ids(controller + "/stageInfo", "Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList");
+            Inactive(new[] { controller + "/stageInfo", controller + "/notOpenModal", controller + "/noChanceAlert" }
+                .Concat(Elements(controller, "panelList", 2).Select(p => p + "/coolTimePanel")).Concat(PartyPanel).ToArray());
+        }
+
+        static IEnumerable<string> Elements(string path, string field, int length) =>
+            Enumerable.Range(0, length).Select(i => path + "/" + field + "[" + i + "]");
+
+        /// <summary>Each button of the arrays gets its index as its id, as set on each one in the Inspector.</summary>
+        static void Ids(string path, string typeName, params string[] fields)
+        {
+            var c = Component(path, typeName);
+            foreach (var field in fields)
+                if (c?.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(c) is Array buttons)
+                    for (int i = 0; i < buttons.Length; i++)
+                        if (buttons.GetValue(i) is BtnCommon button) button.id = i;
         }
 
         static void Inactive(params string[] paths)
