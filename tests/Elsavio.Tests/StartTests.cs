@@ -59,6 +59,23 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void HomeHubOpensEachFeatureSceneAndTheBackKeyReturnsToIt()
+        {
+            _startTitle(null);
+            Assert.Null(_commands.Tap("btnStartGame"));
+            foreach (var scene in new[] { "Gacha", "Arena", "Training", "Trial" })
+            {
+                // A home button opens its scene once the home page has loaded and unlocked it.
+                Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btn" + scene)?.GetComponent<BtnCommon>().isEnable == true, 10f));
+                Assert.Null(_commands.Tap("MyPageController/btn" + scene));
+                Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == scene, 10f), scene);
+                Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f), scene);
+                _commands.KeyBack();
+                Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f), scene);
+            }
+        }
+
+        [Fact]
         public void NewPlayerAgreesNamesAndIsRegisteredBeforeTheTutorialBattle()
         {
             _startTitle("newplayer");
