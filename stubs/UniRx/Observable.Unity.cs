@@ -1,6 +1,7 @@
 // Stand-in for UniRx (the Unity-bound Observable factories): coroutines and frame counts run on the
 // engine's frame loop (UnityEngine.Host); a subscriber that leaves cancels the coroutine.
 using System;
+using System.Runtime.ExceptionServices;
 using System.Collections;
 using System.Reactive.Disposables;
 using UnityEngine;
@@ -145,6 +146,7 @@ namespace UniRx
             {
                 bool hasNext;
                 try { hasNext = routine.MoveNext(); }
+                catch (SubscriberException error) { ExceptionDispatchInfo.Capture(error.InnerException).Throw(); throw; }
                 catch (Exception error) { observer.OnError(error); yield break; }
                 if (!hasNext) yield break;
                 yield return routine.Current;
@@ -155,7 +157,13 @@ namespace UniRx
         {
             if (token.IsCancellationRequested) return false;
             try { return routine.MoveNext() && !token.IsCancellationRequested; }
+            catch (SubscriberException error) { ExceptionDispatchInfo.Capture(error.InnerException).Throw(); throw; }
             catch (Exception error) { observer.OnError(error); return false; }
+        }
+
+        sealed class SubscriberException : Exception
+        {
+            public SubscriberException(Exception inner) : base(inner.Message, inner) { }
         }
 
         // Passes notifications on until the subscriber has gone, and at most one terminal one.
@@ -171,9 +179,12 @@ namespace UniRx
                 _token = token;
             }
 
+            // What the subscriber throws is not the coroutine's error: it stops the routine and goes to the log.
             public void OnNext(T value)
             {
-                if (!_stopped && !_token.IsCancellationRequested) _observer.OnNext(value);
+                if (_stopped || _token.IsCancellationRequested) return;
+                try { _observer.OnNext(value); }
+                catch (Exception error) { _stopped = true; throw new SubscriberException(error); }
             }
 
             public void OnError(Exception error)
