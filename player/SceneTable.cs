@@ -63,6 +63,13 @@ namespace Elsavio.Player
                 () => TrialTraining("TrainingController")),
             ("Trial", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.TrialController" },
                 () => TrialTraining("TrialController")),
+            ("Story", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.StoryController" }, () =>
+            {
+                Inactive(new[] { "storySelect/storyOpenPanel", "storyMap/clearEpisodePanel", "storyMap/storyRewardModal",
+                    "storyMap/achievementDescriptionModal", "storyMap/blockOverlay", "storyMap/processing",
+                    "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
+            }),
+            ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, null),
             ("BattleScene", new[]
             {
                 "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
@@ -85,6 +92,12 @@ namespace Elsavio.Player
             ("Elsavio.UI.TrainingController", "panelList", 2), ("Elsavio.UI.TrialController", "panelList", 2),
             ("Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList", 2), ("Elsavio.UI.TrialTrainingStageInfo", "enemyIconList", 5),
             ("Elsavio.UI.TrialTrainingStageInfo", "btnEnemyCaptionList", 5), ("Elsavio.UI.TrialTrainingStageInfo", "itemIconList", 4),
+            ("Elsavio.UI.StoryChapterPanel", "tabCategoryList", 2), ("Elsavio.UI.StoryChapterPanel", "categoryWrapperList", 2),
+            ("Elsavio.UI.StoryChapterPanel", "normalEpisodeList", 10), ("Elsavio.UI.StoryChapterPanel", "eliteEpisodeList", 10),
+            ("Elsavio.UI.StoryEpisodePanel", "btnStageList", 4),
+            ("Elsavio.UI.StoryMap", "txtNormalAchievementList", 3), ("Elsavio.UI.StoryMap", "txtEliteAchievementList", 3),
+            ("Elsavio.UI.StoryMap", "imgNormalTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "imgEliteTreasureBoxList", 3),
+            ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),
         };
 
         public static void Register()
@@ -101,7 +114,17 @@ namespace Elsavio.Player
             }
         }
 
-        static readonly string[] PartyPanel = { "BattleCharacterSelect/panel", "BattleCharacterSelect/selectMercenaryPanel" };
+        // The party panel's parts sit inside its panel object, which is saved inactive.
+        static string[] PartyPanel
+        {
+            get
+            {
+                var panel = GameObject.Find("BattleCharacterSelect/panel");
+                foreach (var part in new[] { "characterListWrapper", "characterPiece", "btnStartBattle", "btnClosePanel", "btnSelectMercenary" })
+                    GameObject.Find("BattleCharacterSelect/" + part)?.transform.SetParent(panel?.transform);
+                return new[] { "BattleCharacterSelect/panel", "BattleCharacterSelect/selectMercenaryPanel" };
+            }
+        }
 
         static void TrialTraining(string controller)
         {

@@ -95,7 +95,7 @@ namespace Elsavio.UI
 				storySelect.CloseStorySelect();
 				openedChapter = chapter;
 				// The chapter panels report the normal list as 0 and the hard list as 1.
-				storyMap.OpenMap(chapter, selected["IsNormal"] == 0);
+				OpenMap(chapter, selected["IsNormal"] == 0);
 			}).AddTo(this);
 
 			storyMap.OnLoadNormalEpisode.Subscribe(index => LoadEpisode(index, true)).AddTo(this);
@@ -162,25 +162,42 @@ namespace Elsavio.UI
 			if (chapter == null) {
 				chapter = chapterDataList.LastOrDefault(c => c.IsOpenNormal) ?? chapterDataList[0];
 			}
-			storySelect.SetDefaultChapterPanel(chapter.ID);
-
 			var episodeID = (uint)UILoading.Instance.GetQuery("SelectedEpisode");
 			var episodeIndex = System.Array.FindIndex(chapter.EpisodeDataList, e => e.ID == episodeID);
 			if (episodeID == 0 || episodeIndex < 0) {
+				// Opened before the focus: a later slide of its overlay would replace the focus slide,
+				// whose end shows only the focused chapter panel.
 				storySelect.OpenStorySelect(0);
+				storySelect.SetDefaultChapterPanel(chapter.ID);
 				return;
 			}
+			storySelect.SetDefaultChapterPanel(chapter.ID);
 			chapter.SelectedEpisodeIndex = episodeIndex;
 			storySelect.CloseStorySelect();
 			openedChapter = chapter;
 			var isNormal = UILoading.Instance.GetQuery("WorldType") != (int)DifficultWorldType.DifficultWorldElite;
-			storyMap.OpenMap(chapter, isNormal);
+			OpenMap(chapter, isNormal);
+		}
+
+		/// <summary>
+		/// The map builds its first page only from loaded stages (and then asks for the others), so
+		/// the chosen episode's stages are loaded before it opens.
+		/// </summary>
+		private void OpenMap(ChapterData chapter, bool isNormal)
+		{
+			var episode = chapter.EpisodeDataList[chapter.SelectedEpisodeIndex];
+			LoadStages(episode, isNormal).Subscribe(_ => storyMap.OpenMap(chapter, isNormal));
 		}
 
 		private void LoadEpisode(int index, bool isNormal)
 		{
 			var episode = openedChapter.EpisodeDataList[index];
-			Elsavio.Story.WebApiRequester.Episode(episode.ID, StoryCategory.NormalStory).Do(res => {
+			LoadStages(episode, isNormal).Subscribe(_ => storyMap.InitEpisodeMap(index, isNormal, true));
+		}
+
+		private IObservable<EpisodeResponse> LoadStages(EpisodeData episode, bool isNormal)
+		{
+			return Elsavio.Story.WebApiRequester.Episode(episode.ID, StoryCategory.NormalStory).Do(res => {
 				var stages = res.StoryEpisode.Stages.Select(stage => new StoryStageInfo.StageData {
 					StageID = stage.ID,
 					Type = stage.Type,
@@ -202,8 +219,7 @@ namespace Elsavio.UI
 					episode.EliteMaxAchievement = res.StoryEpisode.MaxRank;
 					episode.EliteMainStageLength = mainStageLength;
 				}
-				storyMap.InitEpisodeMap(index, isNormal, true);
-			}).Subscribe(_ => {});
+			});
 		}
 	}
 }
