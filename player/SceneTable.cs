@@ -100,9 +100,17 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),
         };
 
+        // What the prefabs that the game loads by name hold (their components), as the asset bundles' prefabs do.
+        static readonly (string Name, Type[] Components)[] Prefabs =
+        {
+            ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
+            ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
+        };
+
         public static void Register()
         {
             var game = typeof(Elsavio.Container).Assembly;
+            foreach (var (name, components) in Prefabs) Host.RegisterPrefab(name, components);
             foreach (var (type, field, length) in ArrayLengths)
                 if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
             foreach (var (scene, names, setup) in Scenes)

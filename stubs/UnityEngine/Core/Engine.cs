@@ -13,6 +13,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> Live = new List<GameObject>();
         internal static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
         internal static readonly Dictionary<string, Action> SceneSetups = new Dictionary<string, Action>();
+        internal static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
         internal static readonly Dictionary<(Type, string), int> ArrayLengths = new Dictionary<(Type, string), int>();
         internal static string ActiveScene = "", PendingScene;
         internal static float LevelLoadTime;
@@ -409,7 +410,8 @@ namespace UnityEngine
         internal static GameObject BuildPrefab(string name, Type component)
         {
             var go = new GameObject(name) { asset = true };
-            if (component != null) AddFilled(go, component);
+            if (Prefabs.TryGetValue(name, out var held)) foreach (var t in held) AddFilled(go, t);
+            if (component != null && go.GetComponent(component) == null) AddFilled(go, component);
             return go;
         }
 

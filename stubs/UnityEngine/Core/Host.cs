@@ -84,6 +84,10 @@ namespace UnityEngine
         /// <summary>The length that a serialized array (or List) field gets when a scene or a prefab is built.</summary>
         public static void SetArrayLength(Type type, string field, int length) => Engine.ArrayLengths[(type, field)] = length;
 
+        /// <summary>Registers what a prefab of that name holds (a Resources path's or an asset bundle asset's last part):
+        /// its components, filled as a scene would fill them.</summary>
+        public static void RegisterPrefab(string name, params Type[] components) => Engine.Prefabs[name] = components;
+
         /// <summary>Application.Quit: sends OnApplicationQuit and sets QuitRequested.</summary>
         public static void RequestQuit()
         {
