@@ -44,7 +44,54 @@ namespace Elsavio.Player
                     "MyPageController/_loadingBarContainer", "MyPageController/openingEffect", "MyPageController/iconDailyQuestAttention",
                     "MyPageController/iconAchievedDailyQuest", "MyPageController/iconGachaNotice", "MyPageController/iconShopNotice",
                     "MyPageController/iconEquipNotice", "MyPageController/iconSkillNotice", "MyPageController/iconBigBossNotice",
-                    "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
+                    "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal/chargesConfirmPanel", "PlayerInfo/gemChargeModal/commercePanel",
+                    "PlayerInfo/gemChargeModal/errorPanel", "PlayerInfo/gemChargeModal/processing", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
+                Set("playerStatusController/changeNamePanel/btnDecideName", "Elsavio.BtnCommon", "isEnable", false);
+                Listen("playerStatusController/changeNamePanel/inputField", "playerStatusController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
+                foreach (var (toggle, method) in new[] { ("toggleBGM", "OnToggleBGM"), ("toggleSE", "OnToggleSE"), ("toggleVoice", "OnToggleVoice") })
+                    Listen("playerStatusController/soundSettingPanel/" + toggle, "playerStatusController/soundSettingPanel", "Elsavio.UI.SoundSettingPanel", method);
+                Inactive(new[] { "statusContainer", "btnPlayerStatusOverlay", "changeAvatarPanel", "changeNamePanel", "ngWordAlert", "helpPanel",
+                    "pushNotificationSettingPanel", "soundSettingPanel", "gemInformationPanel", "officialSitePanel", "wikiPanel",
+                    "goToLoginScenePanel", "agreementPanel", "guildNameWrapper", "guildIDWrapper", "processing" }
+                    .Select(p => "MyPageController/playerStatusController/" + p).ToArray());
+                // The home page's buttons of its panels (greyed until their list has loaded) sit on the page, outside the panels.
+                foreach (var (panel, button) in new[] { ("presentBoxController", "btnPresentBox"), ("informationController", "btnInformation"),
+                    ("loginBonusController", "btnLoginBonus"), ("loginBonusController/luckyBoxPanel", "btnOpenLuckyBoxPanel") })
+                {
+                    var b = GameObject.Find("MyPageController/" + panel + "/" + button);
+                    b.transform.SetParent(GameObject.Find("MyPageController").transform);
+                    b.AddComponent<Image>();
+                    b.GetComponent<BtnCommon>().isEnable = false;
+                    foreach (var notice in new[] { "iconNotice", "txtNoticeNum" })
+                        GameObject.Find("MyPageController/" + panel + "/" + notice)?.transform.SetParent(b.transform);
+                }
+                GameObject.Find("playerStatusController/btnOpenPlayerStatus").AddComponent<Image>();
+                GameObject.Find("loginBonusController/luckyBoxPanel").transform.SetParent(GameObject.Find("MyPageController").transform);
+                // Each login bonus day, disabled until it can be received, in its window's container.
+                foreach (var (items, length, container) in new[] { ("monthlyLoginBonusItemList", 31, "monthlyLoginBonusContainer"),
+                    ("startUpLoginBonusItemList", 7, "startUpLoginBonusContainer") })
+                    foreach (var item in Elements("MyPageController/loginBonusController", items, length))
+                    {
+                        Set(item, "Elsavio.UI.LoginBonusItem", "isEnable", false);
+                        GameObject.Find(item).transform.SetParent(GameObject.Find("MyPageController/loginBonusController/" + container).transform);
+                    }
+                // Children first: GameObject.Find doesn't see into an inactive parent.
+                var bonusItems = Elements("loginBonusController/monthlyLoginBonusContainer", "monthlyLoginBonusItemList", 31)
+                    .Concat(Elements("loginBonusController/startUpLoginBonusContainer", "startUpLoginBonusItemList", 7));
+                Inactive(bonusItems.SelectMany(item => new[] { item + "/iconStamp", item + "/iconTap", item + "/txtItemNum" }).Concat(new[] {
+                    "presentBoxController/presentBoxBulkReceivePanel", "presentBoxController/alertNoPresent",
+                    "presentBoxController/processing",
+                    "informationController/getRewardModal", "informationController/alertNoInformation",
+                    "informationController/informationPanelPref/iconUnread", "informationController/informationPanelPref/iconUnreceived",
+                    "informationController/informationPanelPref/labelImportant", "informationController/informationPanelPref/labelEvent",
+                    "informationController/informationPanelPref/labelCampaign", "informationController/informationPanelPref/labelApology",
+                    "informationController/informationPanelPref/labelPresent", "informationController/informationPanelPref/labelGacha",
+                    "informationController/processing",
+                    "loginBonusController/loginBonusGetPanel/iconVipBonus", "loginBonusController/loginBonusGetPanel", "luckyBoxPanel",
+                    "loginBonusController/monthlyLoginBonusContainer", "loginBonusController/startUpLoginBonusContainer",
+                    "loginBonusController/btnCloseLoginBonus", "shareController/shareAndEarnPanel", "showAdsPanel",
+                    "btnPresentBox/iconNotice", "btnInformation/iconNotice", "presentBoxController", "informationController", "loginBonusController" })
+                    .Select(p => "MyPageController/" + p).ToArray());
             }),
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
@@ -84,6 +131,12 @@ namespace Elsavio.Player
             ("Elsavio.UI.MyPageController", "dailyQuestAttentionList", 3),
             ("Elsavio.UI.LuckyBoxPanel", "luckyBoxItemList", 3),
             ("Elsavio.UI.ShowAdsPanel", "rewardSprites", 3),
+            ("Elsavio.UI.LoginBonusController", "tabMonthlyList", 5), ("Elsavio.UI.LoginBonusController", "monthlyWrapperList", 5),
+            ("Elsavio.UI.LoginBonusController", "monthlyLoginBonusItemList", 31), ("Elsavio.UI.LoginBonusController", "startUpLoginBonusItemList", 7),
+            ("Elsavio.UI.LoginBonusGetPanel", "rewardItemList", 3), ("Elsavio.UI.LoginBonusGetPanel", "itemIconList", 3),
+            ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNumList", 3), ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNameList", 3),
+            ("Elsavio.UI.GemChargeModal", "chargesItemList", 8), ("Elsavio.UI.ChargesConfirmPanel", "spriteItemList", 14),
+            ("Elsavio.UI.ChargesItem", "spriteItemList", 14),
             ("Elsavio.UI.GachaController", "btnGachaList", 8), ("Elsavio.UI.GachaController", "confirmPanelList", 8),
             ("Elsavio.UI.GachaController", "btnCloseConfirmList", 8), ("Elsavio.UI.GachaController", "tabList", 5),
             ("Elsavio.UI.GachaController", "gachaPanelList", 5), ("Elsavio.UI.GachaController", "btnDetailList", 5),
@@ -171,11 +224,17 @@ namespace Elsavio.Player
             c?.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(c, value);
         }
 
-        /// <summary>An InputField's change event calling a public method of a component, as a listener set in the Inspector.</summary>
+        /// <summary>An InputField's change event (or a Toggle's) calling a public method of a component, as a listener set in the Inspector.</summary>
         static void Listen(string inputPath, string targetPath, string typeName, string method)
         {
             var input = GameObject.Find(inputPath)?.GetComponent<InputField>();
             var target = Component(targetPath, typeName);
+            if (GameObject.Find(inputPath)?.GetComponent<Toggle>() is Toggle toggle && target != null)
+            {
+                var onToggle = target.GetType().GetMethod(method, new[] { typeof(bool) });
+                toggle.onValueChanged.AddListener(isOn => onToggle.Invoke(target, new object[] { isOn }));
+                return;
+            }
             if (input == null || target == null) return;
             var m = target.GetType().GetMethod(method, new[] { typeof(string) });
             input.onValueChanged.AddListener(text => m.Invoke(target, new object[] { text }));

@@ -1,0 +1,172 @@
+using System.IO;
+using System.Linq;
+using Elsavio.Player;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Elsavio.Tests
+{
+    /// <summary>
+    /// The home hub's own panels as the player meets them: the Main scene of the scene table, reached from the
+    /// title against the game server stand-in, driven through the player's commands.
+    /// </summary>
+    public class HomeTests : IDisposable
+    {
+        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-home-" + Guid.NewGuid().ToString("N"));
+        readonly Commands _commands = new Commands(TextWriter.Null);
+        GameServer.FixtureServer _server;
+
+        void _startHome(string fixtureSet = null)
+        {
+            Host.Reset();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
+            PlayerPrefs.Reload();
+            _server = new GameServer.FixtureServer(fixtureSet);
+            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
+            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
+            SceneTable.Register();
+            SceneManager.LoadScene(SceneTable.FirstScene);
+            Assert.True(_shown("LoginController/_tapToStart", 30f));
+            Assert.Null(_commands.Tap("btnStartGame"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f));
+            Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
+        }
+
+        public void Dispose()
+        {
+            _server?.Dispose();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
+            PlayerPrefs.Reload();
+            if (Directory.Exists(_data)) Directory.Delete(_data, true);
+        }
+
+        /// <summary>Waits until the object at the path shows, then a moment more, as a player's eye and hand take.</summary>
+        bool _shown(string path, float seconds = 5f)
+        {
+            if (!Host.RunUntil(() => GameObject.Find(path) != null, seconds)) return false;
+            _commands.Wait(0.3f);
+            return true;
+        }
+
+        static string _text(string path) => GameObject.Find(path).GetComponent<UnityEngine.UI.Text>().text;
+
+        [Fact]
+        public void ProfileChangesTheNameToTheTypedOne()
+        {
+            _startHome();
+            Assert.Null(_commands.Tap("btnOpenPlayerStatus"));
+            Assert.Null(_commands.Tap("playerStatusController/btnChangeName"));
+            Assert.True(_shown("playerStatusController/changeNamePanel/inputField", 5f));
+            Assert.Null(_commands.Type("changeNamePanel/inputField", "Zed"));
+            Assert.Null(_commands.Tap("changeNamePanel/btnDecideName"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("playerStatusController/changeNamePanel") == null, 10f));
+            Assert.Equal("Zed", _server.Requests.Single(r => r.Path == "api/Player/ChangeName").Field("Name"));
+            Assert.Equal("Zed", _text("playerStatusController/txtPlayerName"));
+        }
+
+        [Fact]
+        public void SoundSettingTurnsMusicOffAndKeepsItInPlayerPrefs()
+        {
+            _startHome();
+            Assert.Equal(0, PlayerPrefs.GetInt("IsBGMOn"));
+            Assert.Null(_commands.Tap("btnOpenPlayerStatus"));
+            Assert.Null(_commands.Tap("playerStatusController/btnSoundSetting"));
+            Assert.True(_shown("soundSettingPanel/toggleBGM", 5f));
+            Assert.Null(_commands.Tap("soundSettingPanel/toggleBGM"));
+            Assert.False(GameObject.Find("soundSettingPanel/toggleBGM").GetComponent<UnityEngine.UI.Toggle>().isOn);
+            PlayerPrefs.Reload();
+            Assert.Equal(1, PlayerPrefs.GetInt("IsBGMOn"));
+            Assert.Equal(0, PlayerPrefs.GetInt("IsSEOn"));
+        }
+
+        [Fact]
+        public void PresentBoxReceivesTheShownPresentAndCreditsIt()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnPresentBox")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Equal("2", _text("btnPresentBox/txtNoticeNum"));
+            Assert.Null(_commands.Tap("btnPresentBox"));
+            Assert.True(_shown("presentBoxDetailPref(Clone)/btnReceive", 5f));
+            var gold = Elsavio.UI.PlayerInfo.Instance.HaveGold;
+            Assert.Null(_commands.Tap("presentBoxDetailPref(Clone)/btnReceive"));
+            Assert.True(Host.RunUntil(() => _text("presentBoxController/txtUnReceivedNum") == "1", 10f));
+            var receive = _server.Requests.Single(r => r.Path == "api/PresentBox/Receive");
+            Assert.Equal(new[] { "1" }, receive.Fields["PresentBoxIDs"]);
+            Assert.Equal(gold + 5000, Elsavio.UI.PlayerInfo.Instance.HaveGold);
+        }
+
+        [Fact]
+        public void LoginBonusOpensOnTheClaimableDayAndClaimsIt()
+        {
+            _startHome("loginbonus");
+            Assert.True(_shown("monthlyLoginBonusItemList[2]/iconTap", 10f));
+            Assert.False(GameObject.Find("monthlyLoginBonusItemList[3]").GetComponent<BtnCommon>().isEnable);
+            var gems = Elsavio.UI.PlayerInfo.Instance.HaveGem;
+            Assert.Null(_commands.Tap("monthlyLoginBonusItemList[2]"));
+            Assert.True(_shown("loginBonusGetPanel/btnOverlay", 5f));
+            var receive = _server.Requests.Single(r => r.Path == "api/LoginBonus/ReceiveReward");
+            Assert.Equal("201", receive.Field("LoginBonusID"));
+            Assert.Equal("3", receive.Field("Threshold"));
+            Assert.Equal("x20", _text("loginBonusGetPanel/txtRewardNumList[0]"));
+            Assert.Equal(gems + 20, Elsavio.UI.PlayerInfo.Instance.HaveGem);
+            Assert.Null(_commands.Tap("loginBonusGetPanel/btnOverlay"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/loginBonusController") == null, 5f));
+        }
+
+        [Fact]
+        public void NewsOpensOnTheFirstNoticeAndMarksItsCategoryRead()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnInformation")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Null(_commands.Tap("btnInformation"));
+            Assert.True(_shown("informationDetailPref(Clone)/txtBody", 5f));
+            Assert.Equal("Information.Body.Maintenance", _text("informationDetailPref(Clone)/txtBody"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Information/Read"), 5f));
+            Assert.Equal(new[] { "1" }, _server.Requests.Single(r => r.Path == "api/Information/Read").Fields["Categories"]);
+            Assert.Equal("0", _text("informationController/txtUnreadNum"));
+        }
+
+        [Fact]
+        public void ShareAndEarnSendsTheGoldTotalAndHidesTheButtonForADay()
+        {
+            _startHome();
+            Assert.Null(_commands.Tap("shareController/btnShare"));
+            Assert.True(_shown("shareAndEarnPanel/btnShareAndEarn", 5f));
+            Assert.Null(_commands.Tap("shareAndEarnPanel/btnShareAndEarn"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeGold"), 5f));
+            Assert.Equal("35000", _server.Requests.Single(r => r.Path == "api/Player/ChangeGold").Field("Gold"));
+            Assert.Null(GameObject.Find("shareController/btnShare"));
+            Assert.True(DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("Cooldown"))) > DateTime.Now.AddHours(23));
+        }
+
+        [Fact]
+        public void LowStaminaOffersAnAdWhoseRewardIsSentAsStamina()
+        {
+            _startHome("lowstamina");
+            Assert.True(_shown("showAdsPanel/btnWatchAds", 10f));
+            Assert.Equal("40", _text("showAdsPanel/rewardCountText"));
+            Assert.Null(_commands.Tap("showAdsPanel/btnWatchAds"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeStamina"), 5f));
+            Assert.Equal("40", _server.Requests.Single(r => r.Path == "api/Player/ChangeStamina").Field("Stamina"));
+        }
+
+        [Fact]
+        public void GemShopPurchaseOfTheLuckyBoxEndsUnpaid()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnOpenLuckyBoxPanel")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Null(_commands.Tap("btnOpenLuckyBoxPanel"));
+            Assert.True(_shown("luckyBoxPanel/btnBuyLuckyBox", 10f));
+            Assert.Null(_commands.Tap("luckyBoxPanel/btnBuyLuckyBox"));
+            Assert.True(_shown("chargesConfirmPanel/btnDecideCharges", 5f));
+            Assert.Equal("Product.LuckyBox.Title", _text("chargesConfirmPanel/txtItemTitle"));
+            var gems = Elsavio.UI.PlayerInfo.Instance.HaveGem;
+            Assert.Null(_commands.Tap("chargesConfirmPanel/btnDecideCharges"));
+            Assert.True(_shown("gemChargeModal/errorPanel", 10f));
+            var prepare = _server.Requests.Single(r => r.Path == "api/AimingLink/PreparePurchase");
+            Assert.Equal("1013", prepare.Field("ProductID"));
+            Assert.DoesNotContain(_server.Requests, r => r.Path == "api/AimingLink/GrantPurchase");
+            Assert.Equal(gems, Elsavio.UI.PlayerInfo.Instance.HaveGem);
+        }
+    }
+}
