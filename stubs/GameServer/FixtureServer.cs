@@ -79,6 +79,12 @@ namespace GameServer
                 {
                     // The client went away or the server was stopped while answering.
                 }
+                catch (Exception e)
+                {
+                    // A fixture that can't be read answers 500, as a server error would.
+                    Console.Error.WriteLine("[GameServer] " + e.Message);
+                    try { context.Response.StatusCode = 500; context.Response.Close(); } catch (Exception) { }
+                }
             }
         }
 
