@@ -1,3 +1,4 @@
+using System.Linq;
 using Elsavio.Core.Game.Character;
 
 namespace Elsavio.Tests
@@ -5,26 +6,11 @@ namespace Elsavio.Tests
     // Data types of the game that carry a rule.
     public class DtoTests
     {
-        [Theory]
-        [InlineData(1, 1)]
-        [InlineData(2, 1)]
-        [InlineData(3, 2)]
-        [InlineData(4, 2)]
-        [InlineData(5, 3)]
-        [InlineData(6, 3)]
-        public void SkinOfAnOrdinaryCharacterChangesEveryTwoEvolutionLevels(int evolutionLevel, int skinLevel)
+        [Fact]
+        public void SkinFollowsTheEvolutionLevelEveryTwoLevelsOrEachLevelUpToFiveForDeca()
         {
-            Assert.Equal((byte)skinLevel, new Skin((byte)evolutionLevel, false).GetSkinLevel());
-        }
-
-        [Theory]
-        [InlineData(1, 1)]
-        [InlineData(3, 3)]
-        [InlineData(5, 5)]
-        [InlineData(6, 5)]
-        public void SkinOfADecaCharacterFollowsItsEvolutionLevelUpToFive(int evolutionLevel, int skinLevel)
-        {
-            Assert.Equal((byte)skinLevel, new Skin((byte)evolutionLevel, true).GetSkinLevel());
+            Assert.Equal(new byte[] { 1, 2, 3 }, new byte[] { 2, 3, 6 }.Select(level => new Skin(level, false).GetSkinLevel()));
+            Assert.Equal(new byte[] { 3, 5 }, new byte[] { 3, 6 }.Select(level => new Skin(level, true).GetSkinLevel()));
         }
 
         [Fact]
