@@ -116,7 +116,12 @@ namespace Elsavio.Player
                     "storyMap/achievementDescriptionModal", "storyMap/blockOverlay", "storyMap/processing",
                     "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
             }),
-            ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, null),
+            ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, () =>
+            {
+                // The whole screen takes the tap that advances the story; the top bar holds the skip button.
+                Click("Main/_gameStoryView/btnScreen", "Main/_gameStoryView", "Elsavio.UI.GameStory.GameStoryUIView", "OcClickScreen");
+                Click("Main/_gameStoryView/_topContainer/btnSkip", "Main/_gameStoryView/_topContainer", "Elsavio.UI.GameStory.TopContainer", "OnClickSkipButton");
+            }),
             ("BattleScene", new[]
             {
                 "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
@@ -158,6 +163,8 @@ namespace Elsavio.Player
         {
             ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
             ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
+            ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }),
+            ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }),
         };
 
         public static void Register()
@@ -222,6 +229,19 @@ namespace Elsavio.Player
         {
             var c = Component(path, typeName);
             c?.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(c, value);
+        }
+
+        /// <summary>A Button made at PATH (under its parent) whose click calls a public method of a component, as set in the Inspector.</summary>
+        static void Click(string path, string targetPath, string typeName, string method)
+        {
+            var target = Component(targetPath, typeName);
+            var i = path.LastIndexOf('/');
+            var parent = GameObject.Find(path.Substring(0, i));
+            if (target == null || parent == null) return;
+            var go = new GameObject(path.Substring(i + 1));
+            go.transform.SetParent(parent.transform);
+            var m = target.GetType().GetMethod(method, Type.EmptyTypes);
+            go.AddComponent<Button>().onClick.AddListener(() => m.Invoke(target, null));
         }
 
         /// <summary>An InputField's change event (or a Toggle's) calling a public method of a component, as a listener set in the Inspector.</summary>
