@@ -60,7 +60,8 @@ namespace GameServer
 
         public void Dispose()
         {
-            try { _listener.Stop(); _listener.Close(); } catch (ObjectDisposedException) { }
+            // Closing while the serving thread is mid-request may throw from inside HttpListener; the server is gone either way.
+            try { _listener.Close(); } catch (Exception) { }
         }
 
         void _serve()
