@@ -25,13 +25,12 @@ namespace Elsavio.Tests
             if (Directory.Exists(_data)) Directory.Delete(_data, true);
         }
 
-        [Fact]
-        public void StoryButtonShowsTheServersChaptersAndAChapterLoadsItsEpisode()
+        void _openStory(string fixtureSet)
         {
             Host.Reset();
             Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
             PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer();
+            _server = new GameServer.FixtureServer(fixtureSet);
             Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
             GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
             SceneTable.Register();
@@ -45,6 +44,33 @@ namespace Elsavio.Tests
             // The chapter list focuses the last open chapter (the first) and hides the other panel.
             Assert.True(Host.RunUntil(() => GameObject.Find("ChapterPanel1(Clone)/txtTitle") != null
                 && GameObject.Find("ChapterPanel2(Clone)") == null, 10f));
+        }
+
+        static string _message() => GameObject.Find("_bottomContainer/_message")?.GetComponent<Text>().text;
+
+        [Fact]
+        public void AnUnseenOpeningStoryPlaysItsMessagesTapByTapAndReturnsToTheStory()
+        {
+            _openStory("openingstory");
+            _commands.Wait(1f);
+            Assert.Null(_commands.Tap("ChapterPanel1(Clone)/normalEpisodeList[0]/btnEpisode"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "GameStory", 10f));
+            Assert.True(Host.RunUntil(() => _message() == "The village is quiet this morning.", 10f));
+            _commands.Wait(1.5f); // a tap while the message is still being written is not taken
+            Assert.Null(_commands.Tap("btnScreen"));
+            Assert.True(Host.RunUntil(() => _message() == "Someone is waiting at the gate.", 5f));
+            _commands.Wait(1.5f);
+            Assert.Null(_commands.Tap("btnScreen"));
+            Assert.True(Host.RunUntil(() => _message() == "Then let us go and meet them.", 5f));
+            _commands.Wait(1.5f);
+            Assert.Null(_commands.Tap("btnScreen"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Story", 10f));
+        }
+
+        [Fact]
+        public void StoryButtonShowsTheServersChaptersAndAChapterLoadsItsEpisode()
+        {
+            _openStory(null);
             Assert.Equal("The Journey Begins", GameObject.Find("ChapterPanel1(Clone)/txtTitle").GetComponent<Text>().text);
             Assert.Single(_server.Requests, r => r.Path == "api/Story/ChapterList");
 

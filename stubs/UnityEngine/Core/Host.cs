@@ -102,6 +102,7 @@ namespace UnityEngine
         public static void Reset()
         {
             while (_posted.TryDequeue(out _)) { }
+            HttpCore.Reset();
             Updating = null;
             QuitRequested = false;
             _mainThreadId = Thread.CurrentThread.ManagedThreadId;

@@ -21,6 +21,11 @@ namespace UnityEngine
     {
         static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromMinutes(10) };
 
+        // Host.Reset starts a new generation: answers to requests sent before it are dropped, as they would be with
+        // the process that sent them.
+        static int _generation;
+        internal static void Reset() => _generation++;
+
         public static bool IsLocal(string url) => !url.Contains("://") || url.StartsWith("file:", StringComparison.OrdinalIgnoreCase);
 
         public static HttpResult ReadLocal(string url)
@@ -36,6 +41,7 @@ namespace UnityEngine
         public static void Send(string method, string url, byte[] body, IDictionary<string, string> headers, CancellationToken cancel, Action<HttpResult> done)
         {
             if (IsLocal(url)) { var local = ReadLocal(url); Host.Post(() => done(local)); return; }
+            var generation = _generation;
             Task.Run(async () =>
             {
                 var r = new HttpResult();
@@ -57,7 +63,7 @@ namespace UnityEngine
                 }
                 catch (OperationCanceledException) when (cancel.IsCancellationRequested) { r.error = "Request aborted"; }
                 catch (Exception e) { r.error = e.InnerException?.Message ?? e.Message; }
-                Host.Post(() => done(r));
+                Host.Post(() => { if (generation == _generation) done(r); });
             });
         }
     }
