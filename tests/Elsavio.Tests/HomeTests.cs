@@ -65,6 +65,20 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void ProfileSendsTheThirdPickedAvatarsId()
+        {
+            _startHome();
+            Assert.Null(_commands.Tap("btnOpenPlayerStatus"));
+            Assert.Null(_commands.Tap("playerStatusController/btnChangeAvatar"));
+            Assert.True(_shown("avatarListWrapper/btnCharacterAvatarPref(Clone)", 5f));
+            Assert.StartsWith("more than one", _commands.Tap("btnCharacterAvatarPref(Clone)"));
+            Assert.Null(_commands.Tap("btnCharacterAvatarPref(Clone)#3"));
+            Assert.Null(_commands.Tap("changeAvatarPanel/btnDecideAvatar"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeAvatar"), 10f));
+            Assert.Equal("5003", _server.Requests.Single(r => r.Path == "api/Player/ChangeAvatar").Field("PlayerCharacterID"));
+        }
+
+        [Fact]
         public void SoundSettingTurnsMusicOffAndKeepsItInPlayerPrefs()
         {
             _startHome();

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Input: keys the host presses (the Android back key is KeyCode.Escape). A pressed key
-// reads as down during exactly one frame: the next Host.Frame (its Updates, coroutines and LateUpdates).
+// reads as down during exactly one frame: the next Host.Frame (its Updates, coroutines and LateUpdates). A tap is the
+// left mouse button (a touch) pressed and released during the next frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,11 +16,14 @@ namespace UnityEngine
         /// <summary>Host side (not a Unity API): the key reads as down during the next frame only.</summary>
         public static void PressForOneFrame(KeyCode key) => Host.Post(() => _downFrame[key] = Time.frameCount);
 
+        /// <summary>Host side (not a Unity API): a tap; mouse button 0 reads as pressed and released during the next frame.</summary>
+        public static void TapForOneFrame() => Host.Post(() => _downFrame[KeyCode.Mouse0] = Time.frameCount);
+
         public static bool GetKeyDown(KeyCode key) => _downFrame.TryGetValue(key, out var f) && f == Time.frameCount;
         public static bool GetKeyUp(KeyCode key) => false;
         public static bool GetKey(KeyCode key) => GetKeyDown(key);
-        public static bool GetMouseButtonDown(int button) => false;
-        public static bool GetMouseButtonUp(int button) => false;
+        public static bool GetMouseButtonDown(int button) => button == 0 && GetKeyDown(KeyCode.Mouse0);
+        public static bool GetMouseButtonUp(int button) => button == 0 && GetKeyDown(KeyCode.Mouse0);
         public static bool GetMouseButton(int button) => false;
         public static Vector3 mousePosition => Vector3.zero;
         public static int touchCount => 0;
