@@ -92,6 +92,10 @@ namespace Elsavio.Player
                     "loginBonusController/btnCloseLoginBonus", "shareController/shareAndEarnPanel", "showAdsPanel",
                     "btnPresentBox/iconNotice", "btnInformation/iconNotice", "presentBoxController", "informationController", "loginBonusController" })
                     .Select(p => "MyPageController/" + p).ToArray());
+                Templates("changeAvatarPanel/btnCharacterAvatarPref", "helpPiecePref/helpSubPiecePref", "helpPanel/helpPiecePref",
+                    "informationController/informationPanelPref", "informationController/informationDetailPref",
+                    "presentBoxDetailPref/sellItemPref", "presentBoxController/presentBoxDetailPref", "presentBoxController/presentBoxPanelPref",
+                    "presentBoxBulkReceivePanel/sellItemPref", "guildChatController/noticeChatPiecePref");
             }),
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
@@ -99,12 +103,14 @@ namespace Elsavio.Player
                 Inactive(Elements("GachaController", "confirmPanelList", 8).Concat(new[] { "GachaController/detailPanel", "GachaController/gachaResult",
                     "GachaController/notEnoughGoldAlert", "GachaController/notEnoughMedalAlert", "GachaController/characterContainer",
                     "GachaController/gachaCommentWrappr", "GachaController/vipGachaNotOpenAlert" }).Concat(PartyPanel).ToArray());
+                Templates("detailPanel/detailPiecePref");
             }),
             ("Arena", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.ArenaController" }, () =>
             {
                 Inactive(new[] { "ArenaController/coolTimePanel", "ArenaController/arenaInfo", "ArenaController/arenaHistoryPanel",
                     "ArenaController/arenaRankingPanel", "ArenaController/coolTimeRecoverModal", "ArenaController/arenaPlayCountResetModal",
                     "ArenaController/shopNotOpenAlert" }.Concat(PartyPanel).ToArray());
+                Templates("arenaHistoryPanel/arenaHistoryPiecePref", "arenaRankingPanel/arenaRankingPiecePref");
             }),
             ("Training", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.TrainingController" },
                 () => TrialTraining("TrainingController")),
@@ -158,19 +164,33 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),
         };
 
-        // What the prefabs that the game loads by name hold (their components), as the asset bundles' prefabs do.
-        static readonly (string Name, Type[] Components)[] Prefabs =
+        // What the prefabs that the game loads by name hold (their components, as the asset bundles' prefabs do) and their set-up.
+        // To add a prefab's set-up, give its entry an Action as a scene's: it runs once when the prefab is built, before any copy,
+        // and Set, Inactive, Ids, Listen, Click and Elements in it find their paths inside the prefab, from its root ("" is the root).
+        static readonly (string Name, Type[] Components, Action Setup)[] Prefabs = new (string, Type[], Action)[]
         {
-            ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
-            ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }),
-            ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }),
-            ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }),
-        };
+            ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
+            ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
+            ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }, null),
+            ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }, null),
+            ("GlobalModalController", new Type[0], () =>
+            {
+                // The panels' buttons whose clicks are set in the Inspector (the others add their listeners in Start).
+                Click("_optionalUpdatePanel/btnUpdate", "_optionalUpdatePanel", "Elsavio.GlobalModal.OptionalUpdatePanel", "TransitToExternalStore");
+                Click("_optionalUpdatePanel/btnNoUpdate", "_optionalUpdatePanel", "Elsavio.GlobalModal.OptionalUpdatePanel", "NoUpdate");
+                Click("_connectionErrorPanel/btnRetry", "_connectionErrorPanel", "Elsavio.GlobalModal.ConnectionErrorPanel", "onRetry");
+            }),
+        }.Concat(Enumerable.Range(1, 10).Select(n => ("ChapterPanel" + n, new Type[0], (Action)(() =>
+        {
+            Ids("", "Elsavio.UI.StoryChapterPanel", "tabCategoryList");
+            Inactive("openConditionPanel", "noOpenAlert");
+        })))).ToArray();
 
         public static void Register()
         {
             var game = typeof(Elsavio.Container).Assembly;
-            foreach (var (name, components) in Prefabs) Host.RegisterPrefab(name, components);
+            foreach (var (name, components, setup) in Prefabs)
+                Host.RegisterPrefab(name, components, setup == null ? null : root => { _prefab = root; try { setup(); } finally { _prefab = null; } });
             foreach (var (type, field, length) in ArrayLengths)
                 if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
             foreach (var (scene, names, setup) in Scenes)
@@ -190,7 +210,9 @@ namespace Elsavio.Player
                 var panel = GameObject.Find("BattleCharacterSelect/panel");
                 foreach (var part in new[] { "characterListWrapper", "characterPiece", "btnStartBattle", "btnClosePanel", "btnSelectMercenary" })
                     GameObject.Find("BattleCharacterSelect/" + part)?.transform.SetParent(panel?.transform);
-                return new[] { "BattleCharacterSelect/panel", "BattleCharacterSelect/selectMercenaryPanel" };
+                Templates("selectMercenaryPanel/selectMercenaryPiece");
+                // The party's template is saved inactive: each copy is turned on as it is made.
+                return new[] { "BattleCharacterSelect/panel/characterPiece", "BattleCharacterSelect/panel", "BattleCharacterSelect/selectMercenaryPanel" };
             }
         }
 
@@ -214,14 +236,36 @@ namespace Elsavio.Player
                         if (buttons.GetValue(i) is BtnCommon button) button.id = i;
         }
 
+        /// <summary>List templates that are prefab assets, not parts of the scene (their copies are not turned on, so the
+        /// templates are active): kept under an inactive object, they show nowhere and GameObject.Find doesn't see them.</summary>
+        static void Templates(params string[] paths)
+        {
+            var assets = new GameObject("(prefab assets)");
+            assets.SetActive(false);
+            var roots = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null && t.gameObject != assets).ToList();
+            foreach (var path in paths)
+                roots.Select(r => In(r.gameObject, path)).FirstOrDefault(g => g != null)?.transform.SetParent(assets.transform);
+        }
+
+        // The prefab whose set-up runs: the helpers find paths in it (inactive parts too) instead of in the scene.
+        static GameObject _prefab;
+
+        static GameObject Find(string path) => _prefab == null ? GameObject.Find(path) : path == "" ? _prefab : In(_prefab, path);
+
+        /// <summary>The first object in the tree of root (inactive ones too) whose path ends with PATH.</summary>
+        static GameObject In(GameObject root, string path) => root.GetComponentsInChildren<Transform>(true).Select(t => t.gameObject)
+            .FirstOrDefault(g => (PathIn(g) + "/").EndsWith("/" + path + "/"));
+
+        static string PathIn(GameObject g) => g.transform.parent == null ? g.name : PathIn(g.transform.parent.gameObject) + "/" + g.name;
+
         static void Inactive(params string[] paths)
         {
-            foreach (var path in paths) GameObject.Find(path)?.SetActive(false);
+            foreach (var path in paths) Find(path)?.SetActive(false);
         }
 
         static Component Component(string path, string typeName)
         {
-            var go = GameObject.Find(path);
+            var go = Find(path);
             return go == null ? null : go.GetComponents<Component>().FirstOrDefault(c => c.GetType().FullName == typeName);
         }
 
@@ -236,28 +280,20 @@ namespace Elsavio.Player
         {
             var target = Component(targetPath, typeName);
             var i = path.LastIndexOf('/');
-            var parent = GameObject.Find(path.Substring(0, i));
+            var parent = Find(path.Substring(0, i));
             if (target == null || parent == null) return;
             var go = new GameObject(path.Substring(i + 1));
             go.transform.SetParent(parent.transform);
-            var m = target.GetType().GetMethod(method, Type.EmptyTypes);
-            go.AddComponent<Button>().onClick.AddListener(() => m.Invoke(target, null));
+            go.AddComponent<Button>().onClick.AddPersistentListener(target, method);
         }
 
         /// <summary>An InputField's change event (or a Toggle's) calling a public method of a component, as a listener set in the Inspector.</summary>
         static void Listen(string inputPath, string targetPath, string typeName, string method)
         {
-            var input = GameObject.Find(inputPath)?.GetComponent<InputField>();
             var target = Component(targetPath, typeName);
-            if (GameObject.Find(inputPath)?.GetComponent<Toggle>() is Toggle toggle && target != null)
-            {
-                var onToggle = target.GetType().GetMethod(method, new[] { typeof(bool) });
-                toggle.onValueChanged.AddListener(isOn => onToggle.Invoke(target, new object[] { isOn }));
-                return;
-            }
-            if (input == null || target == null) return;
-            var m = target.GetType().GetMethod(method, new[] { typeof(string) });
-            input.onValueChanged.AddListener(text => m.Invoke(target, new object[] { text }));
+            if (target == null) return;
+            if (Find(inputPath)?.GetComponent<Toggle>() is Toggle toggle) toggle.onValueChanged.AddPersistentListener(target, method);
+            else Find(inputPath)?.GetComponent<InputField>()?.onValueChanged.AddPersistentListener(target, method);
         }
     }
 }

@@ -14,6 +14,7 @@ namespace UnityEngine
         internal static readonly Dictionary<string, Type[]> Scenes = new Dictionary<string, Type[]>();
         internal static readonly Dictionary<string, Action> SceneSetups = new Dictionary<string, Action>();
         internal static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+        internal static readonly Dictionary<string, Action<GameObject>> PrefabSetups = new Dictionary<string, Action<GameObject>>();
         internal static readonly Dictionary<(Type, string), int> ArrayLengths = new Dictionary<(Type, string), int>();
         internal static string ActiveScene = "", PendingScene;
         internal static float LevelLoadTime;
@@ -412,6 +413,12 @@ namespace UnityEngine
             var go = new GameObject(name) { asset = true };
             if (Prefabs.TryGetValue(name, out var held)) foreach (var t in held) AddFilled(go, t);
             if (component != null && go.GetComponent(component) == null) AddFilled(go, component);
+            if (PrefabSetups.TryGetValue(name, out var setup) && setup != null)
+            {
+                Suspend++;
+                try { setup(go); }
+                finally { Suspend--; }
+            }
             return go;
         }
 

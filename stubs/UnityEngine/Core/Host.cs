@@ -88,6 +88,14 @@ namespace UnityEngine
         /// its components, filled as a scene would fill them.</summary>
         public static void RegisterPrefab(string name, params Type[] components) => Engine.Prefabs[name] = components;
 
+        /// <summary>Registers a prefab with its set-up, run on its root once it is built and filled, before any copy is made:
+        /// what the prefab file sets in the Inspector (objects saved inactive, values, event listeners).</summary>
+        public static void RegisterPrefab(string name, Type[] components, Action<GameObject> setup)
+        {
+            Engine.Prefabs[name] = components;
+            Engine.PrefabSetups[name] = setup;
+        }
+
         /// <summary>Application.Quit: sends OnApplicationQuit and sets QuitRequested.</summary>
         public static void RequestQuit()
         {

@@ -72,7 +72,8 @@ namespace UnityEngine
             }
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                var go = (GameObject)Cached("prefab:" + path, () => Engine.BuildPrefab(name, null));
+                var held = typeof(Component).IsAssignableFrom(type) && !type.IsAbstract ? type : null;
+                var go = (GameObject)Cached("prefab:" + path, () => Engine.BuildPrefab(name, held));
                 if (type == typeof(Object) || type == typeof(GameObject)) return go;
                 return go.GetComponent(type) ?? (type.IsAbstract ? null : Engine.AddFilled(go, type));
             }
