@@ -2,7 +2,7 @@
 // that answers each /api/<Group>/<Action> with the MessagePack body of ServerResponse<T>
 // (Content, GlobalError, ServerUnixTime = now). The content is the fixture file
 // responses/<Group>/<Action>.json, written as JSON and sent as MessagePack (objects become maps keyed
-// by member name). A fixture whose only key is "GlobalError" is sent as the envelope's GlobalError.
+// by member name, or by an integer where a key is a whole number). A fixture whose only key is "GlobalError" is sent as the envelope's GlobalError.
 // Other paths are served from files/. No game rules; a path without a fixture answers 404.
 // "{host}" in a fixture stands for this server's own base URL.
 using System;
@@ -91,7 +91,8 @@ namespace GameServer
 
         void _answer(HttpListenerContext context)
         {
-            var path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/');
+            // Empty path segments are dropped, as a web server does: api//X is api/X.
+            var path = string.Join("/", Uri.UnescapeDataString(context.Request.Url.AbsolutePath).Split('/', StringSplitOptions.RemoveEmptyEntries));
             var request = new Request { Path = path };
             _addFields(request, context.Request.Url.Query.TrimStart('?'));
             if (context.Request.HasEntityBody)
@@ -158,7 +159,13 @@ namespace GameServer
             {
                 case JsonValueKind.Object:
                     writer.WriteMapHeader(e.EnumerateObject().Count());
-                    foreach (var p in e.EnumerateObject()) { writer.Write(p.Name); Write(ref writer, p.Value); }
+                    foreach (var p in e.EnumerateObject())
+                    {
+                        // A key that is a whole number is a map's integer key (Dictionary<byte, ...> and the like).
+                        if (long.TryParse(p.Name, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out var key)) writer.Write(key);
+                        else writer.Write(p.Name);
+                        Write(ref writer, p.Value);
+                    }
                     break;
                 case JsonValueKind.Array:
                     writer.WriteArrayHeader(e.GetArrayLength());

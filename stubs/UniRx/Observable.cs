@@ -33,11 +33,12 @@ namespace UniRx
 
         // ---- combining ----
 
-        /// <summary>Waits for every source to complete and emits the last value of each, in order.</summary>
+        /// <summary>Waits for every source to complete and emits once the last value of each, in order (the default
+        /// value for a source that completed without emitting).</summary>
         public static IObservable<T[]> WhenAll<T>(params IObservable<T>[] sources)
         {
             if (sources.Length == 0) return Rx.Return(new T[0]);
-            return System.Reactive.Linq.ObservableEx.ForkJoin(sources);
+            return Rx.Zip(sources.Select(s => Rx.LastOrDefaultAsync(s))).Select(values => values.ToArray());
         }
 
         public static IObservable<T[]> WhenAll<T>(this IEnumerable<IObservable<T>> sources) => WhenAll(sources.ToArray());
