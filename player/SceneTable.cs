@@ -132,8 +132,37 @@ namespace Elsavio.Player
             {
                 "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
                 "Elsavio.BattleScene.MonoBehaviours.FollowCamera", "Elsavio.BattleScene.MonoBehaviours.TimeUIView",
-                "Elsavio.BattleScene.MonoBehaviours.InitialErrorPanel",
-            }, () => Inactive("InitialErrorPanel")),
+                "Elsavio.BattleScene.MonoBehaviours.InitialErrorPanel", "Elsavio.BattleScene.MonoBehaviours.TrainingScoreUIView",
+                "Elsavio.BattleScene.MonoBehaviours.ResultUIView", "Elsavio.BattleScene.MonoBehaviours.Main",
+            }, () =>
+            {
+                GameObject.Find("TimeUIView")?.AddComponent<Text>();
+                Click("InitialErrorPanel/_frame/btnOK", "InitialErrorPanel", "Elsavio.BattleScene.MonoBehaviours.InitialErrorPanel", "TransitToBackScene");
+                // The result's close button and its loss buttons (1 character list, 2 gacha, 3 trial) sit in its transition container.
+                Click("ResultUIView/_transitionContainer/btnClose", "ResultUIView", "Elsavio.BattleScene.MonoBehaviours.ResultUIView", "TryToClose");
+                var result = Component("ResultUIView", "Elsavio.BattleScene.MonoBehaviours.ResultUIView");
+                var buttonViews = new[] { "_transitionPowerUpButtonView", "_transitionGachaButtonView", "_transitionTrailButtonView" };
+                for (int i = 0; i < buttonViews.Length; i++)
+                {
+                    var view = GameObject.Find("ResultUIView/" + buttonViews[i]);
+                    var button = GameObject.Find("ResultUIView/_transitionRectTransforms[" + i + "]");
+                    view?.transform.SetParent(GameObject.Find("ResultUIView/_transitionContainer").transform);
+                    button?.transform.SetParent(view?.transform);
+                    var trigger = button?.AddComponent<UnityEngine.EventSystems.EventTrigger>();
+                    var id = i + 1;
+                    foreach (var (type, method) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerDown, "OnPointerDownTransitToScene"),
+                        (UnityEngine.EventSystems.EventTriggerType.PointerUp, "OnPointerUpTransitToScene") })
+                    {
+                        var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = type };
+                        entry.callback.AddListener(_ => result.GetType().GetMethod(method).Invoke(result, new object[] { id }));
+                        trigger?.triggers.Add(entry);
+                    }
+                }
+                // This result screen is not a raid boss's.
+                Set("ResultUIView", "Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_raidBossUIView", null);
+                Inactive(Elements("ResultUIView", "_evaluationStars", 3).Concat(buttonViews.Select(v => "ResultUIView/_transitionContainer/" + v))
+                    .Concat(new[] { "ResultUIView/_raidBossUIView", "ResultUIView", "InitialErrorPanel" }).ToArray());
+            }),
         };
 
         // Serialized arrays whose length the scene file gives: (type, field, length).
@@ -162,6 +191,9 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryMap", "txtNormalAchievementList", 3), ("Elsavio.UI.StoryMap", "txtEliteAchievementList", 3),
             ("Elsavio.UI.StoryMap", "imgNormalTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "imgEliteTreasureBoxList", 3),
             ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),
+            ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_evaluationStars", 3),
+            ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_evaluationStarParticles", 3),
+            ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_transitionRectTransforms", 3),
         };
 
         // What the prefabs that the game loads by name hold (their components, as the asset bundles' prefabs do) and their set-up.

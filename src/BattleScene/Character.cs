@@ -11,8 +11,10 @@ namespace Elsavio.BattleScene
 	/// as damage dealt by the executor when the executor is a Character. It dies at 0 HP, and when
 	/// a wave battle ends it goes idle (or stays dead) and may then win.
 	/// The model has no view: its dead animation counts as over the moment it dies.
+	/// As an action's executor it fights with its status, faces the other side and walks along its
+	/// row; WaitTime is how long its current move or action still takes.
 	/// </summary>
-	public abstract class Character : IActionTarget
+	public abstract class Character : IActionTarget, IActionExecutor
 	{
 		private enum State
 		{
@@ -22,7 +24,7 @@ namespace Elsavio.BattleScene
 			Dead,
 		}
 
-		private readonly GridPosition? _gridPosition;
+		private GridPosition? _gridPosition;
 		private readonly Subject<Character> _onDeadSubject = new Subject<Character>();
 		private State _state = State.Battle;
 		private IShadow _shadow;
@@ -85,6 +87,123 @@ namespace Elsavio.BattleScene
 		}
 
 		/// <summary>
+		/// The status its attack power and levels come from; set when the battle is built.
+		/// </summary>
+		public Elsavio.Core.Game.Character.CharacterStatus Status { get; set; }
+
+		/// <summary>
+		/// Seconds its current move or action still takes; it acts again at 0.
+		/// </summary>
+		public float WaitTime { get; set; }
+
+		/// <summary>
+		/// Its HP does not go down (a training enemy whose damage is scored).
+		/// </summary>
+		public bool IsHPUnlimited { get; set; }
+
+		public Force CurrentForce
+		{
+			get { return Force; }
+		}
+
+		public byte SkinLevel
+		{
+			get { return Status != null ? Status.SkinLevel : (byte)0; }
+		}
+
+		public byte PromotionLevel
+		{
+			get { return Status != null ? Status.PromotionLevel : (byte)0; }
+		}
+
+		public byte EvolutionLevel
+		{
+			get { return Status != null ? Status.EvolutionLevel : (byte)0; }
+		}
+
+		/// <summary>
+		/// The own side faces right, toward the enemies, and the enemies left.
+		/// </summary>
+		public Direction GetDirection()
+		{
+			return Force == Force.Own ? Direction.Right : Direction.Left;
+		}
+
+		public IActionExecutorView GetViewAsActionExecutorView()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Physical damage from strength, magical from intellect (assumed: the tree holds no
+		/// attack formula).
+		/// </summary>
+		public uint GetAttackPower(DamageType damageType)
+		{
+			if (Status == null)
+			{
+				return 0;
+			}
+			return (uint)Math.Round(damageType == DamageType.Magical ? Status.Intellect : Status.Strength);
+		}
+
+		public void HorizontalMove(Func<short> unitMoveGridCount, float duration)
+		{
+			HorizontalMove(unitMoveGridCount(), duration, false);
+		}
+
+		/// <summary>
+		/// Takes the new column at once, kept within the wave's columns, and is busy for the duration.
+		/// </summary>
+		public void HorizontalMove(short unitMoveGridCount, float duration, bool isBackward)
+		{
+			if (_gridPosition == null)
+			{
+				return;
+			}
+			var step = (GetDirection() == Direction.Right) != isBackward ? unitMoveGridCount : -unitMoveGridCount;
+			var position = _gridPosition.Value;
+			position.HorizontalIndex = (ushort)Math.Max(0, Math.Min(WaveField.COLUMN_NUM - 1, position.HorizontalIndex + step));
+			_gridPosition = position;
+			WaitTime = Math.Max(WaitTime, duration);
+		}
+
+		/// <summary>
+		/// Runs to the last column in front of it.
+		/// </summary>
+		public void GoStraight(float duration)
+		{
+			HorizontalMove((short)WaveField.COLUMN_NUM, duration, false);
+		}
+
+		/// <summary>
+		/// Puts it on the cell, e.g. at its start column when a wave begins.
+		/// </summary>
+		public void SetGridPosition(GridPosition gridPosition)
+		{
+			_gridPosition = gridPosition;
+		}
+
+		public void Appear()
+		{
+		}
+
+		/// <summary>
+		/// No shadow character is in the master, so nothing can build one.
+		/// </summary>
+		public IShadow BuildShadow(uint shadowCharacterId)
+		{
+			throw new NotSupportedException("no shadow character " + shadowCharacterId);
+		}
+
+		public ushort ConsumeEnergy(int amount)
+		{
+			var consumed = (ushort)Math.Max(0, Math.Min(amount, Energy.Current));
+			Energy.Damage(consumed);
+			return consumed;
+		}
+
+		/// <summary>
 		/// With no view to ask, the row index is used (0 without a cell); the tree does not show
 		/// which rows draw in front.
 		/// </summary>
@@ -104,7 +223,8 @@ namespace Elsavio.BattleScene
 			}
 			if (actionEvent.HPDamage != null)
 			{
-				var lost = HP.Damage(actionEvent.HPDamage.Value);
+				// With unlimited HP the damage only counts for its executor.
+				var lost = IsHPUnlimited ? (uint)Math.Max(0, actionEvent.HPDamage.Value) : HP.Damage(actionEvent.HPDamage.Value);
 				var executor = actionEvent.Executor as Character;
 				if (executor != null)
 				{

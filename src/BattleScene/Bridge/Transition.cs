@@ -18,6 +18,17 @@ namespace Elsavio.BattleScene.Bridge
 
 		public static uint MercenaryID { get; private set; }
 
+		/// <summary>
+		/// Every battle started here is of the one kind; the tree names no other.
+		/// </summary>
+		public static Elsavio.Core.Game.Battle.BattleType BattleType { get; private set; }
+
+		/// <summary>
+		/// What the battle's start costs beyond the stamina; none of these battles pays more, so 0
+		/// (assumed).
+		/// </summary>
+		public static uint PaymentNum { get; private set; }
+
 		public static void TransitToTutorialBattle()
 		{
 			_transit(BattleCategory.Tutorial, 0, new uint[0], 0);
@@ -54,6 +65,8 @@ namespace Elsavio.BattleScene.Bridge
 			ID = id;
 			PlayerCharacterIDs = playerCharacterIDs;
 			MercenaryID = mercenaryID;
+			BattleType = Elsavio.Core.Game.Battle.BattleType.Normal;
+			PaymentNum = 0;
 			UILoading.Instance.LoadScene(SCENE_NAME);
 		}
 	}

@@ -57,7 +57,7 @@ namespace ElsavioDebug.CharacterSound
 
 		private Elsavio.Character.CharacterView _characterView;
 		private List<IActionView> _actionViews;
-		private Character _characterMasterData;
+		private Elsavio.Core.WebApi.Response.Master.Character _characterMasterData;
 
 		private string _timelineAnimationName;
 		private CharacterAnimation _timelineAnimation;
