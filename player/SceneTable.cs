@@ -46,6 +46,13 @@ namespace Elsavio.Player
                     "MyPageController/iconEquipNotice", "MyPageController/iconSkillNotice", "MyPageController/iconBigBossNotice",
                     "MyPageController/iconNormalBossNotice", "PlayerInfo/gemChargeModal/chargesConfirmPanel", "PlayerInfo/gemChargeModal/commercePanel",
                     "PlayerInfo/gemChargeModal/errorPanel", "PlayerInfo/gemChargeModal/processing", "PlayerInfo/gemChargeModal", "PlayerInfo/notEnoughGemModal", "PlayerInfo/bpRecoverModal");
+                // The VIP table shows its first tab; the expedition rows show once expeditions are open.
+                Ids("PlayerInfo/vipTableModal", "Elsavio.UI.VipTableModal", "tabList");
+                Inactive(new[] { "txtMaxResetExpeditionList", "txtExpeditionPointBonusList", "txtExpeditionGoldBonusList" }
+                    .SelectMany(list => Elements("PlayerInfo/vipTableModal", list, VipLevels)).Concat(new[] { "objHeadingMaxResetExpedition",
+                    "objHeadingExpeditionPointBonus", "objHeadingExpeditionGoldBonus", "vipLevelUpPanel", "processing", "panelList[1]", "panelList[2]" }
+                    .Select(p => "PlayerInfo/vipTableModal/" + p)).Concat(new[] { "PlayerInfo/vipTableModal", "PlayerInfo/bpRecoverByItemModal/processing",
+                    "PlayerInfo/bpRecoverByItemModal" }).ToArray());
                 Set("playerStatusController/changeNamePanel/btnDecideName", "Elsavio.BtnCommon", "isEnable", false);
                 Listen("playerStatusController/changeNamePanel/inputField", "playerStatusController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
                 foreach (var (toggle, method) in new[] { ("toggleBGM", "OnToggleBGM"), ("toggleSE", "OnToggleSE"), ("toggleVoice", "OnToggleVoice") })
@@ -100,9 +107,11 @@ namespace Elsavio.Player
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
                 Ids("GachaController", "Elsavio.UI.GachaController", "btnGachaList", "tabList", "btnDetailList", "btnCloseConfirmList");
-                Inactive(Elements("GachaController", "confirmPanelList", 8).Concat(new[] { "GachaController/detailPanel", "GachaController/gachaResult",
-                    "GachaController/notEnoughGoldAlert", "GachaController/notEnoughMedalAlert", "GachaController/characterContainer",
-                    "GachaController/gachaCommentWrappr", "GachaController/vipGachaNotOpenAlert" }).Concat(PartyPanel).ToArray());
+                Inactive(Elements("GachaController/gachaResult", "resultItemList", 10).SelectMany(card => new[] { card + "/iconTap", card + "/turnParticle" })
+                    .Concat(Elements("GachaController", "confirmPanelList", 8)).Concat(new[] { "GachaController/detailPanel", "gachaResult/captionItem",
+                    "GachaController/gachaResult", "GachaController/notEnoughGoldAlert", "GachaController/notEnoughMedalAlert", "GachaController/characterContainer",
+                    "GachaController/gachaCommentWrappr", "GachaController/vipGachaNotOpenAlert", "GachaController/showAdsPanel",
+                    "GachaController/processing" }).Concat(PartyPanel).ToArray());
                 Templates("detailPanel/detailPiecePref");
             }),
             ("Arena", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.ArenaController" }, () =>
@@ -177,10 +186,13 @@ namespace Elsavio.Player
             ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNumList", 3), ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNameList", 3),
             ("Elsavio.UI.GemChargeModal", "chargesItemList", 8), ("Elsavio.UI.ChargesConfirmPanel", "spriteItemList", 14),
             ("Elsavio.UI.ChargesItem", "spriteItemList", 14),
+            ("Elsavio.UI.VipTableModal", "tabList", 3), ("Elsavio.UI.VipTableModal", "panelList", 3),
+            ("Elsavio.UI.VipTableModal", "contentList", 3), ("Elsavio.UI.VipTableModal", "currentLabelList", 3),
             ("Elsavio.UI.GachaController", "btnGachaList", 8), ("Elsavio.UI.GachaController", "confirmPanelList", 8),
             ("Elsavio.UI.GachaController", "btnCloseConfirmList", 8), ("Elsavio.UI.GachaController", "tabList", 5),
             ("Elsavio.UI.GachaController", "gachaPanelList", 5), ("Elsavio.UI.GachaController", "btnDetailList", 5),
-            ("Elsavio.UI.GachaController", "gachaCommentList", 5),
+            ("Elsavio.UI.GachaController", "gachaCommentList", 5), ("Elsavio.Core.Game.Gacha.GachaResult", "resultItemList", 10),
+            ("Elsavio.UI.GachaResultItem", "characterEvolutionStarList", 6),
             ("Elsavio.UI.ArenaController", "arenaPanelList", 3), ("Elsavio.UI.ArenaController", "arenaHistoryPieceList", 2),
             ("Elsavio.UI.TrainingController", "panelList", 2), ("Elsavio.UI.TrialController", "panelList", 2),
             ("Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList", 2), ("Elsavio.UI.TrialTrainingStageInfo", "enemyIconList", 5),
@@ -195,6 +207,9 @@ namespace Elsavio.Player
             ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_evaluationStarParticles", 3),
             ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_transitionRectTransforms", 3),
         };
+
+        // The VIP levels of the level master (0 to 10): the VIP table has a column for each.
+        const int VipLevels = 11;
 
         // What the prefabs that the game loads by name hold (their components, as the asset bundles' prefabs do) and their set-up.
         // To add a prefab's set-up, give its entry an Action as a scene's: it runs once when the prefab is built, before any copy,
@@ -223,6 +238,12 @@ namespace Elsavio.Player
             var game = typeof(Elsavio.Container).Assembly;
             foreach (var (name, components, setup) in Prefabs)
                 Host.RegisterPrefab(name, components, setup == null ? null : root => { _prefab = root; try { setup(); } finally { _prefab = null; } });
+            foreach (var field in new[] { "functionHeadingList", "limitHeadingList", "bonusHeadingList", "enableQuickBattleList",
+                "enableConsecutiveQuickBattleList", "enableGemToGearEnchantList", "enableVipShop1List", "enableVipShop2List", "txtVipGachaBonusNumList",
+                "txtMaxStaminaRecoveryList", "txtMaxBackStoryRecoveryList", "txtMaxRentalCharacterList", "txtMaxResetExpeditionList",
+                "txtMaxActionLevelPointRecoveryList", "txtMaxGreetingList", "txtGemBonusList", "txtGuildPointBonusList", "txtExpeditionPointBonusList",
+                "txtArenaPointBonusList", "txtExpeditionGoldBonusList", "txtDailyReceivableRaidTicketList" })
+                Host.SetArrayLength(typeof(Elsavio.UI.VipTableModal), field, VipLevels);
             foreach (var (type, field, length) in ArrayLengths)
                 if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
             foreach (var (scene, names, setup) in Scenes)

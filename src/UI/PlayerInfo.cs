@@ -52,6 +52,22 @@ namespace Elsavio.UI
 		[SerializeField]
 		private AlertModal bpRecoverModal;
 
+		/// <summary>
+		/// The VIP table, opened from the gem shop's VIP detail button.
+		/// </summary>
+		[SerializeField]
+		private VipTableModal vipTableModal;
+
+		/// <summary>
+		/// The player's BP: its button recovers BP up to the maximum with the BP recovery items
+		/// held (assumed: the code names no other target).
+		/// </summary>
+		[SerializeField]
+		private BtnCommon btnRecoverBP;
+
+		[SerializeField]
+		private BPRecoverByItemModal bpRecoverByItemModal;
+
 		private PlayerStatus _playerStatus;
 
 		private PlayerStatusRepository _playerStatusRepository = new PlayerStatusRepository();
@@ -65,6 +81,9 @@ namespace Elsavio.UI
 			}
 			Instance = this;
 			DontDestroyOnLoad(gameObject);
+			gemChargeModal.OnOpenVipTable.Subscribe(_ => vipTableModal.Open());
+			btnRecoverBP.OnEnableClick.Subscribe(_ => bpRecoverByItemModal.Open(_playerStatus.MaxBP));
+			btnRecoverBP.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001001u));
 			Load();
 		}
 

@@ -3,6 +3,7 @@
 // (Content, GlobalError, ServerUnixTime = now). The content is the fixture file
 // responses/<Group>/<Action>.json, written as JSON and sent as MessagePack (objects become maps keyed
 // by member name, or by an integer where a key is a whole number). A fixture whose only key is "GlobalError" is sent as the envelope's GlobalError.
+// A fixture may be given for one value of a request field: <Group>/<Action>/<Field>=<Value>.json.
 // Other paths are served from files/. No game rules; a path without a fixture answers 404.
 // "{host}" in a fixture stands for this server's own base URL.
 using System;
@@ -103,7 +104,9 @@ namespace GameServer
             byte[] body = null;
             if (path.StartsWith("api/"))
             {
-                var file = _fixtureDirs.Select(d => Path.Combine(d, path.Substring(4) + ".json")).FirstOrDefault(File.Exists);
+                // A fixture for one value of a request field (<Group>/<Action>/<Field>=<Value>.json) comes before the action's own.
+                var file = _fixtureDirs.SelectMany(d => request.Fields.Select(f => Path.Combine(d, path.Substring(4), f.Key + "=" + f.Value[0] + ".json"))
+                    .Append(Path.Combine(d, path.Substring(4) + ".json"))).FirstOrDefault(File.Exists);
                 if (file != null) body = Envelope(File.ReadAllText(file).Replace("{host}", Url));
             }
             else

@@ -20,6 +20,11 @@ namespace Elsavio.Core.Game.Gacha
 		private BtnCommon btnGachaAgain;
 		[SerializeField]
 		private BtnCommon btnClose;
+		/// <summary>
+		/// The caption of a revealed item card, shown while the card is held.
+		/// </summary>
+		[SerializeField]
+		private CaptionItem captionItem;
 
 		public Subject<int> OnGachaAgain = new Subject<int>();
 		public Subject<bool> OnEndGacha = new Subject<bool>();
@@ -38,6 +43,19 @@ namespace Elsavio.Core.Game.Gacha
 				OnEndGacha.OnNext(true);
 			});
 			btnClose.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001003u));
+			// A card that got or evolved a character hides the result while its modal shows; the
+			// result comes back when the modal closes. A revealed card shows its caption while held.
+			foreach (var item in resultItemList) {
+				var card = item;
+				card.OnSetActiveResult.Subscribe(isActive => gameObject.SetActive(isActive)).AddTo(this);
+				card.OnEndEffect.Subscribe(_ => card.EnableTouch()).AddTo(this);
+				card.OnTouch.Subscribe(info => captionItem.ShowCaption(info, card.transform.position)).AddTo(this);
+				card.OnRelease.Subscribe(_ => captionItem.HideCaption()).AddTo(this);
+			}
+			ItemListManager.Instance.OnGetCharacter
+				.Subscribe(modal => modal.OnCloseGetCharacterModal.Subscribe(_ => gameObject.SetActive(true))).AddTo(this);
+			ItemListManager.Instance.OnEvolutionCharacter
+				.Subscribe(modal => modal.OnCloseEvolutionCharacterModal.Subscribe(_ => gameObject.SetActive(true))).AddTo(this);
 		}
 
 		public void SetGachaResult(LotResponse res, bool isNormal, GachaController.GachaType type)

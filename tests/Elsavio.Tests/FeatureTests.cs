@@ -1,0 +1,108 @@
+using System.IO;
+using System.Linq;
+using Elsavio.Player;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace Elsavio.Tests
+{
+    /// <summary>
+    /// The feature scenes and the common modals as the player meets them: from the home hub's buttons, against the game
+    /// server stand-in, driven through the player's commands.
+    /// </summary>
+    public class FeatureTests : IDisposable
+    {
+        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-feature-" + Guid.NewGuid().ToString("N"));
+        readonly Commands _commands = new Commands(TextWriter.Null);
+        GameServer.FixtureServer _server;
+
+        public void Dispose()
+        {
+            _server?.Dispose();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
+            PlayerPrefs.Reload();
+            if (Directory.Exists(_data)) Directory.Delete(_data, true);
+        }
+
+        /// <summary>From the title to the home hub, then to the scene of the hub's button, if one is given.</summary>
+        void _open(string button, string scene, string fixtureSet = null)
+        {
+            Host.Reset();
+            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
+            PlayerPrefs.Reload();
+            _server = new GameServer.FixtureServer(fixtureSet);
+            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
+            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
+            GlobalContainer.Clear(); // as a fresh start: the Login scene's first requests go to this test's server
+            SceneTable.Register();
+            SceneManager.LoadScene(SceneTable.FirstScene);
+            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            Assert.Null(_commands.Tap("btnStartGame"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnStory")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
+            if (button == null) return;
+            Assert.Null(_commands.Tap("MyPageController/" + button));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == scene, 10f));
+            Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
+            _commands.Wait(0.5f);
+        }
+
+        /// <summary>Waits until the object at the path shows, then a moment more, as a player's eye and hand take.</summary>
+        bool _shown(string path, float seconds = 5f)
+        {
+            if (!Host.RunUntil(() => GameObject.Find(path) != null, seconds)) return false;
+            _commands.Wait(0.3f);
+            return true;
+        }
+
+        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
+
+        [Fact]
+        public void GachaTenDrawShowsItsTenCardsAndTakesItsGold()
+        {
+            _open("btnGacha", "Gacha");
+            var gold = Elsavio.UI.PlayerInfo.Instance.HaveGold;
+            Assert.Null(_commands.Tap("btnGachaList[1]"));
+            Assert.True(_shown("btnDecideNormalMultiGacha"));
+            Assert.Null(_commands.Tap("btnDecideNormalMultiGacha"));
+            Assert.True(_shown("gachaResult/resultItemList[9]/imgCardBack", 5f));
+            Assert.Equal("2", _server.Requests.Single(r => r.Path == "api/Gacha/Lot").Field("GachaEntryPointID"));
+            Assert.Equal(gold - 9000, Elsavio.UI.PlayerInfo.Instance.HaveGold);
+        }
+
+        [Fact]
+        public void NotEnoughGemsOpensTheGemShopWhoseVipButtonShowsTheVipTable()
+        {
+            _open("btnGacha", "Gacha");
+            Assert.Null(_commands.Tap("tabList[1]"));
+            Assert.Null(_commands.Tap("btnGachaList[3]"));
+            Assert.True(_shown("notEnoughGemModal/btnOK"));
+            Assert.Null(GameObject.Find("GachaController/confirmPanelList[3]"));
+            Assert.Null(_commands.Tap("notEnoughGemModal/btnOK"));
+            Assert.True(_shown("gemChargeModal/btnVipDetail"));
+            Assert.Null(_commands.Tap("gemChargeModal/btnVipDetail"));
+            Assert.True(_shown("vipTableModal/btnClose"));
+            Assert.Equal("1", _text("vipTableModal/txtVipLevel"));
+            Assert.Equal("4", _text("vipTableModal/txtMaxStaminaRecoveryList[1]"));
+            Assert.Equal("10%", _text("vipTableModal/txtGemBonusList[10]"));
+            Assert.Null(GameObject.Find("vipTableModal/panelList[1]"));
+        }
+
+        [Fact]
+        public void LowBPRecoversToTheMaximumWithTheItemsHeld()
+        {
+            _open(null, null, "lowbp");
+            Assert.True(Host.RunUntil(() => Elsavio.UI.ItemListManager.Instance.GetItemCount(90411009) == 5, 5f));
+            Assert.Null(_commands.Tap("PlayerInfo/btnRecoverBP"));
+            Assert.True(_shown("bpRecoverByItemModal/btnOK"));
+            Assert.Equal("x3", _text("bpRecoverByItemModal/txtUseNum"));
+            Assert.Equal("2", _text("bpRecoverByItemModal/txtAfterHaveNum"));
+            Assert.Null(_commands.Tap("bpRecoverByItemModal/btnOK"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("PlayerInfo/bpRecoverByItemModal") == null, 5f));
+            Assert.Equal("3", _server.Requests.Single(r => r.Path == "api/Player/RecoverBPMini").Field("UseItemNum"));
+            Assert.Equal(5, Elsavio.UI.PlayerInfo.Instance.CurrentBP);
+            Assert.Equal(2u, Elsavio.UI.ItemListManager.Instance.GetItemCount(90411009));
+        }
+    }
+}
