@@ -36,7 +36,7 @@ namespace Elsavio.Player
                 "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.MyPageController",
             }, () =>
             {
-                foreach (var (button, scene) in new[] { ("btnShop", "Shop"), ("btnGacha", "Gacha"), ("btnGuild", "Guild"), ("btnStory", "Story"),
+                foreach (var (button, scene) in new[] { ("btnShop", "Shop"), ("btnMedalShop", "MedalShop"), ("btnGacha", "Gacha"), ("btnGuild", "Guild"), ("btnStory", "Story"),
                     ("btnArena", "Arena"), ("btnTrial", "Trial"), ("btnTraining", "Training"), ("btnExpedition", "Expedition"), ("btnRaidBoss", "RaidBoss") })
                     Set("MyPageController/" + button, "Elsavio.UI.BtnLoadLevel", "sceneName", scene);
                 Inactive("MyPageController/openConditionPanel", "MyPageController/guildChatController", "MyPageController/btnExpedition",
@@ -131,6 +131,8 @@ namespace Elsavio.Player
                     "storyMap/achievementDescriptionModal", "storyMap/blockOverlay", "storyMap/processing",
                     "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
             }),
+            ("Shop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(false)),
+            ("MedalShop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(true)),
             ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, () =>
             {
                 // The whole screen takes the tap that advances the story; the top bar holds the skip button.
@@ -200,6 +202,7 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryChapterPanel", "tabCategoryList", 2), ("Elsavio.UI.StoryChapterPanel", "categoryWrapperList", 2),
             ("Elsavio.UI.StoryChapterPanel", "normalEpisodeList", 10), ("Elsavio.UI.StoryChapterPanel", "eliteEpisodeList", 10),
             ("Elsavio.UI.StoryEpisodePanel", "btnStageList", 4),
+            ("Elsavio.UI.ShopController", "tabList", 3),
             ("Elsavio.UI.StoryMap", "txtNormalAchievementList", 3), ("Elsavio.UI.StoryMap", "txtEliteAchievementList", 3),
             ("Elsavio.UI.StoryMap", "imgNormalTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "imgEliteTreasureBoxList", 3),
             ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),
@@ -274,6 +277,15 @@ namespace Elsavio.Player
             Ids(controller + "/stageInfo", "Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList");
             Inactive(new[] { controller + "/stageInfo", controller + "/notOpenModal", controller + "/noChanceAlert" }
                 .Concat(Elements(controller, "panelList", 2).Select(p => p + "/coolTimePanel")).Concat(PartyPanel).ToArray());
+        }
+
+        /// <summary>The shop scene, or the medal shop (the same scene with its flag set): the tabs' ids, the modals saved inactive.</summary>
+        static void Shop(bool isMedalShop)
+        {
+            Set("ShopController", "Elsavio.UI.ShopController", "isMedalShop", isMedalShop);
+            Ids("ShopController", "Elsavio.UI.ShopController", "tabList");
+            Inactive("shopUnlockSoul/alertNotEnoughGem", "ShopController/shopUnlockSoul", "ShopController/sellItemPanel", "ShopController/notEnoughGoldAlert",
+                "ShopController/notEnoughMedalAlert", "ShopController/noSellableItemAlert");
         }
 
         static IEnumerable<string> Elements(string path, string field, int length) =>
