@@ -175,13 +175,19 @@ namespace Elsavio.UI
 		}
 
 		/// <summary>
-		/// Shows the open shop's goods, in their display order, as answered last.
+		/// An answer's shop takes the place of the listed shop with its ID (one this scene doesn't
+		/// list is left out); the open shop's goods show in their display order.
 		/// </summary>
 		void SetShop(Elsavio.Core.WebApi.Response.Shop.Shop shop, ushort level3Gem, ushort level4Gem)
 		{
-			shopList[openIndex] = shop;
 			level3UnlockGem = level3Gem;
 			level4UnlockGem = level4Gem;
+			var index = shopList.FindIndex(s => s.ID == shop.ID);
+			if (index < 0)
+				return;
+			shopList[index] = shop;
+			if (index != openIndex)
+				return;
 			txtShopName.text = GlobalContainer.LocalizationManager.GetText(shop.TextKey + ".Name");
 			btnUpdate.SetEnable(shop.CanUpdateMerchandisesManually);
 			txtUpdatePrice.text = shop.ManualUpdatePossessionObject == null ? "" : shop.ManualUpdatePossessionObject.Num.ToString();
