@@ -279,13 +279,14 @@ namespace Elsavio.Player
                 .Concat(Elements(controller, "panelList", 2).Select(p => p + "/coolTimePanel")).Concat(PartyPanel).ToArray());
         }
 
-        /// <summary>The shop scene, or the medal shop (the same scene with its flag set): the tabs' ids, the modals saved inactive.</summary>
+        /// <summary>The shop scene, or the medal shop (the same scene with its flag set): the tabs' ids, the modals saved inactive, the list templates.</summary>
         static void Shop(bool isMedalShop)
         {
             Set("ShopController", "Elsavio.UI.ShopController", "isMedalShop", isMedalShop);
             Ids("ShopController", "Elsavio.UI.ShopController", "tabList");
             Inactive("shopUnlockSoul/alertNotEnoughGem", "ShopController/shopUnlockSoul", "ShopController/sellItemPanel", "ShopController/notEnoughGoldAlert",
                 "ShopController/notEnoughMedalAlert", "ShopController/noSellableItemAlert");
+            Templates("ShopController/shopItemPref", "sellItemPanel/sellItemPref");
         }
 
         static IEnumerable<string> Elements(string path, string field, int length) =>
