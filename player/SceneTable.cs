@@ -172,7 +172,7 @@ namespace Elsavio.Player
                 // This result screen is not a raid boss's.
                 Set("ResultUIView", "Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_raidBossUIView", null);
                 Inactive(Elements("ResultUIView", "_evaluationStars", 3).Concat(buttonViews.Select(v => "ResultUIView/_transitionContainer/" + v))
-                    .Concat(new[] { "ResultUIView/_raidBossUIView", "ResultUIView", "InitialErrorPanel" }).ToArray());
+                    .Concat(new[] { "ResultUIView/_raidBossUIView", "ResultUIView/_transitionContainer", "ResultUIView", "InitialErrorPanel" }).ToArray());
             }),
         };
 

@@ -102,7 +102,7 @@ namespace Elsavio.BattleScene.MonoBehaviours
 		private IObservable<IManager> _openResult(BattleResult result)
 		{
 			var victoryOrDefeat = result.GetVictoryOrDefeat();
-			_resultUIView.SetRank(victoryOrDefeat == VictoryOrDefeat.Win ? result.GetRank() : (byte)0);
+			_resultUIView.SetRank(result.GetRank());
 			_resultUIView.SetPlayerExp(result.GetPlayerExp());
 			_resultUIView.SetGold(result.GetGold());
 			_resultUIView.SetAddPlayerExpResult(result.GetAddPlayerExpResult());
