@@ -274,8 +274,10 @@ namespace Elsavio.Player
 
         static void TrialTraining(string controller)
         {
+            Ids(controller, "Elsavio.UI." + controller, "panelList");
             Ids(controller + "/stageInfo", "Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList");
-            Inactive(new[] { controller + "/stageInfo", controller + "/notOpenModal", controller + "/noChanceAlert" }
+            Inactive(new[] { controller + "/stageInfo/captionCharacter", controller + "/stageInfo/captionItem", controller + "/stageInfo",
+                controller + "/notOpenModal", controller + "/noChanceAlert" }
                 .Concat(Elements(controller, "panelList", 2).Select(p => p + "/coolTimePanel")).Concat(PartyPanel).ToArray());
         }
 

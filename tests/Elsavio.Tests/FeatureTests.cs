@@ -104,5 +104,24 @@ namespace Elsavio.Tests
             Assert.Equal(5, Elsavio.UI.PlayerInfo.Instance.CurrentBP);
             Assert.Equal(2u, Elsavio.UI.ItemListManager.Instance.GetItemCount(90411009));
         }
+
+        [Fact]
+        public void TrialSecondCourseOpensItsStageAndStartsItsBattleWithThePickedParty()
+        {
+            _open("btnTrial", "Trial");
+            Assert.Null(_commands.Tap("TrialController/panelList[1]"));
+            Assert.True(_shown("stageInfo/btnBattle"));
+            Assert.Equal("Trial.Water", _text("stageInfo/txtTitle"));
+            Assert.Null(_commands.Tap("stageInfo/btnBattle"));
+            Assert.True(_shown("characterPiece(Clone)"));
+            Assert.Null(_commands.Tap("characterPiece(Clone)"));
+            Assert.Null(_commands.Tap("btnStartBattle"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Battle/StartBattle"), 10f));
+            Assert.Equal("BattleScene", SceneManager.GetActiveScene().name);
+            var start = _server.Requests.Single(r => r.Path == "api/Battle/StartBattle");
+            Assert.Equal(((byte)Elsavio.BattleScene.BattleCategory.Trial).ToString(), start.Field("Category"));
+            Assert.Equal("201", start.Field("ID"));
+            Assert.Equal(new[] { "5002" }, start.Fields["PlayerCharacterIDs"]);
+        }
     }
 }
