@@ -288,7 +288,7 @@ namespace Elsavio.Player
             Ids("ShopController", "Elsavio.UI.ShopController", "tabList");
             Inactive("shopUnlockSoul/alertNotEnoughGem", "ShopController/shopUnlockSoul", "ShopController/sellItemPanel", "ShopController/notEnoughGoldAlert",
                 "ShopController/notEnoughMedalAlert", "ShopController/noSellableItemAlert");
-            Templates("ShopController/shopItemPref", "sellItemPanel/sellItemPref");
+            Templates("shopItemPref", "sellItemPanel/sellItemPref");
         }
 
         static IEnumerable<string> Elements(string path, string field, int length) =>
