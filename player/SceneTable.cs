@@ -39,6 +39,7 @@ namespace Elsavio.Player
                 foreach (var (button, scene) in new[] { ("btnShop", "Shop"), ("btnMedalShop", "MedalShop"), ("btnGacha", "Gacha"), ("btnGuild", "Guild"), ("btnStory", "Story"),
                     ("btnArena", "Arena"), ("btnTrial", "Trial"), ("btnTraining", "Training"), ("btnExpedition", "Expedition"), ("btnRaidBoss", "RaidBoss") })
                     Set("MyPageController/" + button, "Elsavio.UI.BtnLoadLevel", "sceneName", scene);
+                Move("MyPageController/txtAchievedDailyQuestNum", "MyPageController/iconAchievedDailyQuest");
                 Inactive("MyPageController/openConditionPanel", "MyPageController/guildChatController", "MyPageController/btnExpedition",
                     "MyPageController/debugButtonContainer", "MyPageController/quitApplicationPanel", "MyPageController/LoadImage",
                     "MyPageController/_loadingBarContainer", "MyPageController/openingEffect", "MyPageController/iconDailyQuestAttention",
@@ -57,6 +58,31 @@ namespace Elsavio.Player
                 Listen("playerStatusController/changeNamePanel/inputField", "playerStatusController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
                 foreach (var (toggle, method) in new[] { ("toggleBGM", "OnToggleBGM"), ("toggleSE", "OnToggleSE"), ("toggleVoice", "OnToggleVoice") })
                     Listen("playerStatusController/soundSettingPanel/" + toggle, "playerStatusController/soundSettingPanel", "Elsavio.UI.SoundSettingPanel", method);
+                foreach (var toggle in new[] { "toggleStaminaMax", "toggleBPMax", "toggleSkillPointMax", "toggleAppearRaidBoss", "toggleAppearBigRaidBoss",
+                    "toggleTime0007", "toggleTime0710", "toggleTime1012", "toggleTime1214", "toggleTime1418", "toggleTime1822", "toggleTime2200" })
+                    Listen("pushNotificationSettingPanel/" + toggle, "playerStatusController/pushNotificationSettingPanel", "Elsavio.UI.PushNotificationSettingPanel", "OnToggleSetting");
+                Set("playerStatusController/officialSitePanel", "Elsavio.UI.OpenURLPanel", "urlKey", "official");
+                Set("playerStatusController/wikiPanel", "Elsavio.UI.OpenURLPanel", "urlKey", "wiki");
+                // The licence page's panel and its button sit in the profile beside the other web pages'.
+                var license = UnityEngine.Object.Instantiate(GameObject.Find("playerStatusController/officialSitePanel"), GameObject.Find("MyPageController/playerStatusController").transform);
+                license.name = "licensePanel";
+                Set("playerStatusController/licensePanel", "Elsavio.UI.OpenURLPanel", "urlKey", "license");
+                Click("playerStatusController/btnLicense", "playerStatusController/licensePanel", "Elsavio.UI.OpenURLPanel", "OpenPanel");
+                foreach (var (panel, buttons) in new[] { ("termsPanel", new[] { "btnCloseTerms", "btnCloseTermsOverlay" }),
+                    ("privacyPolicyPanel", new[] { "btnClosePrivacyPolicy", "btnClosePrivacyPolicyOverlay" }) })
+                    foreach (var button in buttons) Move("agreementPanel/" + button, "agreementPanel/" + panel);
+                Inactive("btnCharacterAvatarPref/selectFrame", "agreementPanel/termsPanel", "agreementPanel/privacyPolicyPanel", "playerStatusController/licensePanel");
+                // The daily quests' window holds its list and close button; each row's counts sit in the wrapper it hides once cleared.
+                foreach (var part in new[] { "dailyQuestPanelWrapper", "dailyQuestPanelPref", "btnClose" })
+                    Move("dailyQuestController/" + part, "dailyQuestController/panel");
+                Move("dailyQuestPanelPref/txtRemainNum", "dailyQuestPanelPref/remainNumWrapper");
+                Move("dailyQuestPanelPref/txtNeedNum", "dailyQuestPanelPref/remainNumWrapper");
+                Set("MyPageController/btnDailyQuest", "Elsavio.BtnCommon", "isEnable", false);
+                foreach (var modal in new[] { "informationController/getRewardModal", "dailyQuestController/getRewardModal" })
+                    foreach (var item in Elements(modal, "rewardItemList", 3))
+                        foreach (var part in new[] { "itemIconList", "txtRewardNameList", "txtRewardNumList" })
+                            Move(modal + "/" + part + item.Substring(item.LastIndexOf('[')), item);
+                Inactive("dailyQuestPanelPref/iconReceive", "dailyQuestController/panel", "dailyQuestController/getRewardModal", "dailyQuestController/processing");
                 Inactive(new[] { "statusContainer", "btnPlayerStatusOverlay", "changeAvatarPanel", "changeNamePanel", "ngWordAlert", "helpPanel",
                     "pushNotificationSettingPanel", "soundSettingPanel", "gemInformationPanel", "officialSitePanel", "wikiPanel",
                     "goToLoginScenePanel", "agreementPanel", "guildNameWrapper", "guildIDWrapper", "processing" }
@@ -102,7 +128,7 @@ namespace Elsavio.Player
                 Templates("changeAvatarPanel/btnCharacterAvatarPref", "helpPiecePref/helpSubPiecePref", "helpPanel/helpPiecePref",
                     "informationController/informationPanelPref", "informationController/informationDetailPref",
                     "presentBoxDetailPref/sellItemPref", "presentBoxController/presentBoxDetailPref", "presentBoxController/presentBoxPanelPref",
-                    "presentBoxBulkReceivePanel/sellItemPref", "guildChatController/noticeChatPiecePref");
+                    "presentBoxBulkReceivePanel/sellItemPref", "guildChatController/noticeChatPiecePref", "dailyQuestController/panel/dailyQuestPanelPref");
             }),
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
@@ -186,6 +212,10 @@ namespace Elsavio.Player
             ("Elsavio.UI.LoginBonusController", "monthlyLoginBonusItemList", 31), ("Elsavio.UI.LoginBonusController", "startUpLoginBonusItemList", 7),
             ("Elsavio.UI.LoginBonusGetPanel", "rewardItemList", 3), ("Elsavio.UI.LoginBonusGetPanel", "itemIconList", 3),
             ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNumList", 3), ("Elsavio.UI.LoginBonusGetPanel", "txtRewardNameList", 3),
+            ("Elsavio.UI.GetRewardModal", "rewardItemList", 3), ("Elsavio.UI.GetRewardModal", "itemIconList", 3),
+            ("Elsavio.UI.GetRewardModal", "txtRewardNameList", 3), ("Elsavio.UI.GetRewardModal", "txtRewardNumList", 3),
+            ("Elsavio.UI.DailyQuestPanel", "itemIconList", 3), ("Elsavio.UI.DailyQuestPanel", "txtRewardList", 3),
+            ("Elsavio.UI.DailyQuestPanel", "spriteQuestList", 21),
             ("Elsavio.UI.GemChargeModal", "chargesItemList", 8), ("Elsavio.UI.ChargesConfirmPanel", "spriteItemList", 14),
             ("Elsavio.UI.ChargesItem", "spriteItemList", 14),
             ("Elsavio.UI.VipTableModal", "tabList", 3), ("Elsavio.UI.VipTableModal", "panelList", 3),
@@ -223,6 +253,7 @@ namespace Elsavio.Player
             ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
             ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }, null),
             ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }, null),
+            ("BannerUI", new[] { typeof(Image) }, null),
             ("GlobalModalController", new Type[0], () =>
             {
                 // The panels' buttons whose clicks are set in the Inspector (the others add their listeners in Start).
@@ -325,6 +356,12 @@ namespace Elsavio.Player
             .FirstOrDefault(g => (PathIn(g) + "/").EndsWith("/" + path + "/"));
 
         static string PathIn(GameObject g) => g.transform.parent == null ? g.name : PathIn(g.transform.parent.gameObject) + "/" + g.name;
+
+        static void Move(string path, string parentPath)
+        {
+            var parent = Find(parentPath);
+            if (parent != null) Find(path)?.transform.SetParent(parent.transform);
+        }
 
         static void Inactive(params string[] paths)
         {

@@ -108,6 +108,7 @@ namespace Elsavio.UI
 
 			Elsavio.Story.WebApiRequester.ChapterList().Do(res => {
 				SetChapters(res.StoryChapters);
+				UILoading.Instance.HideLoading();
 			}).Subscribe(_ => {});
 		}
 

@@ -134,10 +134,63 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnInformation")?.GetComponent<BtnCommon>().isEnable == true, 10f));
             Assert.Null(_commands.Tap("btnInformation"));
             Assert.True(_shown("informationDetailPref(Clone)/txtBody", 5f));
-            Assert.Equal("Information.Body.Maintenance", _text("informationDetailPref(Clone)/txtBody"));
+            Assert.Equal("The servers will be under maintenance for a short time.", _text("informationDetailPref(Clone)/txtBody"));
             Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Information/Read"), 5f));
             Assert.Equal(new[] { "1" }, _server.Requests.Single(r => r.Path == "api/Information/Read").Fields["Categories"]);
-            Assert.Equal("0", _text("informationController/txtUnreadNum"));
+            Assert.Equal("1", _text("informationController/txtUnreadNum")); // the reward notice stays unclaimed
+        }
+
+        [Fact]
+        public void NewsRewardNoticeIsClaimedAndCredited()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnInformation")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Null(_commands.Tap("btnInformation"));
+            Assert.True(_shown("informationPanelPref(Clone)/iconUnreceived", 5f));
+            var gold = Elsavio.UI.PlayerInfo.Instance.HaveGold;
+            Assert.Null(_commands.Tap("informationPanelPref(Clone)/iconUnreceived"));
+            Assert.True(_shown("getRewardModal/rewardItemList[0]/txtRewardNumList[0]", 5f));
+            Assert.Equal("13", _server.Requests.Single(r => r.Path == "api/Information/ReceiveReward").Field("InformationID"));
+            Assert.Equal("x2000", _text("getRewardModal/rewardItemList[0]/txtRewardNumList[0]"));
+            Assert.Equal(gold + 2000, Elsavio.UI.PlayerInfo.Instance.HaveGold);
+        }
+
+        [Fact]
+        public void DailyQuestsListTheOpenQuestsAndClaimTheClearedOne()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnDailyQuest")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Equal("1", _text("iconAchievedDailyQuest/txtAchievedDailyQuestNum"));
+            Assert.Null(_commands.Tap("btnDailyQuest"));
+            Assert.True(_shown("dailyQuestPanelPref(Clone)/iconReceive", 5f));
+            Assert.Equal(new[] { "Quest.102.Name", "Quest.101.Name" }, GameObject.Find("dailyQuestPanelWrapper").GetComponentsInChildren<Elsavio.UI.DailyQuestPanel>()
+                .Select(p => p.transform.Find("txtTitle").GetComponent<UnityEngine.UI.Text>().text));
+            var gold = Elsavio.UI.PlayerInfo.Instance.HaveGold;
+            Assert.Null(_commands.Tap("dailyQuestPanelPref(Clone)/iconReceive"));
+            Assert.True(_shown("dailyQuestController/getRewardModal/rewardItemList[0]/txtRewardNumList[0]", 5f));
+            Assert.Equal("102", _server.Requests.Single(r => r.Path == "api/Quest/ReceiveReward").Field("QuestID"));
+            Assert.Equal(gold + 3000, Elsavio.UI.PlayerInfo.Instance.HaveGold);
+            Assert.Null(GameObject.Find("MyPageController/iconAchievedDailyQuest"));
+        }
+
+        [Fact]
+        public void PushSettingsSendAChangedTopicOnceOnClose()
+        {
+            _startHome();
+            Assert.Null(_commands.Tap("btnOpenPlayerStatus"));
+            Assert.Null(_commands.Tap("playerStatusController/btnPushNotification"));
+            Assert.True(_shown("pushNotificationSettingPanel/toggleBPMax", 5f));
+            Assert.True(GameObject.Find("pushNotificationSettingPanel/toggleBPMax").GetComponent<UnityEngine.UI.Toggle>().isOn);
+            Assert.Null(_commands.Tap("pushNotificationSettingPanel/toggleBPMax"));
+            Assert.Null(_commands.Tap("btnClosePushNotificationSetting"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("playerStatusController/pushNotificationSettingPanel") == null, 5f));
+            Assert.Null(_commands.Tap("playerStatusController/btnPushNotification"));
+            Assert.True(_shown("pushNotificationSettingPanel/btnClosePushNotificationSetting", 5f));
+            Assert.Null(_commands.Tap("btnClosePushNotificationSetting"));
+            _commands.Wait(0.5f);
+            var configure = _server.Requests.Single(r => r.Path == "api/PushNotification/Configure");
+            Assert.Equal(new[] { "1" }, configure.Fields["TargetFlags"]);
+            Assert.Equal(new[] { "6" }, configure.Fields["TimeFlags"]);
         }
 
         [Fact]
@@ -173,7 +226,7 @@ namespace Elsavio.Tests
             Assert.True(_shown("luckyBoxPanel/btnBuyLuckyBox", 10f));
             Assert.Null(_commands.Tap("luckyBoxPanel/btnBuyLuckyBox"));
             Assert.True(_shown("chargesConfirmPanel/btnDecideCharges", 5f));
-            Assert.Equal("Product.LuckyBox.Title", _text("chargesConfirmPanel/txtItemTitle"));
+            Assert.Equal("Lucky box", _text("chargesConfirmPanel/txtItemTitle"));
             var gems = Elsavio.UI.PlayerInfo.Instance.HaveGem;
             Assert.Null(_commands.Tap("chargesConfirmPanel/btnDecideCharges"));
             Assert.True(_shown("gemChargeModal/errorPanel", 10f));
