@@ -5,7 +5,10 @@
 // by member name, or by an integer where a key is a whole number). A fixture whose only key is "GlobalError" is sent as the envelope's GlobalError.
 // A fixture may be given for one value of a request field: <Group>/<Action>/<Field>=<Value>.json.
 // Other paths are served from files/. No game rules; a path without a fixture answers 404.
-// "{host}" in a fixture stands for this server's own base URL.
+// "{host}" in a fixture stands for this server's own base URL. A set's headers.json names headers sent with each of
+// its web-API answers; the client reads a server's headers only from an encrypted answer, so those answers are
+// encrypted as the client decrypts them (Flaggs.Security: AES-128 keyed by the MD5 of a fresh X-CRYPTO-TOKEN,
+// X-CRYPTO-HASH the MD5 of the sent bytes).
 using System;
 using System.Buffers;
 using System.Collections.Generic;
@@ -34,6 +37,7 @@ namespace GameServer
         readonly string[] _fixtureDirs;
         readonly string _filesDir;
         readonly List<Request> _requests = new List<Request>();
+        readonly Dictionary<string, string> _headers;
 
         public string Url { get; }
 
@@ -46,6 +50,8 @@ namespace GameServer
                 dirs.Add(Path.IsPathRooted(fixtureSet) ? fixtureSet : Path.Combine(root, "sets", fixtureSet));
             dirs.Add(Path.Combine(root, "responses"));
             _fixtureDirs = dirs.ToArray();
+            var headers = Path.Combine(dirs[0], "headers.json");
+            if (dirs.Count > 1 && File.Exists(headers)) _headers = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(headers));
             _filesDir = Path.Combine(root, "files");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -119,6 +125,19 @@ namespace GameServer
             {
                 context.Response.StatusCode = 404;
                 return;
+            }
+            if (_headers != null && path.StartsWith("api/"))
+            {
+                var token = Guid.NewGuid().ToString("N");
+                var md5 = new Flaggs.Security.HashComputer();
+                using (var encrypted = new MemoryStream())
+                {
+                    new Flaggs.Security.Cryptography(128).EncryptBinary(body, md5.ComputeHash(token), encrypted);
+                    body = encrypted.ToArray();
+                }
+                context.Response.Headers["X-CRYPTO-TOKEN"] = token;
+                context.Response.Headers["X-CRYPTO-HASH"] = md5.ComputeHash(new MemoryStream(body));
+                foreach (var header in _headers) context.Response.Headers[header.Key] = header.Value;
             }
             context.Response.ContentType = "application/x-msgpack";
             context.Response.ContentLength64 = body.Length;

@@ -163,7 +163,7 @@ namespace Elsavio.Tests
             Assert.Equal("1", _text("iconAchievedDailyQuest/txtAchievedDailyQuestNum"));
             Assert.Null(_commands.Tap("btnDailyQuest"));
             Assert.True(_shown("dailyQuestPanelPref(Clone)/iconReceive", 5f));
-            Assert.Equal(new[] { "Quest.102.Name", "Quest.101.Name" }, GameObject.Find("dailyQuestPanelWrapper").GetComponentsInChildren<Elsavio.UI.DailyQuestPanel>()
+            Assert.Equal(new[] { "Win an arena battle", "Win 3 story battles" }, GameObject.Find("dailyQuestPanelWrapper").GetComponentsInChildren<Elsavio.UI.DailyQuestPanel>()
                 .Select(p => p.transform.Find("txtTitle").GetComponent<UnityEngine.UI.Text>().text));
             var gold = Elsavio.UI.PlayerInfo.Instance.HaveGold;
             Assert.Null(_commands.Tap("dailyQuestPanelPref(Clone)/iconReceive"));
