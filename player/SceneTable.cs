@@ -153,6 +153,7 @@ namespace Elsavio.Player
                 () => TrialTraining("TrialController")),
             ("Story", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.StoryController" }, () =>
             {
+                Listen("quickBattleController/battleNumSelector", "storyStageInfo/quickBattleController", "Elsavio.UI.QuickBattleController", "OnSelectorValueChanged");
                 Inactive(new[] { "storySelect/storyOpenPanel", "storyMap/clearEpisodePanel", "storyMap/storyRewardModal",
                     "storyMap/achievementDescriptionModal", "storyMap/blockOverlay", "storyMap/processing",
                     "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
@@ -392,12 +393,13 @@ namespace Elsavio.Player
             go.AddComponent<Button>().onClick.AddPersistentListener(target, method);
         }
 
-        /// <summary>An InputField's change event (or a Toggle's) calling a public method of a component, as a listener set in the Inspector.</summary>
+        /// <summary>An InputField's change event (or a Toggle's or a Dropdown's) calling a public method of a component, as a listener set in the Inspector.</summary>
         static void Listen(string inputPath, string targetPath, string typeName, string method)
         {
             var target = Component(targetPath, typeName);
             if (target == null) return;
             if (Find(inputPath)?.GetComponent<Toggle>() is Toggle toggle) toggle.onValueChanged.AddPersistentListener(target, method);
+            else if (Find(inputPath)?.GetComponent<Dropdown>() is Dropdown dropdown) dropdown.onValueChanged.AddPersistentListener(target, method);
             else Find(inputPath)?.GetComponent<InputField>()?.onValueChanged.AddPersistentListener(target, method);
         }
     }

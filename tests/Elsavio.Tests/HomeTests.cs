@@ -79,6 +79,22 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void ArenaFightsWithThePartyMemberPickedFromSeveral()
+        {
+            _startHome();
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnArena")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Null(_commands.Tap("MyPageController/btnArena"));
+            Assert.True(_shown("ArenaController/arenaPanelList[0]", 10f));
+            Assert.Null(_commands.Tap("arenaPanelList[0]"));
+            Assert.True(_shown("arenaInfo/btnFight", 5f));
+            Assert.Null(_commands.Tap("arenaInfo/btnFight"));
+            Assert.True(_shown("characterListWrapper/characterPiece(Clone)", 5f));
+            Assert.Null(_commands.Tap("characterPiece(Clone)#2"));
+            Assert.Null(_commands.Tap("panel/btnStartBattle"));
+            Assert.Equal("5002", PlayerPrefs.GetString("DefaultArenaBattleCharacter"));
+        }
+
+        [Fact]
         public void SoundSettingTurnsMusicOffAndKeepsItInPlayerPrefs()
         {
             _startHome();

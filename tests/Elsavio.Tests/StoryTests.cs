@@ -32,6 +32,7 @@ namespace Elsavio.Tests
             PlayerPrefs.Reload();
             _server = new GameServer.FixtureServer(fixtureSet);
             Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
+            GlobalContainer.Clear(); // as a fresh start: services built for an earlier test's server would answer the scene's first requests
             GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
             SceneTable.Register();
             SceneManager.LoadScene(SceneTable.FirstScene);
@@ -84,6 +85,32 @@ namespace Elsavio.Tests
             Assert.Null(GameObject.Find("StoryController/storySelect"));
             Assert.True(Host.RunUntil(() => GameObject.Find("StoryController").GetComponentsInChildren<Elsavio.UI.StoryEpisodePanel>(true)
                 .Any(p => p.name == "Normal102(Clone)"), 10f));
+        }
+
+        [Fact]
+        public void QuickBattleSendsThePickedCount()
+        {
+            // A VIP level 2 player holding five raid tickets: the count selector offers up to five battles.
+            var set = Path.Combine(_data, "quickbattle");
+            foreach (var fixture in new[] { "PlayerStatus/Get", "Account/LoginWithGooglePlayGamesAccount", "Inventory/Get" })
+            {
+                var text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "responses", fixture + ".json")).Replace("\"VipLevel\": 1,", "\"VipLevel\": 2,")
+                    .Replace("\"RaidTickets\": []", "\"RaidTickets\": [{ \"RaidTicketID\": 70000001, \"PossessionsCount\": 5 }]");
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(set, fixture)));
+                File.WriteAllText(Path.Combine(set, fixture + ".json"), text);
+            }
+            _openStory(set);
+            _commands.Wait(1f);
+            Assert.Null(_commands.Tap("ChapterPanel1(Clone)/normalEpisodeList[1]/btnEpisode"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("btnStageList[0]") != null, 10f));
+            _commands.Wait(1f);
+            Assert.Null(_commands.Tap("btnStageList[0]"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("quickBattleController/battleNumSelector")?.GetComponent<Dropdown>().options.Count == 5, 5f));
+            Assert.Null(_commands.Pick("quickBattleController/battleNumSelector", 2));
+            Assert.Equal("18", GameObject.Find("quickBattleController/txtStamina").GetComponent<Text>().text);
+            Assert.Null(_commands.Tap("quickBattleController/btnQuickBattle"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Story/ExecuteQuickBattle"), 5f));
+            Assert.Equal("3", _server.Requests.Single(r => r.Path == "api/Story/ExecuteQuickBattle").Field("Num"));
         }
     }
 }
