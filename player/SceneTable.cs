@@ -142,6 +142,12 @@ namespace Elsavio.Player
             }),
             ("Arena", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.ArenaController" }, () =>
             {
+                Ids("ArenaController", "Elsavio.UI.ArenaController", "arenaPanelList");
+                Ids("ArenaController/arenaRankingPanel", "Elsavio.UI.ArenaRankingPanel", "tabList");
+                // The ranking's tabs show the top 50 and the ranks around the player's, each with its "no ranking" note.
+                foreach (var (part, content) in new[] { ("top50Wrapper", 0), ("noRankingTop50", 0), ("myRankWrapper", 1), ("noRankingMyRank", 1) })
+                    GameObject.Find("arenaRankingPanel/" + part).transform.SetParent(GameObject.Find("arenaRankingPanel/contentList[" + content + "]").transform);
+                Inactive("arenaRankingPiecePref/labelOwn", "contentList[0]/noRankingTop50", "contentList[1]/noRankingMyRank", "arenaRankingPanel/contentList[1]");
                 Inactive(new[] { "ArenaController/coolTimePanel", "ArenaController/arenaInfo", "ArenaController/arenaHistoryPanel",
                     "ArenaController/arenaRankingPanel", "ArenaController/coolTimeRecoverModal", "ArenaController/arenaPlayCountResetModal",
                     "ArenaController/shopNotOpenAlert" }.Concat(PartyPanel).ToArray());
@@ -227,6 +233,8 @@ namespace Elsavio.Player
             ("Elsavio.UI.GachaController", "gachaCommentList", 5), ("Elsavio.Core.Game.Gacha.GachaResult", "resultItemList", 10),
             ("Elsavio.UI.GachaResultItem", "characterEvolutionStarList", 6),
             ("Elsavio.UI.ArenaController", "arenaPanelList", 3), ("Elsavio.UI.ArenaController", "arenaHistoryPieceList", 2),
+            ("Elsavio.UI.ArenaInfo", "characterList", 5), ("Elsavio.Core.WebApi.Request.Arena.ArenaBattleDeck", "deckIconList", 5),
+            ("Elsavio.UI.ArenaRankingPanel", "tabList", 2), ("Elsavio.UI.ArenaRankingPanel", "contentList", 2),
             ("Elsavio.UI.TrainingController", "panelList", 2), ("Elsavio.UI.TrialController", "panelList", 2),
             ("Elsavio.UI.TrialTrainingStageInfo", "btnSelectLevelList", 2), ("Elsavio.UI.TrialTrainingStageInfo", "enemyIconList", 5),
             ("Elsavio.UI.TrialTrainingStageInfo", "btnEnemyCaptionList", 5), ("Elsavio.UI.TrialTrainingStageInfo", "itemIconList", 4),

@@ -123,5 +123,26 @@ namespace Elsavio.Tests
             Assert.Equal("201", start.Field("ID"));
             Assert.Equal(new[] { "5002" }, start.Fields["PlayerCharacterIDs"]);
         }
+
+        [Fact]
+        public void ArenaShowsTheTappedOpponentsDeckAndChangesTheDefenceDeck()
+        {
+            _open("btnArena", "Arena");
+            Assert.True(_shown("arenaPanelList[1]/txtName"));
+            Assert.Null(_commands.Tap("arenaPanelList[1]"));
+            Assert.True(_shown("arenaInfo/btnFight"));
+            Assert.Equal("Rival B", _text("arenaInfo/txtBattlePlayerName"));
+            Assert.NotNull(GameObject.Find("arenaInfo/characterList[1]"));
+            Assert.Null(GameObject.Find("arenaInfo/characterList[2]"));
+            Assert.Null(_commands.Tap("arenaInfo/overlay"));
+
+            Assert.Null(GameObject.Find("arenaBattleDeck/deckIconList[2]"));
+            Assert.Null(_commands.Tap("arenaBattleDeck/btnEdit"));
+            Assert.True(_shown("BattleCharacterSelect/panel/btnClosePanel"));
+            Assert.Null(_commands.Tap("characterPiece(Clone)#2"));
+            Assert.Null(_commands.Tap("btnClosePanel"));
+            Assert.True(_shown("arenaBattleDeck/deckIconList[2]"));
+            Assert.Equal(new[] { "5001", "5004", "5002" }, _server.Requests.Single(r => r.Path == "api/Arena/ChangeDeck").Fields["PlayerCharacterIDs"]);
+        }
     }
 }
