@@ -71,7 +71,8 @@ namespace Elsavio.Player
                 foreach (var (panel, buttons) in new[] { ("termsPanel", new[] { "btnCloseTerms", "btnCloseTermsOverlay" }),
                     ("privacyPolicyPanel", new[] { "btnClosePrivacyPolicy", "btnClosePrivacyPolicyOverlay" }) })
                     foreach (var button in buttons) Move("agreementPanel/" + button, "agreementPanel/" + panel);
-                Inactive("btnCharacterAvatarPref/selectFrame", "agreementPanel/termsPanel", "agreementPanel/privacyPolicyPanel", "playerStatusController/licensePanel");
+                // A help category is saved closed: its topics hidden, its arrow the closed one.
+                Inactive("btnCharacterAvatarPref/selectFrame", "helpPiecePref/openArrow", "helpPiecePref/subPieceWrapper", "agreementPanel/termsPanel", "agreementPanel/privacyPolicyPanel", "playerStatusController/licensePanel");
                 // The daily quests' window holds its list and close button; each row's counts sit in the wrapper it hides once cleared.
                 foreach (var part in new[] { "dailyQuestPanelWrapper", "dailyQuestPanelPref", "btnClose" })
                     Move("dailyQuestController/" + part, "dailyQuestController/panel");

@@ -111,7 +111,7 @@ namespace Elsavio.Tests
             _open("btnTrial", "Trial");
             Assert.Null(_commands.Tap("TrialController/panelList[1]"));
             Assert.True(_shown("stageInfo/btnBattle"));
-            Assert.Equal("Trial.Water", _text("stageInfo/txtTitle"));
+            Assert.Equal("Water trial", _text("stageInfo/txtTitle"));
             Assert.Null(_commands.Tap("stageInfo/btnBattle"));
             Assert.True(_shown("characterPiece(Clone)"));
             Assert.Null(_commands.Tap("characterPiece(Clone)"));
