@@ -260,7 +260,7 @@ namespace Elsavio.Player
         static readonly (string Name, Type[] Components, Action Setup)[] Prefabs = new (string, Type[], Action)[]
         {
             ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
-            ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
+            ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer), typeof(Elsavio.BattleScene.MonoBehaviours.CharacterView) }, null),
             ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }, null),
             ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }, null),
             ("BannerUI", new[] { typeof(Image) }, null),

@@ -51,6 +51,7 @@ namespace Elsavio.BattleScene
 		private readonly uint _paymentNum;
 
 		private readonly Dictionary<Character, Fighter> _fighters = new Dictionary<Character, Fighter>();
+		private readonly Dictionary<Character, ICharacterView> _views = new Dictionary<Character, ICharacterView>();
 		private readonly Subject<BattleResult> _onSendResultSubject = new Subject<BattleResult>();
 		private readonly CompositeDisposable _disposables = new CompositeDisposable();
 		private BattleStateHandler _stateHandler;
@@ -116,10 +117,14 @@ namespace Elsavio.BattleScene
 				});
 		}
 
+		/// <summary>
+		/// Each character's actions and its view.
+		/// </summary>
 		public IObservable<IManager> LoadAssets(IFactory factory)
 		{
 			var loads = _fighters
-				.SelectMany(pair => pair.Value.ActionsByRank.Where(a => a != null).Select(a => a.LoadAssets(pair.Key, (IActionFactory)factory)))
+				.SelectMany(pair => pair.Value.ActionsByRank.Where(a => a != null).Select(a => a.LoadAssets(pair.Key, (IActionFactory)factory).Select(_ => true)))
+				.Concat(_fighters.Keys.Select(c => ((Factory)factory).BuildCharacterView(c.CharacterID).First().Do(v => _views[c] = v).Select(_ => true)))
 				.ToArray();
 			if (loads.Length == 0)
 			{
@@ -132,6 +137,7 @@ namespace Elsavio.BattleScene
 		{
 			_remainingTime = StartResponse.BattleTimeSecond;
 			_updateTimer();
+			_updateViews();
 			if (TrainingScoreUIView != null && _battleCategory == BattleCategory.Training)
 			{
 				if (StartResponse.LoopBattle)
@@ -276,6 +282,7 @@ namespace Elsavio.BattleScene
 					_act(character);
 				}
 			}
+			_updateViews();
 			if (TrainingScoreUIView != null && _battleCategory == BattleCategory.Training)
 			{
 				TrainingScoreUIView.UpdateScore(GetTrainingScore());
@@ -296,6 +303,23 @@ namespace Elsavio.BattleScene
 				return;
 			}
 			_stateHandler.FinishWaveBattle(victoryOrDefeat, victoryOrDefeat == VictoryOrDefeat.Loss || CharacterManager.IsLastWave);
+		}
+
+		/// <summary>
+		/// The living characters of the own side and the current wave are shown on their cells, in
+		/// the current wave's part of the field, facing the other side.
+		/// </summary>
+		private void _updateViews()
+		{
+			var waveX = WaveField.GetPositionX(CharacterManager.CurrentWaveNo);
+			var shown = new HashSet<Character>(CharacterManager.GetCurrentAliveCharacters());
+			foreach (var pair in _views)
+			{
+				var gridPosition = pair.Key.GetGridPosition() ?? new GridPosition();
+				pair.Value.SetActive(shown.Contains(pair.Key));
+				pair.Value.SetHorizontalDirection(pair.Key.GetDirection());
+				((CharacterView)pair.Value).SetLocalPosition(new Vector3(waveX + gridPosition.HorizontalIndex * WaveField.COLUMN_WIDTH, -gridPosition.VerticalIndex * WaveField.COLUMN_WIDTH, 0f));
+			}
 		}
 
 		private void _updateTimer()
@@ -352,6 +376,7 @@ namespace Elsavio.BattleScene
 				index++;
 			}
 			var waveNo = CharacterManager.CurrentWaveNo;
+			_updateViews();
 			if (FieldView != null)
 			{
 				FieldView.EnterSwitchWave(waveNo, SWITCH_WAVE_DURATION);
