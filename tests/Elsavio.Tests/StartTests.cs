@@ -111,11 +111,7 @@ namespace Elsavio.Tests
         [Fact]
         public void ANewerServerVersionOffersTheOptionalUpdateWhoseButtonClosesIt()
         {
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            PlayerPrefs.SetString("ServerVersion", "1.0.9"); // as a newer server told an earlier run
-            PlayerPrefs.Save();
-            _loadLogin(null);
+            _loadLogin("optionalupdate");
             Assert.True(Host.RunUntil(() => GameObject.Find("GlobalModal/_optionalUpdatePanel/btnNoUpdate") != null, 30f));
             Assert.Null(_commands.Tap("_optionalUpdatePanel/btnNoUpdate"));
             Assert.Null(GameObject.Find("GlobalModal"));

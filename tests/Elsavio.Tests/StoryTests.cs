@@ -90,16 +90,7 @@ namespace Elsavio.Tests
         [Fact]
         public void QuickBattleSendsThePickedCount()
         {
-            // A VIP level 2 player holding five raid tickets: the count selector offers up to five battles.
-            var set = Path.Combine(_data, "quickbattle");
-            foreach (var fixture in new[] { "PlayerStatus/Get", "Account/LoginWithGooglePlayGamesAccount", "Inventory/Get" })
-            {
-                var text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "responses", fixture + ".json")).Replace("\"VipLevel\": 1,", "\"VipLevel\": 2,")
-                    .Replace("\"RaidTickets\": []", "\"RaidTickets\": [{ \"RaidTicketID\": 70000001, \"PossessionsCount\": 5 }]");
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(set, fixture)));
-                File.WriteAllText(Path.Combine(set, fixture + ".json"), text);
-            }
-            _openStory(set);
+            _openStory("quickbattle"); // VIP level 2 and five raid tickets: up to five battles a run
             _commands.Wait(1f);
             Assert.Null(_commands.Tap("ChapterPanel1(Clone)/normalEpisodeList[1]/btnEpisode"));
             Assert.True(Host.RunUntil(() => GameObject.Find("btnStageList[0]") != null, 10f));
