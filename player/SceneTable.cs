@@ -100,6 +100,7 @@ namespace Elsavio.Player
                         GameObject.Find("MyPageController/" + panel + "/" + notice)?.transform.SetParent(b.transform);
                 }
                 GameObject.Find("playerStatusController/btnOpenPlayerStatus").AddComponent<Image>();
+                GameObject.Find("MyPageController/animCharacterList").transform.SetParent(GameObject.Find("menuController/btnCharacterList").transform);
                 GameObject.Find("loginBonusController/luckyBoxPanel").transform.SetParent(GameObject.Find("MyPageController").transform);
                 // Each login bonus day, disabled until it can be received, in its window's container.
                 foreach (var (items, length, container) in new[] { ("monthlyLoginBonusItemList", 31, "monthlyLoginBonusContainer"),
@@ -167,6 +168,18 @@ namespace Elsavio.Player
             }),
             ("Shop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(false)),
             ("MedalShop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(true)),
+            ("CharacterList", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.CharacterList.CharacterPanel" }, () =>
+            {
+                Ids("CharacterPanel", "Elsavio.CharacterList.CharacterPanel", "btnActionLevelUpList", "btnGearList");
+                // The list's piece shows the character's name; the promotion panel fades through its CanvasGroup.
+                var name = new GameObject("txtName");
+                name.transform.SetParent(GameObject.Find("CharacterPanel/characterPiece").transform);
+                name.AddComponent<Text>();
+                GameObject.Find("CharacterPanel/promotionInfoPanel").AddComponent<CanvasGroup>();
+                Inactive(new[] { "enchantItemPref/useNumWrapper", "enchantItemPref/btnReduceUseNum", "gearEnchantPanel/enchantItemPref",
+                    "gearEnchantPanel/enchantConfirmPanel", "promotionInfoPanel/promotionUpParticle", "characterPiece", "equipEffectTextPref",
+                    "promotionInfoPanel", "evolutionInfoPanel", "characterStoryPanel", "gearEnchantPanel" }.Select(p => "CharacterPanel/" + p).ToArray());
+            }),
             ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, () =>
             {
                 // The whole screen takes the tap that advances the story; the top bar holds the skip button.
@@ -249,6 +262,14 @@ namespace Elsavio.Player
             ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_evaluationStars", 3),
             ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_evaluationStarParticles", 3),
             ("Elsavio.BattleScene.MonoBehaviours.ResultUIView", "_transitionRectTransforms", 3),
+            ("Elsavio.CharacterList.CharacterPanel", "txtActionLevelList", 4), ("Elsavio.CharacterList.CharacterPanel", "btnActionLevelUpList", 4),
+            ("Elsavio.CharacterList.CharacterPanel", "txtGearList", 6), ("Elsavio.CharacterList.CharacterPanel", "btnGearList", 6),
+            ("Elsavio.CharacterList.PromotionInfoPanel", "promotionPanelList", 11), ("Elsavio.CharacterList.PromotionInfoPanel", "imgCharacterIconList", 11),
+            ("Elsavio.CharacterList.PromotionInfoPanel", "unlockOverlayList", 11),
+            ("Elsavio.CharacterList.EvolutionInfoPanel", "txtSkinLevelList", 6), ("Elsavio.CharacterList.EvolutionInfoPanel", "txtStrengthGrowthList", 6),
+            ("Elsavio.CharacterList.EvolutionInfoPanel", "txtIntellectGrowthList", 6), ("Elsavio.CharacterList.EvolutionInfoPanel", "txtAgilityGrowthList", 6),
+            ("Elsavio.CharacterList.CharacterStoryPanel", "spriteCharaFrameList", 11), ("Elsavio.CharacterList.CharacterStoryPanel", "spriteEmblemList", 4),
+            ("Elsavio.CharacterList.EnchantItem", "spriteItemFrameList", 5), ("Elsavio.CharacterList.EnchantItem", "spritePieceFrameList", 5),
         };
 
         // The VIP levels of the level master (0 to 10): the VIP table has a column for each.
@@ -259,7 +280,7 @@ namespace Elsavio.Player
         // and Set, Inactive, Ids, Listen, Click and Elements in it find their paths inside the prefab, from its root ("" is the root).
         static readonly (string Name, Type[] Components, Action Setup)[] Prefabs = new (string, Type[], Action)[]
         {
-            ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer) }, null),
+            ("UICharacter", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer), typeof(Elsavio.CharacterList.UICharacter) }, null),
             ("Character", new[] { typeof(SkeletonAnimation), typeof(MeshRenderer), typeof(Elsavio.BattleScene.MonoBehaviours.CharacterView) }, null),
             ("Field", new[] { typeof(Elsavio.BattleScene.MonoBehaviours.FieldView) }, null),
             ("FeelingIcon", new[] { typeof(Elsavio.UI.GameStory.FeelingEffectView) }, null),
