@@ -56,6 +56,7 @@ namespace Elsavio.BattleScene
 		private readonly CompositeDisposable _disposables = new CompositeDisposable();
 		private BattleStateHandler _stateHandler;
 		private float _remainingTime;
+		private bool _isFinished;
 
 		public SceneManager(uint playerId, BattleType battleType, BattleCategory battleCategory, uint id, uint[] playerCharacterIds, uint? rentalPlayerCharacterId, uint paymentNum)
 		{
@@ -159,7 +160,7 @@ namespace Elsavio.BattleScene
 				.Subscribe(_ => _stateHandler.TransitToWaveBattle())
 				.AddTo(_disposables);
 			Observable.EveryUpdate()
-				.Where(_ => _stateHandler.CanLogicUpdate())
+				.Where(_ => _stateHandler.CanLogicUpdate() && !_isFinished)
 				.Subscribe(_ => _update(Time.deltaTime))
 				.AddTo(_disposables);
 			_stateHandler.Start()
@@ -302,7 +303,9 @@ namespace Elsavio.BattleScene
 			{
 				return;
 			}
-			_stateHandler.FinishWaveBattle(victoryOrDefeat, victoryOrDefeat == VictoryOrDefeat.Loss || CharacterManager.IsLastWave);
+			// The last wave stays in its state when it finishes, so the battle stops updating here.
+			_isFinished = victoryOrDefeat == VictoryOrDefeat.Loss || CharacterManager.IsLastWave;
+			_stateHandler.FinishWaveBattle(victoryOrDefeat, _isFinished);
 		}
 
 		/// <summary>
