@@ -131,6 +131,7 @@ namespace Elsavio.Player
                     "informationController/informationPanelPref", "informationController/informationDetailPref",
                     "presentBoxDetailPref/sellItemPref", "presentBoxController/presentBoxDetailPref", "presentBoxController/presentBoxPanelPref",
                     "presentBoxBulkReceivePanel/sellItemPref", "guildChatController/noticeChatPiecePref", "dailyQuestController/panel/dailyQuestPanelPref");
+                Inactive(PartyPanel);
             }),
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
