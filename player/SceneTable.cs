@@ -177,6 +177,8 @@ namespace Elsavio.Player
                 name.transform.SetParent(GameObject.Find("CharacterPanel/characterPiece").transform);
                 name.AddComponent<Text>();
                 GameObject.Find("CharacterPanel/promotionInfoPanel").AddComponent<CanvasGroup>();
+                foreach (var button in new[] { "btnDecide", "btnCancel" })
+                    GameObject.Find("gearEnchantPanel/" + button).transform.SetParent(GameObject.Find("gearEnchantPanel/enchantConfirmPanel").transform);
                 Inactive(new[] { "enchantItemPref/useNumWrapper", "enchantItemPref/btnReduceUseNum", "gearEnchantPanel/enchantItemPref",
                     "gearEnchantPanel/enchantConfirmPanel", "promotionInfoPanel/promotionUpParticle", "characterPiece", "equipEffectTextPref",
                     "promotionInfoPanel", "evolutionInfoPanel", "characterStoryPanel", "gearEnchantPanel" }.Select(p => "CharacterPanel/" + p).ToArray());

@@ -70,6 +70,8 @@ namespace Elsavio.CharacterList
 			gearEnchantPanel.OnEnchant.Subscribe(gear => {
 				selected.EquippedGears = selected.EquippedGears.Select(g => g.No == gear.No ? gear : g).ToArray();
 				ShowCharacter();
+				// The panel shows the enchanted gear's new level and experience.
+				gearEnchantPanel.OpenEnchantPanel(GlobalContainer.MasterManager.ItemMaster.GetGear(gear.GearID), gear);
 			});
 			btnPromotionInfo.OnEnableClick.Subscribe(_ => promotionInfoPanel.OpenPromotionInfoPanel(charaData));
 			btnEvolutionInfo.OnEnableClick.Subscribe(_ => evolutionInfoPanel.OpenEvolutionInfoPanel(charaData));

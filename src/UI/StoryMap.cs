@@ -125,6 +125,8 @@ namespace Elsavio.UI
         // the chapter map.
         if (UILoading.Instance.GetQuery("FromCharacterList") > 0)
         {
+          // Leaving the scene closes the map, so it is no longer a modal for the back key.
+          BackButtonController.Instance.IsModalOpen(false);
           UILoading.Instance.LoadScene("CharacterList");
         }
         else
@@ -270,6 +272,8 @@ namespace Elsavio.UI
         if (!isOpen) return;
         if (UILoading.Instance.GetQuery("FromCharacterList") > 0)
         {
+          // Leaving the scene closes the map, so it is no longer a modal for the back key.
+          BackButtonController.Instance.IsModalOpen(false);
           UILoading.Instance.LoadScene("CharacterList");
         }
         else
