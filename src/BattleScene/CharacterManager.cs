@@ -14,12 +14,12 @@ namespace Elsavio.BattleScene
 	public class CharacterManager : IActionTargetFinder
 	{
 		private readonly CharacterSet _ownCharacterSet;
-		private readonly CharacterSet[] _enemyCharacterSets;
+		private readonly List<CharacterSet> _enemyCharacterSets;
 
 		public CharacterManager(CharacterSet ownCharacterSet, CharacterSet[] enemyCharacterSets)
 		{
 			_ownCharacterSet = ownCharacterSet;
-			_enemyCharacterSets = enemyCharacterSets;
+			_enemyCharacterSets = new List<CharacterSet>(enemyCharacterSets);
 			CurrentWaveNo = 1;
 		}
 
@@ -40,7 +40,7 @@ namespace Elsavio.BattleScene
 
 		public bool IsLastWave
 		{
-			get { return CurrentWaveNo >= _enemyCharacterSets.Length; }
+			get { return CurrentWaveNo >= _enemyCharacterSets.Count; }
 		}
 
 		public IEnumerable<Character> GetCurrentOwnCharacters()
@@ -57,11 +57,19 @@ namespace Elsavio.BattleScene
 		}
 
 		/// <summary>
+		/// Adds a wave after the last one (a loop battle's next round).
+		/// </summary>
+		public void AddEnemyCharacterSet(CharacterSet enemyCharacterSet)
+		{
+			_enemyCharacterSets.Add(enemyCharacterSet);
+		}
+
+		/// <summary>
 		/// Throws on the last wave.
 		/// </summary>
 		public void SwitchToNextWave()
 		{
-			if (CurrentWaveNo >= _enemyCharacterSets.Length)
+			if (CurrentWaveNo >= _enemyCharacterSets.Count)
 			{
 				throw new System.InvalidOperationException();
 			}

@@ -56,6 +56,7 @@ namespace Elsavio.BattleScene
 		private readonly CompositeDisposable _disposables = new CompositeDisposable();
 		private BattleStateHandler _stateHandler;
 		private float _remainingTime;
+		private Factory _factory;
 		private bool _isFinished;
 
 		public SceneManager(uint playerId, BattleType battleType, BattleCategory battleCategory, uint id, uint[] playerCharacterIds, uint? rentalPlayerCharacterId, uint paymentNum)
@@ -123,15 +124,20 @@ namespace Elsavio.BattleScene
 		/// </summary>
 		public IObservable<IManager> LoadAssets(IFactory factory)
 		{
-			var loads = _fighters
-				.SelectMany(pair => pair.Value.ActionsByRank.Where(a => a != null).Select(a => a.LoadAssets(pair.Key, (IActionFactory)factory).Select(_ => true)))
-				.Concat(_fighters.Keys.Select(c => ((Factory)factory).BuildCharacterView(c.CharacterID).First().Do(v => _views[c] = v).Select(_ => true)))
-				.ToArray();
+			_factory = (Factory)factory;
+			var loads = _fighters.Keys.SelectMany(c => _loadAssets(c)).ToArray();
 			if (loads.Length == 0)
 			{
 				return Observable.Return((IManager)this);
 			}
 			return Observable.WhenAll(loads).Select(_ => (IManager)this);
+		}
+
+		private IEnumerable<IObservable<bool>> _loadAssets(Character character)
+		{
+			return _fighters[character].ActionsByRank.Where(a => a != null)
+				.Select(a => a.LoadAssets(character, _factory).Select(_ => true))
+				.Concat(new[] { _factory.BuildCharacterView(character.CharacterID).First().Do(v => _views[character] = v).Select(_ => true) });
 		}
 
 		public void Prepare()
@@ -194,8 +200,13 @@ namespace Elsavio.BattleScene
 		private void _buildCharacters(StartBattleResponse response)
 		{
 			var own = response.OwnCharacters.Select((c, i) => _buildCharacter(c, Force.Own, i));
-			var waves = response.Waves.Select(w => new CharacterSet(w.BattleCharacters.Select((c, i) => _buildCharacter(c, Force.Enemy, i)).ToArray())).ToArray();
+			var waves = response.Waves.Select(w => _buildEnemyCharacterSet(w)).ToArray();
 			CharacterManager = new CharacterManager(new CharacterSet(own.ToArray()), waves);
+		}
+
+		private CharacterSet _buildEnemyCharacterSet(BattleWave wave)
+		{
+			return new CharacterSet(wave.BattleCharacters.Select((c, i) => _buildCharacter(c, Force.Enemy, i)).ToArray());
 		}
 
 		/// <summary>
@@ -302,6 +313,13 @@ namespace Elsavio.BattleScene
 			else
 			{
 				return;
+			}
+			// A loop battle meets its waves again, new enemies, until the time is up.
+			if (victoryOrDefeat == VictoryOrDefeat.Win && CharacterManager.IsLastWave && StartResponse.LoopBattle)
+			{
+				var enemyCharacterSet = _buildEnemyCharacterSet(StartResponse.Waves[CharacterManager.CurrentWaveNo % StartResponse.Waves.Length]);
+				CharacterManager.AddEnemyCharacterSet(enemyCharacterSet);
+				Observable.WhenAll(enemyCharacterSet.GetCharacters().SelectMany(c => _loadAssets(c)).ToArray()).Subscribe().AddTo(_disposables);
 			}
 			// The last wave stays in its state when it finishes, so the battle stops updating here.
 			_isFinished = victoryOrDefeat == VictoryOrDefeat.Loss || CharacterManager.IsLastWave;
