@@ -11,8 +11,8 @@ namespace Elsavio.Core.Game.Quest
         RaidBossFullPowerAttackNum,
         GoldGachaNum,
         BuyItemShopNum,
+        GearEnchantLevelUpNum,      // 10, as GearEnchantPanel reports an enchant
         CharacterActionLevelUpNum,
-        GearEnchantLevelUpNum,
         GreetingNum,
         AddRentalCharacterNum,
         QuickBattleTicketReward,
