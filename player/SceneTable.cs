@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UniRx;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -162,10 +163,21 @@ namespace Elsavio.Player
                 () => TrialTraining("TrialController")),
             ("Story", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.StoryController" }, () =>
             {
+                Set("storyMap/btnElite", "Elsavio.BtnCommon", "id", 1);
+                // The prologue button also loads the cut-scene (StoryMap sets its queries).
+                GameObject.Find("storyMap/btnPrologue").GetComponent<BtnCommon>().OnEnableClick.Subscribe(_ => Elsavio.UI.UILoading.Instance.LoadScene("GameStory"));
+                // The quick battle's result shows its figures, drops and close buttons.
+                var result = GameObject.Find("quickBattleController/quickBattleResult").transform;
+                foreach (var part in new[] { "txtEXP", "txtGold", "btnClose", "btnCloseOverlay" }.Select(p => "quickBattleController/" + p)
+                    .Concat(new[] { ("getItemList", 10), ("txtGetItemNumList", 10), ("getDrugList", 5), ("txtGetDrugNumList", 5) }
+                    .SelectMany(list => Elements("quickBattleController", list.Item1, list.Item2))))
+                    GameObject.Find(part).transform.SetParent(result);
                 Listen("quickBattleController/battleNumSelector", "storyStageInfo/quickBattleController", "Elsavio.UI.QuickBattleController", "OnSelectorValueChanged");
                 Inactive(new[] { "storySelect/storyOpenPanel", "storyMap/clearEpisodePanel", "storyMap/storyRewardModal",
                     "storyMap/achievementDescriptionModal", "storyMap/blockOverlay", "storyMap/processing",
-                    "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
+                    "quickBattleController/quickBattleResult", "quickBattleController/noTicketAlert", "quickBattleController/processing",
+                    "quickBattleController/captionItem", "battleNumResetPanel/notEnoughGemAlert", "battleNumResetPanel/raiseVipLevelAlert",
+                    "battleNumResetPanel/notResetAnyMore", "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
             }),
             ("Shop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(false)),
             ("MedalShop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(true)),
@@ -259,6 +271,10 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryChapterPanel", "normalEpisodeList", 10), ("Elsavio.UI.StoryChapterPanel", "eliteEpisodeList", 10),
             ("Elsavio.UI.StoryEpisodePanel", "btnStageList", 4),
             ("Elsavio.UI.ShopController", "tabList", 3),
+            ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreen", 2), ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreenLinkedCharacter", 2),
+            ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeCharacterParams", 2),
+            ("Elsavio.UI.QuickBattleController", "getItemList", 10), ("Elsavio.UI.QuickBattleController", "txtGetItemNumList", 10),
+            ("Elsavio.UI.QuickBattleController", "getDrugList", 5), ("Elsavio.UI.QuickBattleController", "txtGetDrugNumList", 5),
             ("Elsavio.UI.StoryMap", "txtNormalAchievementList", 3), ("Elsavio.UI.StoryMap", "txtEliteAchievementList", 3),
             ("Elsavio.UI.StoryMap", "imgNormalTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "imgEliteTreasureBoxList", 3),
             ("Elsavio.UI.StoryMap", "spriteCloseTreasureBoxList", 3), ("Elsavio.UI.StoryMap", "spriteOpenTreasureBoxList", 3),

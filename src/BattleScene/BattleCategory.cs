@@ -12,5 +12,6 @@ namespace Elsavio.BattleScene
 		Trial,
 		Training,
 		RaidBoss,
+		Story,
 	}
 }

@@ -85,7 +85,7 @@ namespace Elsavio.MonoBehaviours
 
 		protected Spine.Animation _getAnimation(string animationName)
 		{
-			return _getSkeletonData().Animations.FirstOrDefault(animation => animation.Name == animationName);
+			return _getSkeletonData().FindAnimation(animationName);
 		}
 
 		/// <summary>

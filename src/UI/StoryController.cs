@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Elsavio.BattleScene.Bridge;
 using Elsavio.Core.Game.Story;
 using Elsavio.Core.WebApi.Response.Story;
 using UniRx;
@@ -87,6 +88,13 @@ namespace Elsavio.UI
 		/// </summary>
 		private ChapterData openedChapter;
 
+		/// <summary>
+		/// The stage whose party panel is open.
+		/// </summary>
+		private StoryStageInfo.StageData selectedStage;
+
+		private bool isLeaving;
+
 		private void Start()
 		{
 			storySelect.OnSelectStory.Subscribe(selected => {
@@ -104,6 +112,26 @@ namespace Elsavio.UI
 			storyMap.OnCloseMap.Subscribe(clearEpisodeID => {
 				storyStageInfo.Close();
 				storySelect.OpenStorySelect(clearEpisodeID);
+			}).AddTo(this);
+			storyStageInfo.OnEditCharacter.Subscribe(stageData => {
+				selectedStage = stageData;
+				bool isNormal;
+				_selectedEpisode(out isNormal);
+				BattleCharacterSelect.Instance.OpenPanel(false, BattleCharacterSelect.Instance.GetDefaultCharacter(_partyKey(isNormal)), null, null, null, null, 5);
+			}).AddTo(this);
+			BattleCharacterSelect.Instance.OnStartBattle.Subscribe(StartBattle).AddTo(this);
+			if (UILoading.Instance.GetPreviousHistory() != "BattleScene") {
+				BattleCharacterSelect.Instance.ReloadCharacterList();
+				// Only a return from a battle may show the rewards its achievement reached.
+				UILoading.Instance.SetQuery("LastStoryAchievement", -1);
+			}
+
+			BackButtonController.Instance.OnBack.Subscribe(_ => {
+				if (!isLeaving) {
+					UILoading.Instance.LoadScene("Main");
+					isLeaving = true;
+				}
+				SoundController.Instance.PlaySE(2001003u);
 			}).AddTo(this);
 
 			Elsavio.Story.WebApiRequester.ChapterList().Do(res => {
@@ -196,9 +224,46 @@ namespace Elsavio.UI
 			LoadStages(episode, isNormal).Subscribe(_ => storyMap.InitEpisodeMap(index, isNormal, true));
 		}
 
+		/// <summary>
+		/// The episode of the chosen stage, and whether the stage is of its normal world.
+		/// </summary>
+		private EpisodeData _selectedEpisode(out bool isNormal)
+		{
+			var episode = openedChapter.EpisodeDataList.First(e => e.NormalStageDataList != null && e.NormalStageDataList.Contains(selectedStage)
+				|| e.EliteStageDataList != null && e.EliteStageDataList.Contains(selectedStage));
+			isNormal = episode.NormalStageDataList != null && episode.NormalStageDataList.Contains(selectedStage);
+			return episode;
+		}
+
+		private string _partyKey(bool isNormal)
+		{
+			return isNormal ? SaveKeys.DefaultNormalStoryBattleCharacter : SaveKeys.DefaultEliteStoryBattleCharacter;
+		}
+
+		/// <summary>
+		/// Saves the party and leaves for the battle with the queries the map reads on the return:
+		/// the map to open, its achievement before the battle, and whether the stage (or the
+		/// episode's last stage) is played for the first time.
+		/// </summary>
+		private void StartBattle(BattleCharacterSelect.PartyData data)
+		{
+			bool isNormalWorld;
+			var episode = _selectedEpisode(out isNormalWorld);
+			BattleCharacterSelect.Instance.SaveDefaultCharacter(_partyKey(isNormalWorld), data.playerCharacterIDs);
+			var stages = isNormalWorld ? episode.NormalStageDataList : episode.EliteStageDataList;
+			var isNew = selectedStage.Rank == 0;
+			UILoading.Instance.SetQuery("SelectedChapter", (int)openedChapter.ID);
+			UILoading.Instance.SetQuery("SelectedEpisode", (int)episode.ID);
+			UILoading.Instance.SetQuery("WorldType", (int)(isNormalWorld ? DifficultWorldType.DifficultWorldNormal : DifficultWorldType.DifficultWorldElite));
+			UILoading.Instance.SetQuery("LastStoryAchievement", (int)(isNormalWorld ? episode.NormalAchievement : episode.EliteAchievement));
+			UILoading.Instance.SetQuery("IsChallengeNewStage", isNew ? (int)selectedStage.StageID : 0);
+			UILoading.Instance.SetQuery("IsChallengeFinalStage", isNew && selectedStage == stages[stages.Length - 1] ? (int)selectedStage.StageID : 0);
+			Transition.TransitToStoryBattle(selectedStage.StageID, data.playerCharacterIDs, data.mercenaryID);
+		}
+
 		private IObservable<EpisodeResponse> LoadStages(EpisodeData episode, bool isNormal)
 		{
-			return Elsavio.Story.WebApiRequester.Episode(episode.ID, StoryCategory.NormalStory).Do(res => {
+			return Elsavio.Story.WebApiRequester.Episode(episode.ID, isNormal ? StoryCategory.NormalStory : StoryCategory.BackStory).Do(res => {
 				var stages = res.StoryEpisode.Stages.Select(stage => new StoryStageInfo.StageData {
 					StageID = stage.ID,
 					Type = stage.Type,

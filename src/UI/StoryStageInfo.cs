@@ -5,8 +5,9 @@ using UnityEngine;
 namespace Elsavio.UI
 {
 	/// <summary>
-	/// The panel of the stage chosen on a story map. It hands the stage to the quick battle panel
-	/// and, when the day's plays are used up, to the battle count reset panel.
+	/// The panel of the stage chosen on a story map. Its battle button asks for the party of a
+	/// battle of the stage; it hands the stage to the quick battle panel and, when the day's plays
+	/// are used up, to the battle count reset panel.
 	/// </summary>
 	public class StoryStageInfo : MonoBehaviour
 	{
@@ -28,11 +29,17 @@ namespace Elsavio.UI
 		private QuickBattleController quickBattleController;
 		[SerializeField]
 		private BattleNumResetPanel battleNumResetPanel;
+		[SerializeField]
+		private BtnCommon btnBattle;
+
+		public Subject<StageData> OnEditCharacter = new Subject<StageData>();
 
 		private StageData stageData;
 
 		private void Start()
 		{
+			btnBattle.OnEnableClick.Subscribe(_ => OnEditCharacter.OnNext(stageData)).AddTo(this);
+			btnBattle.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001005u)).AddTo(this);
 			quickBattleController.OnPlayQuickBattle.Subscribe(playCount => {
 				stageData.PlayCount = playCount;
 			}).AddTo(this);

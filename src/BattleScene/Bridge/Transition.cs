@@ -59,6 +59,11 @@ namespace Elsavio.BattleScene.Bridge
 			_transit(BattleCategory.Training, stageID, playerCharacterIDs, mercenaryID);
 		}
 
+		public static void TransitToStoryBattle(uint stageID, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			_transit(BattleCategory.Story, stageID, playerCharacterIDs, mercenaryID);
+		}
+
 		private static void _transit(BattleCategory battleCategory, uint id, uint[] playerCharacterIDs, uint mercenaryID)
 		{
 			BattleCategory = battleCategory;
