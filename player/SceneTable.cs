@@ -315,6 +315,12 @@ namespace Elsavio.Player
         {
             Ids("", "Elsavio.UI.StoryChapterPanel", "tabCategoryList");
             Inactive("openConditionPanel", "noOpenAlert");
+            // Each episode starts locked (StoryEpisodePiece enables an open one), its marks hidden.
+            foreach (var piece in new[] { "normalEpisodeList", "eliteEpisodeList" }.SelectMany(list => Enumerable.Range(0, 10).Select(i => list + "[" + i + "]")))
+            {
+                Set(piece + "/btnEpisode", "Elsavio.BtnCommon", "isEnable", false);
+                Inactive(piece + "/iconNew", piece + "/labelClear", piece + "/labelPerfect");
+            }
         })))).ToArray();
 
         public static void Register()

@@ -34,6 +34,7 @@ namespace Elsavio.Tests
             Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
             GlobalContainer.Clear(); // as a fresh start: services built for an earlier test's server would answer the scene's first requests
             GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
+            GlobalContainer.Clear(); // as a fresh start: the Login scene's first requests go to this test's server
             SceneTable.Register();
             SceneManager.LoadScene(SceneTable.FirstScene);
             Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
@@ -85,6 +86,90 @@ namespace Elsavio.Tests
             Assert.Null(GameObject.Find("StoryController/storySelect"));
             Assert.True(Host.RunUntil(() => GameObject.Find("StoryController").GetComponentsInChildren<Elsavio.UI.StoryEpisodePanel>(true)
                 .Any(p => p.name == "Normal102(Clone)"), 10f));
+
+            // The back key closes the map, then leaves the story for the home hub.
+            _commands.Wait(1f);
+            _commands.KeyBack();
+            Assert.True(Host.RunUntil(() => GameObject.Find("StoryController/storyMap") == null, 5f));
+            _commands.KeyBack();
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f));
+        }
+
+        /// <summary>Opens chapter 1's second episode and waits until its map's stages show.</summary>
+        void _openEpisode102()
+        {
+            _commands.Wait(1f);
+            Assert.Null(_commands.Tap("ChapterPanel1(Clone)/normalEpisodeList[1]/btnEpisode"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("Normal102(Clone)/btnStageList[0]") != null, 10f));
+            _commands.Wait(0.5f);
+        }
+
+        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
+
+        [Fact]
+        public void AStagesBattleStartsWithTheSavedPartyAndItsResultReturnsToTheMap()
+        {
+            _openStory(null);
+            PlayerPrefs.SetString(Elsavio.UI.SaveKeys.DefaultNormalStoryBattleCharacter, "5002");
+            _openEpisode102();
+            // No stage was played, so no episode reward pops up.
+            Assert.Null(GameObject.Find("storyMap/storyRewardModal"));
+            Assert.Null(_commands.Tap("Normal102(Clone)/btnStageList[2]"));
+            Assert.Null(_commands.Tap("storyStageInfo/btnBattle"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("BattleCharacterSelect/panel/btnStartBattle")?.GetComponent<BtnCommon>().isEnable == true, 5f));
+            Assert.Null(_commands.Tap("characterPiece(Clone)#1"));
+            Assert.Null(_commands.Tap("btnStartBattle"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "BattleScene", 10f));
+
+            Assert.Equal("5002,5001", PlayerPrefs.GetString(Elsavio.UI.SaveKeys.DefaultNormalStoryBattleCharacter));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Battle/StartBattle"), 10f));
+            var start = _server.Requests.Single(r => r.Path == "api/Battle/StartBattle");
+            Assert.Equal(((byte)Elsavio.BattleScene.BattleCategory.Story).ToString(), start.Field("Category"));
+            Assert.Equal("10203", start.Field("ID"));
+            Assert.Equal(new[] { "5002", "5001" }, start.Fields["PlayerCharacterIDs"]);
+            // What the map reads when the battle returns: the episode, its world, its achievement before, a first try of the stage.
+            var loading = Elsavio.UI.UILoading.Instance;
+            Assert.Equal(new[] { 1, 102, 0, 5, 10203, 0 }, new[] { "SelectedChapter", "SelectedEpisode", "WorldType", "LastStoryAchievement",
+                "IsChallengeNewStage", "IsChallengeFinalStage" }.Select(loading.GetQuery));
+
+            Assert.True(Host.RunUntil(() => GameObject.Find("ResultUIView/_transitionContainer/btnClose") != null, 40f));
+            Assert.Null(_commands.Tap("btnClose"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Story", 10f));
+            Assert.True(Host.RunUntil(() => GameObject.Find("storyMap/normalWorld/Normal102(Clone)/btnStageList[2]") != null, 10f));
+        }
+
+        [Fact]
+        public void QuickBattleShowsItsDropsAndAnEliteStageOutOfPlaysResetsForGems()
+        {
+            _openStory(null);
+            _openEpisode102();
+            var (tickets, drugs) = (Elsavio.UI.ItemListManager.Instance.GetItemCount(70000001), Elsavio.UI.ItemListManager.Instance.GetItemCount(20000001));
+            Assert.Null(_commands.Tap("Normal102(Clone)/btnStageList[0]"));
+            Assert.Null(_commands.Tap("quickBattleController/btnQuickBattle"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("quickBattleResult/btnClose")?.GetComponent<BtnCommon>().isEnable == true, 5f));
+            var quick = _server.Requests.Single(r => r.Path == "api/Story/ExecuteQuickBattle");
+            Assert.Equal(("10201", "1"), (quick.Field("StageID"), quick.Field("Num")));
+            Assert.Equal(new[] { "60", "300", "", "x2", "x3" }, new[] { "txtEXP", "txtGold", "txtGetItemNumList[0]", "txtGetItemNumList[1]",
+                "txtGetDrugNumList[0]" }.Select(t => _text("quickBattleResult/" + t)));
+            Assert.Equal(tickets - 1, Elsavio.UI.ItemListManager.Instance.GetItemCount(70000001)); // a ticket a battle
+            Assert.Equal(drugs + 3, Elsavio.UI.ItemListManager.Instance.GetItemCount(20000001));
+            Assert.Null(_commands.Tap("quickBattleResult/btnClose"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("quickBattleController/quickBattleResult") == null, 5f));
+
+            // The elite world asks for the episode's back-story stages; its boss stage has had its three plays today.
+            Assert.Null(_commands.Tap("storyMap/btnElite"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("eliteWorld/Elite102(Clone)") != null && _text("storyMap/txtCurrentEliteAchievement") == "7", 5f));
+            Assert.Equal("2", _server.Requests.Last(r => r.Path == "api/Story/Episode").Field("Category"));
+            Assert.Null(_commands.Tap("Elite102(Clone)/btnStageList[2]"));
+            Assert.Null(_commands.Tap("quickBattleController/btnQuickBattle"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("battleNumResetPanel/btnOK") != null, 5f));
+            _commands.Wait(0.3f);
+            Assert.Equal("40", _text("battleNumResetPanel/txtNeedGem"));
+            var gems = Elsavio.UI.PlayerInfo.Instance.HaveGem;
+            Assert.Null(_commands.Tap("battleNumResetPanel/btnOK"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("storyStageInfo/battleNumResetPanel") == null, 5f));
+            Assert.Equal("10213", _server.Requests.Single(r => r.Path == "api/Story/ResetBattleNum").Field("StageID"));
+            Assert.Equal(gems - 40, Elsavio.UI.PlayerInfo.Instance.HaveGem);
         }
 
         [Fact]
