@@ -4,8 +4,8 @@ using UnityEngine;
 namespace Elsavio.Localization {
 
     /// <summary>
-    /// The texts of TextMaster by their key. A key that has no text gives the key itself, so a
-    /// missing text shows where it belongs.
+    /// The texts of TextMaster by their key. A key that has no text gives an empty text (callers
+    /// such as the story's speaker name fall back to another key on it).
     /// </summary>
     public class LocalizationManager {
 
@@ -29,7 +29,7 @@ namespace Elsavio.Localization {
                 return string.Empty;
             }
             string text;
-            return _texts.TryGetValue(key, out text) ? text : key;
+            return _texts.TryGetValue(key, out text) ? text : string.Empty;
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace Elsavio.Tests
             Assert.Equal(VictoryOrDefeat.Loss, result.VictoryOrDefeat);
             Assert.Equal(1, result.Rank);
             Assert.All(result.AfterBattlePlayerCharacters, c => Assert.Equal(0u, c.HP));
-            Assert.Equal("Battle.Result.Rank.1.Description", _text("ResultUIView/_rankDescriptionText"));
+            Assert.Equal("Defeated. Strengthen your party and try again.", _text("ResultUIView/_rankDescriptionText"));
             Assert.Null(GameObject.Find("_miscContainer/_goldText"));
         }
 

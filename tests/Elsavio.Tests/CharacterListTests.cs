@@ -79,8 +79,8 @@ namespace Elsavio.Tests
         }
 
         [Theory]
-        [InlineData(1, "Character.Nation.Kingdom", "Character.Gender.Male", "Character.Branch.Sword")]
-        [InlineData(2, "Character.Nation.Kingdom", "Character.Gender.Female", "Character.Branch.Healer")]
+        [InlineData(1, "Kingdom", "Male", "Sword")]
+        [InlineData(2, "Kingdom", "Female", "Healer")]
         public void StoryPanelNamesTheNationGenderAndBranchOfTheCharactersTags(int n, string nation, string gender, string branch)
         {
             _pick(n);

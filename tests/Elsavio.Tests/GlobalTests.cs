@@ -105,7 +105,7 @@ namespace Elsavio.Tests
             _await(GlobalContainer.LoadMinimum());
 
             Assert.Equal("Ann meets Bob", GlobalContainer.LocalizationManager.GetText("Test.Format", "Ann", "Bob"));
-            Assert.Equal("No.Such.Key", GlobalContainer.LocalizationManager.GetText("No.Such.Key"));
+            Assert.Equal(string.Empty, GlobalContainer.LocalizationManager.GetText("No.Such.Key"));
         }
 
         [Fact]

@@ -139,6 +139,30 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void ThePrologueReplaysACutSceneWithTwoCharactersAndReturnsToTheMap()
+        {
+            _openStory("openingstory");
+            _openEpisode102();
+            Assert.Null(_commands.Tap("storyMap/btnPrologue"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "GameStory", 10f));
+            Assert.True(Host.RunUntil(() => _message() == "The forest path splits in two.", 10f));
+            // Both characters stand on the stage; a message without a speaker's name shows its character's.
+            Assert.Equal(2, GameObject.Find("_gameStoryView/_characterParentTransform")
+                .GetComponentsInChildren<Elsavio.BattleScene.MonoBehaviours.CharacterView>().Length);
+            Assert.Equal("Leon", _text("_bottomContainer/_characterName"));
+            foreach (var (message, speaker) in new[] { ("Wait! Something moves in the trees!", "Selene"), ("Stay close, and keep walking.", "Leon") })
+            {
+                _commands.Wait(1.5f); // a tap while the message is still being written is not taken
+                Assert.Null(_commands.Tap("btnScreen"));
+                Assert.True(Host.RunUntil(() => _message() == message, 5f));
+                Assert.Equal(speaker, _text("_bottomContainer/_characterName"));
+            }
+            _commands.Wait(1.5f);
+            Assert.Null(_commands.Tap("btnScreen"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("storyMap/normalWorld/Normal102(Clone)") != null, 15f));
+        }
+
+        [Fact]
         public void QuickBattleShowsItsDropsAndAnEliteStageOutOfPlaysResetsForGems()
         {
             _openStory(null);
