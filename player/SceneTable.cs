@@ -137,6 +137,12 @@ namespace Elsavio.Player
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
                 Ids("GachaController", "Elsavio.UI.GachaController", "btnGachaList", "tabList", "btnDetailList", "btnCloseConfirmList");
+                // Each result card's face: a character's or an item's.
+                foreach (var card in Elements("GachaController/gachaResult", "resultItemList", 10))
+                {
+                    Into(card + "/characterCard", new[] { "imgCharacter", "txtCharacterName" }.Concat(Items("characterEvolutionStarList", 6)).Select(p => card + "/" + p).ToArray());
+                    Into(card + "/itemCard", new[] { "itemIcon", "txtItemNum", "txtItemCategory", "txtItemName" }.Select(p => card + "/" + p).ToArray());
+                }
                 Inactive(Elements("GachaController/gachaResult", "resultItemList", 10).SelectMany(card => new[] { card + "/iconTap", card + "/turnParticle" })
                     .Concat(Elements("GachaController", "confirmPanelList", 8)).Concat(new[] { "GachaController/detailPanel", "gachaResult/captionItem",
                     "GachaController/gachaResult", "GachaController/notEnoughGoldAlert", "GachaController/notEnoughMedalAlert", "GachaController/characterContainer",
@@ -261,6 +267,10 @@ namespace Elsavio.Player
             ("Elsavio.UI.GachaController", "gachaPanelList", 5), ("Elsavio.UI.GachaController", "btnDetailList", 5),
             ("Elsavio.UI.GachaController", "gachaCommentList", 5), ("Elsavio.Core.Game.Gacha.GachaResult", "resultItemList", 10),
             ("Elsavio.UI.GachaResultItem", "characterEvolutionStarList", 6),
+            ("Elsavio.UI.GetCharacterModal", "summonEvolutionStarList", 6), ("Elsavio.UI.GetCharacterModal", "getEvolutionStarList", 6),
+            ("Elsavio.UI.GetCharacterModal", "spriteEmblemList", 4), ("Elsavio.UI.GetCharacterModal", "spriteSoulFrameList", 5),
+            ("Elsavio.UI.EvolutionCharacterModal", "effectStarList", 6), ("Elsavio.UI.EvolutionCharacterModal", "spriteEmblemList", 4),
+            ("Elsavio.UI.EvolutionCharacterModal", "spriteSoulFrameList", 5),
             ("Elsavio.UI.ArenaController", "arenaPanelList", 3), ("Elsavio.UI.ArenaController", "arenaHistoryPieceList", 2),
             ("Elsavio.UI.ArenaInfo", "characterList", 5), ("Elsavio.Core.WebApi.Request.Arena.ArenaBattleDeck", "deckIconList", 5),
             ("Elsavio.UI.ArenaRankingPanel", "tabList", 2), ("Elsavio.UI.ArenaRankingPanel", "contentList", 2),
@@ -310,6 +320,32 @@ namespace Elsavio.Player
                 Click("_optionalUpdatePanel/btnUpdate", "_optionalUpdatePanel", "Elsavio.GlobalModal.OptionalUpdatePanel", "TransitToExternalStore");
                 Click("_optionalUpdatePanel/btnNoUpdate", "_optionalUpdatePanel", "Elsavio.GlobalModal.OptionalUpdatePanel", "NoUpdate");
                 Click("_connectionErrorPanel/btnRetry", "_connectionErrorPanel", "Elsavio.GlobalModal.ConnectionErrorPanel", "onRetry");
+            }),
+            // The character get and evolution modals: each stage's parts in its container, the stages and effects saved
+            // inactive, one star a level.
+            ("GetCharacterModal", new Type[0], () =>
+            {
+                Into("summonContainer", new[] { "imgEmblem", "txtName", "txtPopularName", "txtStatus", "txtCharacterDescription", "txtSkillName",
+                    "txtSkillDescription", "txtSummonEvolution", "summonCharacterWrapper", "btnCloseGetCharacter", "summonEffect1", "summonEffect2",
+                    "summonEffect3", "appearEffect", "appearEffect2", "characterGetParticle" }.Concat(Items("summonEvolutionStarList", 6)).ToArray());
+                Into("getCharacterCard", new[] { "imgGetBackground", "imgGetCharacter", "txtGetCharacterName" }.Concat(Items("getEvolutionStarList", 6)).ToArray());
+                Into("getCharacterCardContainer", "getCharacterCard", "newText");
+                SoulStages();
+                Into("getSoulContainer", "soulHeading", "btnCloseGetSoul", "alertChangeSoul");
+                Inactive(new[] { "summonContainer", "getCharacterCardContainer", "getOverlayEffect", "newText", "appearEffect", "appearEffect2",
+                    "alertChangeSoul" }.Concat(Items("summonEvolutionStarList", 6)).Concat(Items("getEvolutionStarList", 6)).ToArray());
+            }),
+            ("EvolutionCharacterModal", new Type[0], () =>
+            {
+                foreach (var star in Items("effectStarList", 6)) Find(star).AddComponent<Image>();
+                Into("effectStarContainer", Items("effectStarList", 6).Append("effectMoveStar").ToArray());
+                Into("evolutionContainer", "imgEmblem", "txtName", "txtPopularName", "txtStatus", "txtEvolution", "txtAlertEvolutionUp", "txtPrevStrength",
+                    "txtNewStrength", "txtPrevStrengthGrowth", "txtNewStrengthGrowth", "txtPrevIntellect", "txtNewIntellect", "txtPrevIntellectGrowth",
+                    "txtNewIntellectGrowth", "txtPrevAgility", "txtNewAgility", "txtPrevAgilityGrowth", "txtNewAgilityGrowth", "characterContainer",
+                    "btnCloseEvolutionCharacter", "evolutionEffect", "evolutionEffect2", "imgHaveBackground", "txtPrevEvolution", "effectStarContainer");
+                SoulStages();
+                Inactive(new[] { "evolutionContainer", "getOverlayEffect", "evolutionEffect", "evolutionEffect2", "txtEvolution", "effectMoveStar",
+                    "imgHaveBackground" }.Concat(Items("effectStarList", 6)).ToArray());
             }),
         }.Concat(Enumerable.Range(1, 10).Select(n => ("ChapterPanel" + n, new Type[0], (Action)(() =>
         {
@@ -377,6 +413,25 @@ namespace Elsavio.Player
                 "ShopController/notEnoughMedalAlert", "ShopController/noSellableItemAlert");
             Templates("shopItemPref", "sellItemPanel/sellItemPref");
         }
+
+        /// <summary>The soul card and soul bar stages that both character modals open with.</summary>
+        static void SoulStages()
+        {
+            Into("soulCard", "imgSoul", "imgSoulFrame", "txtSoulNum", "txtSoulName");
+            Into("getSoulContainer", "soulCard");
+            Into("soulNumWrapper", "txtHaveSoul", "txtNeedSoul");
+            Into("soulBarContainer", "soulBar", "soulNumWrapper", "fullEvolutionText");
+            Inactive("getSoulContainer", "soulBarContainer", "fullEvolutionText");
+        }
+
+        /// <summary>Moves the parts under the object at PARENT, where the scene or prefab file has them.</summary>
+        static void Into(string parent, params string[] parts)
+        {
+            var p = Find(parent);
+            foreach (var part in parts) Find(part)?.transform.SetParent(p.transform);
+        }
+
+        static IEnumerable<string> Items(string field, int length) => Enumerable.Range(0, length).Select(i => field + "[" + i + "]");
 
         static IEnumerable<string> Elements(string path, string field, int length) =>
             Enumerable.Range(0, length).Select(i => path + "/" + field + "[" + i + "]");

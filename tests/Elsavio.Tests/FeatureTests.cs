@@ -144,5 +144,23 @@ namespace Elsavio.Tests
             Assert.True(_shown("arenaBattleDeck/deckIconList[2]"));
             Assert.Equal(new[] { "5001", "5004", "5002" }, _server.Requests.Single(r => r.Path == "api/Arena/ChangeDeck").Fields["PlayerCharacterIDs"]);
         }
+
+        [Fact]
+        public void RewardOfANewCharacterShowsItGotAndEnoughSoulsEvolveAnOwnedOne()
+        {
+            _open(null, null, "rewards");
+            Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnPresentBox")?.GetComponent<BtnCommon>().isEnable == true, 10f));
+            Assert.Null(_commands.Tap("btnPresentBox"));
+            Assert.True(_shown("presentBoxDetailPref(Clone)/btnReceive"));
+            Assert.Null(_commands.Tap("presentBoxDetailPref(Clone)/btnReceive"));
+            Assert.True(_shown("GetCharacterModal(Clone)/summonContainer/txtName", 10f));
+            Assert.Equal("Character.106.Name", _text("GetCharacterModal(Clone)/summonContainer/txtName"));
+
+            Assert.True(_shown("presentBoxDetailPref(Clone)/btnReceive"));
+            Assert.Null(_commands.Tap("presentBoxDetailPref(Clone)/btnReceive"));
+            Assert.True(_shown("EvolutionCharacterModal(Clone)/evolutionContainer/txtName", 10f));
+            Assert.Equal("Leon", _text("EvolutionCharacterModal(Clone)/evolutionContainer/txtName"));
+            Assert.Equal(0u, Elsavio.UI.ItemListManager.Instance.GetItemCount(10000101));
+        }
     }
 }
