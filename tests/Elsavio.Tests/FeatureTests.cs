@@ -154,7 +154,7 @@ namespace Elsavio.Tests
             Assert.True(_shown("presentBoxDetailPref(Clone)/btnReceive"));
             Assert.Null(_commands.Tap("presentBoxDetailPref(Clone)/btnReceive"));
             Assert.True(_shown("GetCharacterModal(Clone)/summonContainer/txtName", 10f));
-            Assert.Equal("Character.106.Name", _text("GetCharacterModal(Clone)/summonContainer/txtName"));
+            Assert.Equal("Elin", _text("GetCharacterModal(Clone)/summonContainer/txtName"));
 
             Assert.True(_shown("presentBoxDetailPref(Clone)/btnReceive"));
             Assert.Null(_commands.Tap("presentBoxDetailPref(Clone)/btnReceive"));
