@@ -137,6 +137,13 @@ namespace Elsavio.Player
             ("Gacha", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.GachaController" }, () =>
             {
                 Ids("GachaController", "Elsavio.UI.GachaController", "btnGachaList", "tabList", "btnDetailList", "btnCloseConfirmList");
+                // Each draw's button on its tab's panel, its decide button on its confirm panel.
+                foreach (var (draw, tab, decide) in new[] { (0, 0, "NormalGacha"), (1, 0, "NormalMultiGacha"), (2, 1, "HeroGacha"), (3, 1, "HeroMultiGacha"),
+                    (4, 2, "GuildGacha"), (5, 4, "TutorialGacha"), (6, 4, "FirstHeroMultiGacha"), (7, 3, "VIPGacha") })
+                {
+                    Into("GachaController/gachaPanelList[" + tab + "]", "GachaController/btnGachaList[" + draw + "]");
+                    Into("GachaController/confirmPanelList[" + draw + "]", "GachaController/btnDecide" + decide, "GachaController/btnCloseConfirmList[" + draw + "]");
+                }
                 // Each result card's face: a character's or an item's.
                 foreach (var card in Elements("GachaController/gachaResult", "resultItemList", 10))
                 {
