@@ -67,9 +67,7 @@ namespace Elsavio.CharacterList
 						item.SetHaveNum();
 						item.SetOverLimit(false);
 					}
-					TweenA.Add(enchantConfirmPanel, 0.1f, 0f).Then(() => {
-						enchantConfirmPanel.SetActive(false);
-					});
+					CloseConfirm();
 					Elsavio.UI.PlayerInfo.Instance.UpdateDailyQuest(10u);
 					OnEnchant.OnNext(data.Gear);
 				}).Subscribe();
