@@ -69,6 +69,9 @@ namespace Elsavio.Tests
             Assert.True(_shown("gachaResult/resultItemList[9]/imgCardBack", 5f));
             Assert.Equal("2", _server.Requests.Single(r => r.Path == "api/Gacha/Lot").Field("GachaEntryPointID"));
             Assert.Equal(gold - 9000, Elsavio.UI.PlayerInfo.Instance.HaveGold);
+            Assert.Null(_commands.Tap("resultItemList[0]"));
+            Assert.True(_shown("resultItemList[0]/itemCard/txtItemName"));
+            Assert.Equal("Bronze Sword", _text("resultItemList[0]/itemCard/txtItemName"));
         }
 
         [Fact]

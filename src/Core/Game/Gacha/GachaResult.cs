@@ -39,6 +39,8 @@ namespace Elsavio.Core.Game.Gacha
 			});
 			btnGachaAgain.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001001u));
 			btnClose.OnEnableClick.Subscribe(_ => {
+				// The draw turned the back key off; closing the result turns it on again.
+				BackButtonController.Instance.IsEnable(true);
 				gameObject.SetActive(false);
 				OnEndGacha.OnNext(true);
 			});
