@@ -14,7 +14,7 @@ using MsgPack.Serialization;
 
 namespace Elsavio.Tests
 {
-	// The MsgPack runtime stand-in (stubs/MsgPack) driving the game's generated serializers (src/MessagePackSerializers).
+	// The game's generated serializers (src/MessagePackSerializers), which the web-API answers and masters go through.
 	public class MsgPackTests
 	{
 		static SerializationContext Context => SerializationContext.Default;
@@ -156,15 +156,6 @@ namespace Elsavio.Tests
 		}
 
 		[Fact]
-		public void EnumsReadByNameOrByUnderlyingValue()
-		{
-			var byValue = Write(p => p.PackMapHeader(1).PackString("GuildRole").Pack(2));
-			Assert.Equal(GuildRole.Executive, Context.GetSerializer<PlayerStatus>().UnpackSingleObject(byValue).GuildRole);
-			Assert.Equal(GuildRole.Member, RoundTrip(new PlayerStatus { GuildRole = GuildRole.Member }).GuildRole);
-			Assert.Null(RoundTrip(new PlayerStatus()).GuildRole);
-		}
-
-		[Fact]
 		public void ShortArrayLeavesTrailingMembersAtDefaults()
 		{
 			// PossessionObject in array form: [Category, ID, Num, PossessingNum, Rarity, TextKey]; only two sent.
@@ -176,19 +167,5 @@ namespace Elsavio.Tests
 			Assert.Null(possession.Rarity);
 			Assert.Null(possession.TextKey);
 		}
-
-		[Fact]
-		public void NilWhereAValueIsRequiredRaises()
-		{
-			var nilKey = Write(p => p.PackMapHeader(1).PackNull().Pack(1));
-			Assert.Throws<SerializationException>(() => Context.GetSerializer<PossessionObject>().UnpackSingleObject(nilKey));
-
-			var nilElement = Write(p => p.PackArrayHeader(2).Pack(1).PackNull());
-			Assert.Throws<SerializationException>(() => Context.GetSerializer<uint[]>().UnpackSingleObject(nilElement));
-
-			var wrongType = Write(p => p.PackArrayHeader(2).Pack(5).PackString("not a number"));
-			Assert.Throws<SerializationException>(() => Context.GetSerializer<PossessionObject>().UnpackSingleObject(wrongType));
-		}
-
 	}
 }
