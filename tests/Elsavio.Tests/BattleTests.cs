@@ -16,32 +16,12 @@ namespace Elsavio.Tests
     /// The battle as the player meets it: a new player's tutorial battle after the name panel, through its
     /// waves to the result screen and back.
     /// </summary>
-    public class BattleTests : IDisposable
+    public class BattleTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-battle-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         /// <summary>A new player registers and plays the tutorial battle until its result can be closed.</summary>
         void _playTutorialBattle(string fixtureSet)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(fixtureSet);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            _startTitle(fixtureSet);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => GameObject.Find("termsPanel/btnAgreeTerms") != null, 5f));
             Assert.Null(_commands.Tap("btnAgreeTerms"));
@@ -51,8 +31,6 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "BattleScene", 10f));
             Assert.True(Host.RunUntil(() => GameObject.Find("ResultUIView/_transitionContainer/btnClose") != null, 40f));
         }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
 
         /// <summary>The result the client sent, decrypted and unpacked as the server would, after its hash is checked.</summary>
         Elsavio.Core.Game.Battle.BattleResult _sentResult()

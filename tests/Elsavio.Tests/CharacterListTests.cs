@@ -11,32 +11,12 @@ namespace Elsavio.Tests
     /// The character list as the player reaches it: from the home menu's character button, a character picked from the
     /// list, its growth calls and panels.
     /// </summary>
-    public class CharacterListTests : IDisposable
+    public class CharacterListTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-charalist-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         /// <summary>From the title to Main, then the character button, then the N-th character of the list.</summary>
         void _pick(int n)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(null);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            _startTitle(null);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main"
                 && GameObject.Find("UILoading/_loadingScreen") == null, 20f));
@@ -44,8 +24,6 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => GameObject.Find("characterPiece(Clone)") != null, 10f));
             Assert.Null(_commands.Tap("characterPiece(Clone)#" + n));
         }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
 
         static bool _enabled(string path) => GameObject.Find(path).GetComponent<BtnCommon>().isEnable;
 

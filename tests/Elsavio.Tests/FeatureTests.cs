@@ -11,33 +11,12 @@ namespace Elsavio.Tests
     /// The feature scenes and the common modals as the player meets them: from the home hub's buttons, against the game
     /// server stand-in, driven through the player's commands.
     /// </summary>
-    public class FeatureTests : IDisposable
+    public class FeatureTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-feature-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         /// <summary>From the title to the home hub, then to the scene of the hub's button, if one is given.</summary>
         void _open(string button, string scene, string fixtureSet = null)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(fixtureSet);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            GlobalContainer.Clear(); // as a fresh start: the Login scene's first requests go to this test's server
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            _startTitle(fixtureSet);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnStory")?.GetComponent<BtnCommon>().isEnable == true, 10f));
             Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
@@ -47,16 +26,6 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
             _commands.Wait(0.5f);
         }
-
-        /// <summary>Waits until the object at the path shows, then a moment more, as a player's eye and hand take.</summary>
-        bool _shown(string path, float seconds = 5f)
-        {
-            if (!Host.RunUntil(() => GameObject.Find(path) != null, seconds)) return false;
-            _commands.Wait(0.3f);
-            return true;
-        }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
 
         [Fact]
         public void GachaTenDrawShowsItsTenCardsAndTakesItsGold()

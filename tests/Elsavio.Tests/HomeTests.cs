@@ -10,45 +10,15 @@ namespace Elsavio.Tests
     /// The home hub's own panels as the player meets them: the Main scene of the scene table, reached from the
     /// title against the game server stand-in, driven through the player's commands.
     /// </summary>
-    public class HomeTests : IDisposable
+    public class HomeTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-home-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
         void _startHome(string fixtureSet = null)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(fixtureSet);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(_shown("LoginController/_tapToStart", 30f));
+            _startTitle(fixtureSet);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f));
             Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
         }
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
-        /// <summary>Waits until the object at the path shows, then a moment more, as a player's eye and hand take.</summary>
-        bool _shown(string path, float seconds = 5f)
-        {
-            if (!Host.RunUntil(() => GameObject.Find(path) != null, seconds)) return false;
-            _commands.Wait(0.3f);
-            return true;
-        }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<UnityEngine.UI.Text>().text;
 
         [Fact]
         public void ProfileChangesTheNameToTheTypedOne()

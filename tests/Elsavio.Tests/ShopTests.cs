@@ -12,39 +12,17 @@ namespace Elsavio.Tests
     /// The shop and the medal shop as the player opens them from the home hub: the server's goods, buying,
     /// unlocking a soul and selling, driven through the player's commands.
     /// </summary>
-    public class ShopTests : IDisposable
+    public class ShopTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-shop-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         void _openShop(string button)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(null);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            _startTitle(null);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/" + button)?.GetComponent<BtnCommon>().isEnable == true, 10f));
             Assert.Null(_commands.Tap("MyPageController/" + button));
             Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null
                 && GameObject.Find("shopItemWrapper/shopItemPref(Clone)") != null, 10f));
         }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
 
         static string[] _goods() => GameObject.Find("ShopController/shopItemWrapper").GetComponentsInChildren<ShopItem>()
             .Select(i => i.transform.Find("txtName").GetComponent<Text>().text).ToArray();

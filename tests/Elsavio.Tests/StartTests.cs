@@ -10,38 +10,8 @@ namespace Elsavio.Tests
     /// The start job as the player runs it: the Login scene of the scene table against the game server
     /// stand-in with its fixture sets, driven through the player's commands.
     /// </summary>
-    public class StartTests : IDisposable
+    public class StartTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-start-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        void _startTitle(string fixtureSet)
-        {
-            _loadLogin(fixtureSet);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
-        }
-
-        void _loadLogin(string fixtureSet)
-        {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(fixtureSet);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-        }
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         static bool _decideEnabled() =>
             GameObject.Find("changeNamePanel/btnDecideName").GetComponent<BtnCommon>().isEnable;
 

@@ -11,33 +11,11 @@ namespace Elsavio.Tests
     /// The story campaign as the player runs it: from the home hub's story button to the chapters the server
     /// lists and a chapter's episode.
     /// </summary>
-    public class StoryTests : IDisposable
+    public class StoryTests : JobTest
     {
-        readonly string _data = Path.Combine(Path.GetTempPath(), "elsavio-story-" + Guid.NewGuid().ToString("N"));
-        readonly Commands _commands = new Commands(TextWriter.Null);
-        GameServer.FixtureServer _server;
-
-        public void Dispose()
-        {
-            _server?.Dispose();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
-            PlayerPrefs.Reload();
-            if (Directory.Exists(_data)) Directory.Delete(_data, true);
-        }
-
         void _openStory(string fixtureSet)
         {
-            Host.Reset();
-            Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", _data);
-            PlayerPrefs.Reload();
-            _server = new GameServer.FixtureServer(fixtureSet);
-            Environment.SetEnvironmentVariable(GlobalContainer.WEB_API_HOST_SETTING, _server.Url);
-            GlobalContainer.Clear(); // as a fresh start: services built for an earlier test's server would answer the scene's first requests
-            GlobalContainer.SetPlayerIDAndSessionID(GlobalContainer.GUEST_PLAYER_ID, null);
-            GlobalContainer.Clear(); // as a fresh start: the Login scene's first requests go to this test's server
-            SceneTable.Register();
-            SceneManager.LoadScene(SceneTable.FirstScene);
-            Assert.True(Host.RunUntil(() => GameObject.Find("LoginController/_tapToStart") != null, 30f));
+            _startTitle(fixtureSet);
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => GameObject.Find("MyPageController/btnStory")?.GetComponent<BtnCommon>().isEnable == true, 10f));
 
@@ -103,8 +81,6 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => GameObject.Find("Normal102(Clone)/btnStageList[0]") != null, 10f));
             _commands.Wait(0.5f);
         }
-
-        static string _text(string path) => GameObject.Find(path).GetComponent<Text>().text;
 
         [Fact]
         public void AStagesBattleStartsWithTheSavedPartyAndItsResultReturnsToTheMap()
