@@ -192,6 +192,15 @@ namespace Elsavio.Player
                     "quickBattleController/captionItem", "battleNumResetPanel/notEnoughGemAlert", "battleNumResetPanel/raiseVipLevelAlert",
                     "battleNumResetPanel/notResetAnyMore", "storyStageInfo/battleNumResetPanel", "StoryController/storyMap", "StoryController/storyStageInfo" }.Concat(PartyPanel).ToArray());
             }),
+            ("Expedition", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ExpeditionController" }, () =>
+            {
+                Ids("ExpeditionController", "Elsavio.UI.ExpeditionController", "btnStageList", "btnTreasureList");
+                // Each reward's icon, name and count sit in its slot of the reward modal.
+                foreach (var item in Elements("ExpeditionController/getRewardModal", "rewardItemList", 3))
+                    foreach (var part in new[] { "itemIconList", "txtRewardNameList", "txtRewardNumList" })
+                        Move("ExpeditionController/getRewardModal/" + part + item.Substring(item.LastIndexOf('[')), item);
+                Inactive("ExpeditionController/getRewardModal", "ExpeditionController/cannotResetAlert");
+            }),
             ("Shop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(false)),
             ("MedalShop", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ShopController" }, () => Shop(true)),
             ("CharacterList", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.CharacterList.CharacterPanel" }, () =>
@@ -288,6 +297,7 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryChapterPanel", "normalEpisodeList", 10), ("Elsavio.UI.StoryChapterPanel", "eliteEpisodeList", 10),
             ("Elsavio.UI.StoryEpisodePanel", "btnStageList", 4),
             ("Elsavio.UI.ShopController", "tabList", 3),
+            ("Elsavio.UI.ExpeditionController", "btnStageList", 5), ("Elsavio.UI.ExpeditionController", "btnTreasureList", 5),
             ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreen", 2), ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreenLinkedCharacter", 2),
             ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeCharacterParams", 2),
             ("Elsavio.UI.QuickBattleController", "getItemList", 10), ("Elsavio.UI.QuickBattleController", "txtGetItemNumList", 10),
