@@ -41,6 +41,9 @@ namespace Elsavio.Player
                     ("btnArena", "Arena"), ("btnTrial", "Trial"), ("btnTraining", "Training"), ("btnExpedition", "Expedition"), ("btnRaidBoss", "RaidBoss") })
                     Set("MyPageController/" + button, "Elsavio.UI.BtnLoadLevel", "sceneName", scene);
                 Move("MyPageController/txtAchievedDailyQuestNum", "MyPageController/iconAchievedDailyQuest");
+                // The guild chat's ticker cuts a notice to its length (assumed); its overlay shows only while the chat is open.
+                Set("guildChatController/noticeChatPiecePref", "Elsavio.UI.NoticeChatPiece", "maxTextLength", 30);
+                Inactive("MyPageController/guildChatController/overlay");
                 Inactive("MyPageController/openConditionPanel", "MyPageController/guildChatController", "MyPageController/btnExpedition",
                     "MyPageController/debugButtonContainer", "MyPageController/quitApplicationPanel", "MyPageController/LoadImage",
                     "MyPageController/_loadingBarContainer", "MyPageController/openingEffect", "MyPageController/iconDailyQuestAttention",
@@ -217,6 +220,25 @@ namespace Elsavio.Player
                     "gearEnchantPanel/enchantConfirmPanel", "promotionInfoPanel/promotionUpParticle", "characterPiece", "equipEffectTextPref",
                     "promotionInfoPanel", "evolutionInfoPanel", "characterStoryPanel", "gearEnchantPanel" }.Select(p => "CharacterPanel/" + p).ToArray());
             }),
+            ("Guild", new[] { "Elsavio.UI.GuildController" }, () => Set("GuildController/btnBoard", "Elsavio.UI.BtnLoadLevel", "sceneName", "BeginnerGuildChat")),
+            ("BeginnerGuildChat", new[] { "Elsavio.UI.BeginnerGuildChatController" }, null),
+            ("RaidBoss", new[] { "Elsavio.UI.RaidBossController" }, () =>
+            {
+                // The detail holds the tabs and each rank's rewards (S to E), each reward slot its icon and count.
+                const string panel = "RaidBossController/raidGuildRankPanel";
+                Ids(panel, "Elsavio.UI.RaidGuildRankPanel", "tabList");
+                var ranks = "SABCDE";
+                for (int r = 0; r < ranks.Length; r++)
+                    foreach (var item in Items("itemRank" + ranks[r] + "List", 3))
+                    {
+                        var i = item.Substring(item.LastIndexOf('['));
+                        Into(panel + "/" + item, panel + "/itemIconRank" + ranks[r] + "List" + i, panel + "/txtItemRank" + ranks[r] + "List" + i);
+                        Into(panel + "/rewardList[" + r + "]", panel + "/" + item);
+                    }
+                Into(panel + "/guildRankDetail", new[] { "imgDetailGuildRank", "txtCurrentGuildPoint", "txtNeedGuildPoint", "detailGuildPointBar", "btnOverlay" }
+                    .Concat(Items("tabList", 6)).Concat(Items("rewardList", 6)).Select(p => panel + "/" + p).ToArray());
+                Inactive(panel + "/guildRankDetail", panel + "/processing");
+            }),
             ("GameStory", new[] { "Elsavio.UI.GameStory.Main" }, () =>
             {
                 // The whole screen takes the tap that advances the story; the top bar holds the skip button.
@@ -298,6 +320,7 @@ namespace Elsavio.Player
             ("Elsavio.UI.StoryEpisodePanel", "btnStageList", 4),
             ("Elsavio.UI.ShopController", "tabList", 3),
             ("Elsavio.UI.ExpeditionController", "btnStageList", 5), ("Elsavio.UI.ExpeditionController", "btnTreasureList", 5),
+            ("Elsavio.UI.RaidGuildRankPanel", "guildRankSpriteList", 6), ("Elsavio.UI.RaidGuildRankPanel", "tabList", 6), ("Elsavio.UI.RaidGuildRankPanel", "rewardList", 6),
             ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreen", 2), ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeScreenLinkedCharacter", 2),
             ("Elsavio.UI.GameStory.GameStoryUIView", "_shakeCharacterParams", 2),
             ("Elsavio.UI.QuickBattleController", "getItemList", 10), ("Elsavio.UI.QuickBattleController", "txtGetItemNumList", 10),
@@ -387,6 +410,10 @@ namespace Elsavio.Player
                 "txtMaxActionLevelPointRecoveryList", "txtMaxGreetingList", "txtGemBonusList", "txtGuildPointBonusList", "txtExpeditionPointBonusList",
                 "txtArenaPointBonusList", "txtExpeditionGoldBonusList", "txtDailyReceivableRaidTicketList" })
                 Host.SetArrayLength(typeof(Elsavio.UI.VipTableModal), field, VipLevels);
+            // Three reward slots a guild rank (assumed: the most a rank's fixtures give).
+            foreach (var rank in "SABCDE")
+                foreach (var list in new[] { "itemRank", "itemIconRank", "txtItemRank" })
+                    Host.SetArrayLength(typeof(Elsavio.UI.RaidGuildRankPanel), list + rank + "List", 3);
             foreach (var (type, field, length) in ArrayLengths)
                 if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
             foreach (var (scene, names, setup) in Scenes)
