@@ -29,6 +29,7 @@ namespace Elsavio.Player
                 Set("LoginController/btnStartGame", "Elsavio.BtnCommon", "isEnable", false);
                 Set("LoginController/changeNamePanel/btnDecideName", "Elsavio.BtnCommon", "isEnable", false);
                 Listen("LoginController/changeNamePanel/inputField", "LoginController/changeNamePanel", "Elsavio.UI.ChangeNamePanel", "OnChangeInputValue");
+                DebugButtons();
                 Inactive("LoginController/termsPanel", "LoginController/changeNamePanel", "LoginController/cacheClearConfirmPanel",
                     "LoginController/ngWordAlert", "LoginController/_btnPlayerDebug", "LoginController/_downloadingBarContainer");
             }),
@@ -44,6 +45,7 @@ namespace Elsavio.Player
                 // The guild chat's ticker cuts a notice to its length (assumed); its overlay shows only while the chat is open.
                 Set("guildChatController/noticeChatPiecePref", "Elsavio.UI.NoticeChatPiece", "maxTextLength", 30);
                 Inactive("MyPageController/guildChatController/overlay");
+                DebugButtons();
                 Inactive("MyPageController/openConditionPanel", "MyPageController/guildChatController", "MyPageController/btnExpedition",
                     "MyPageController/debugButtonContainer", "MyPageController/quitApplicationPanel", "MyPageController/LoadImage",
                     "MyPageController/_loadingBarContainer", "MyPageController/openingEffect", "MyPageController/iconDailyQuestAttention",
@@ -402,7 +404,7 @@ namespace Elsavio.Player
         public static void Register()
         {
             var game = typeof(Elsavio.Container).Assembly;
-            foreach (var (name, components, setup) in Prefabs)
+            foreach (var (name, components, setup) in Prefabs.Concat(DebugPrefabs))
                 Host.RegisterPrefab(name, components, setup == null ? null : root => { _prefab = root; try { setup(); } finally { _prefab = null; } });
             foreach (var field in new[] { "functionHeadingList", "limitHeadingList", "bonusHeadingList", "enableQuickBattleList",
                 "enableConsecutiveQuickBattleList", "enableGemToGearEnchantList", "enableVipShop1List", "enableVipShop2List", "txtVipGachaBonusNumList",
@@ -416,12 +418,67 @@ namespace Elsavio.Player
                     Host.SetArrayLength(typeof(Elsavio.UI.RaidGuildRankPanel), list + rank + "List", 3);
             foreach (var (type, field, length) in ArrayLengths)
                 if (game.GetType(type) is Type t) Host.SetArrayLength(t, field, length);
-            foreach (var (scene, names, setup) in Scenes)
+            foreach (var (scene, names, setup) in Scenes.Concat(DebugScenes))
             {
                 var types = names.Select(n => (Name: n, Type: game.GetType(n))).ToList();
                 foreach (var missing in types.Where(t => t.Type == null))
                     Console.Error.WriteLine("scene " + scene + ": " + missing.Name + " is not in the build yet");
                 Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray(), setup);
+            }
+        }
+
+        // The debug tools' scenes (a debug build's), each with what it holds: its tool, a button a public method.
+        static readonly (string Scene, string[] Types, Action Setup)[] DebugScenes =
+        {
+            ("BattleDebug", new[] { "ElsavioDebug.BattleDebug.BattleDebugController" }, () =>
+                Click("BattleDebugController/btnBattle", "BattleDebugController", "ElsavioDebug.BattleDebug.BattleDebugController", "TransitToDebugBattle")),
+            ("PurchaseDebug", new[] { "ElsavioDebug.PurchaseDebug.PurchaseDebugController" }, () =>
+                Click("PurchaseDebugController/btnGetProducts", "PurchaseDebugController", "ElsavioDebug.PurchaseDebug.PurchaseDebugController", "GetProducts")),
+            ("SoundDebug", new[] { "ElsavioDebug.SoundDebug.Main" }, () =>
+            {
+                Click("Main/btnPlay", "Main", "ElsavioDebug.SoundDebug.Main", "Play");
+                Click("Main/btnStop", "Main", "ElsavioDebug.SoundDebug.Main", "Stop");
+            }),
+            ("FieldEdit", new[] { "ElsavioDebug.FieldEdit.FieldEdit" }, null),
+            ("StoryDebug", new[] { "Elsavio.ElsavioDebug.StoryDebug.ClearStageToEpisodeForciblySetPanel" }, () =>
+            {
+                const string panel = "ClearStageToEpisodeForciblySetPanel";
+                Set(panel, "Elsavio.ElsavioDebug.StoryDebug." + panel, "category", Elsavio.Core.Game.Story.StoryCategory.NormalStory);
+                Into(panel + "/timeSetWrapper", panel + "/content", panel + "/btnClose");
+                // The response's confirm: its text in its wrapper, with the decide button.
+                var wrapper = new GameObject("ConfirmWrapper");
+                wrapper.transform.SetParent(Find(panel + "/responseConfirm").transform);
+                new GameObject("ResponseText").AddComponent<Text>().transform.SetParent(wrapper.transform);
+                Into("responseConfirm/ConfirmWrapper", panel + "/btnResponseDecide");
+                // The panel opens from a button beside it.
+                new GameObject("StoryDebug");
+                Click("StoryDebug/btnOpenPanel", panel, "Elsavio.ElsavioDebug.StoryDebug." + panel, "OpenPanel");
+                Inactive(panel + "/responseConfirm", panel);
+            }),
+        };
+
+        // The debug tools' prefabs (their types are the game's own internal ones, found by name).
+        static readonly (string Name, Type[] Components, Action Setup)[] DebugPrefabs =
+        {
+            ("ProductPanel", new[] { GameType("ElsavioDebug.PurchaseDebug.ProductPanel") }, () =>
+                Click("/btnPurchase", "", "ElsavioDebug.PurchaseDebug.ProductPanel", "Purchase")),
+            ("ClearStageToEpisodeForciblySetWapper", new[] { GameType("Elsavio.ElsavioDebug.StoryDebug.ClearStageToEpisodeForciblySetWapper") }, null),
+        };
+
+        static Type GameType(string name) => typeof(Elsavio.Container).Assembly.GetType(name);
+
+        /// <summary>The title's player-debug button and the home page's debug container: a button a tool's scene, loaded as
+        /// the other scenes are. The title's opens the story debug, the tool of the player's own progress (assumed).</summary>
+        static void DebugButtons()
+        {
+            GameObject.Find("LoginController/_btnPlayerDebug")?.GetComponent<BtnCommon>().OnEnableClick.Subscribe(_ => Elsavio.UI.UILoading.Instance.LoadScene("StoryDebug"));
+            var container = GameObject.Find("MyPageController/debugButtonContainer");
+            if (container == null) return;
+            foreach (var (scene, _, _) in DebugScenes)
+            {
+                var button = new GameObject("btn" + scene);
+                button.transform.SetParent(container.transform);
+                button.AddComponent<Button>().onClick.AddListener(() => Elsavio.UI.UILoading.Instance.LoadScene(scene));
             }
         }
 

@@ -52,7 +52,7 @@ namespace Elsavio.Purchase
         {
             return WebApiRequester
                 .List(platform)
-                .Select(_ => _products);
+                .Select(response => _products = response.Products.Select(p => new Product(p)).ToArray());
         }
 
         /// <summary>

@@ -1,11 +1,12 @@
-// Stand-in for UnityEngine.Debug (writes to standard error) and the inspector attributes.
+// Stand-in for UnityEngine.Debug (writes to standard error; a debug build when the setting ELSAVIO_DEBUG_BUILD is 1) and
+// the inspector attributes.
 using System;
 
 namespace UnityEngine
 {
     public static class Debug
     {
-        public static bool isDebugBuild => false;
+        public static bool isDebugBuild => Environment.GetEnvironmentVariable("ELSAVIO_DEBUG_BUILD") == "1";
         static void Write(string level, object message) => Console.Error.WriteLine(level + (message ?? "Null"));
         public static void Log(object message) => Write("", message);
         public static void Log(object message, Object context) => Log(message);
