@@ -256,6 +256,7 @@ namespace Elsavio.Player
             }, () =>
             {
                 GameObject.Find("TimeUIView")?.AddComponent<Text>();
+                DebugBattlePanel();
                 Click("InitialErrorPanel/_frame/btnOK", "InitialErrorPanel", "Elsavio.BattleScene.MonoBehaviours.InitialErrorPanel", "TransitToBackScene");
                 // The result's close button and its loss buttons (1 character list, 2 gacha, 3 trial) sit in its transition container.
                 Click("ResultUIView/_transitionContainer/btnClose", "ResultUIView", "Elsavio.BattleScene.MonoBehaviours.ResultUIView", "TryToClose");
@@ -455,7 +456,45 @@ namespace Elsavio.Player
                 Click("StoryDebug/btnOpenPanel", panel, "Elsavio.ElsavioDebug.StoryDebug." + panel, "OpenPanel");
                 Inactive(panel + "/responseConfirm", panel);
             }),
+            ("CharacterSound", new[] { "ElsavioDebug.CharacterSound.Main" }, () =>
+            {
+                const string main = "ElsavioDebug.CharacterSound.Main";
+                foreach (var (button, method) in new[] { ("_loginPanel/btnLogin", "Login"), ("_loginPanel/btnLoginWithCacheClear", "LoginWithCacheClear"),
+                    ("btnLoadCharacter", "LoadCharacter"), ("btnZoomIn", "ZoomIn"), ("btnZoomOut", "ZoomOut"), ("_timelinePanel/btnLoadTimeline", "LoadTimeline"),
+                    ("_playPanel/btnPlay", "PlayAnimation"), ("_playPanel/btnStop", "StopAnimation") })
+                    Click("Main/" + button, "Main", main, method);
+                Listen("Main/_skinDropDown", "Main", main, "ChangeSkin");
+                Find("Main/_timelineSoundButton").GetComponent<Button>().onClick.AddPersistentListener(Component("Main", main), "AddTimeline");
+                Into("Main/_timelinePanel", "Main/_timelineDropDown", "Main/_timelineInputField", "Main/_timelineSoundText", "Main/_timelineSoundButton");
+                Into("Main/_playPanel", "Main/_playTimeText");
+                Find("Main/_playPanel").AddComponent<Image>();
+                // A cue's row: its time and sound id, and its delete button.
+                var row = Find("Main/_timelineSoundPanelPrefab");
+                var cue = row.AddComponent<Elsavio.Sound.TimelineSound>();
+                foreach (var field in new[] { "_timeInputField", "_soundIDInputField" })
+                {
+                    var input = new GameObject(field).AddComponent<InputField>();
+                    input.transform.SetParent(row.transform);
+                    typeof(Elsavio.Sound.TimelineSound).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cue, input);
+                }
+                Click("_timelineSoundPanelPrefab/btnDelete", "Main/_timelineSoundPanelPrefab", "Elsavio.Sound.TimelineSound", "Delete");
+                Templates("_timelineSoundPanelPrefab");
+            }),
         };
+
+        /// <summary>A debug build's battle holds the debug panel: the frame rate and its buttons on the battle's characters.</summary>
+        static void DebugBattlePanel()
+        {
+            if (!Debug.isDebugBuild) return;
+            var panel = new GameObject("DebugUIView");
+            panel.transform.SetParent(GameObject.Find("Main").transform);
+            var view = panel.AddComponent<Elsavio.BattleScene.MonoBehaviours.DebugUIView>();
+            var fps = new GameObject("_fps").AddComponent<Text>();
+            fps.transform.SetParent(panel.transform);
+            typeof(Elsavio.BattleScene.MonoBehaviours.DebugUIView).GetField("_fps", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, fps);
+            foreach (var method in new[] { "RecoverEnergy", "KillAll", "RecoverOwnHP", "RecoverEnemyHP" })
+                Click("Main/DebugUIView/btn" + method, "Main/DebugUIView", view.GetType().FullName, method);
+        }
 
         // The debug tools' prefabs (their types are the game's own internal ones, found by name).
         static readonly (string Name, Type[] Components, Action Setup)[] DebugPrefabs =
