@@ -13,5 +13,6 @@ namespace Elsavio.BattleScene
 		Training,
 		RaidBoss,
 		Story,
+		Expedition,
 	}
 }

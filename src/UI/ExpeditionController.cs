@@ -20,6 +20,7 @@ namespace Elsavio.UI
 		[SerializeField] AlertModal cannotResetAlert;
 
 		PlayerExpedition playerExpedition;
+		uint stageID;
 		bool isLoad;
 		bool isPageLoaded;
 
@@ -28,7 +29,8 @@ namespace Elsavio.UI
 			foreach (var stage in btnStageList)
 			{
 				stage.OnEnableClick.Subscribe(index => {
-					Elsavio.Expedition.WebApiRequester.Start(playerExpedition.Stages[index].ID).Subscribe(res => SetExpedition(res.PlayerExpedition));
+					stageID = playerExpedition.Stages[index].ID;
+					BattleCharacterSelect.Instance.OpenPanel(false, BattleCharacterSelect.Instance.GetDefaultCharacter(SaveKeys.DefaultExpeditionBattleCharacter));
 				});
 				stage.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001001));
 			}
@@ -43,6 +45,14 @@ namespace Elsavio.UI
 					});
 				});
 				treasure.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001001));
+			}
+			// The party's start sends Expedition/Start, then leaves for the stage's battle.
+			BattleCharacterSelect.Instance.OnStartBattle.Subscribe(data => {
+				BattleCharacterSelect.Instance.SaveDefaultCharacter(SaveKeys.DefaultExpeditionBattleCharacter, data.playerCharacterIDs);
+				Elsavio.Expedition.WebApiRequester.Start(stageID).Subscribe(_ => Elsavio.BattleScene.Bridge.Transition.TransitToExpeditionBattle(stageID, data.playerCharacterIDs, data.mercenaryID));
+			}).AddTo(this);
+			if (UILoading.Instance.GetPreviousHistory() != "BattleScene") {
+				BattleCharacterSelect.Instance.ReloadCharacterList();
 			}
 			btnReset.OnEnableClick.Subscribe(_ => {
 				Elsavio.Expedition.WebApiRequester.Reset().Subscribe(res => {

@@ -8,12 +8,12 @@ namespace Elsavio.Tests
 {
     /// <summary>
     /// The expedition as the player opens it from the home hub (a level 20 player, fixture set guild): its stages and
-    /// treasures from the server's answer, and a treasure's reward.
+    /// treasures from the server's answer, a treasure's reward and a stage's battle.
     /// </summary>
     public class ExpeditionTests : JobTest
     {
         [Fact]
-        public void AShakingTreasureOpensAndItsRewardIsAskedAndShown()
+        public void AShakingTreasureOpensAndItsRewardIsAskedAndShownAndTheNextStageStartsItsBattle()
         {
             _startTitle("guild");
             Assert.Null(_commands.Tap("btnStartGame"));
@@ -32,6 +32,15 @@ namespace Elsavio.Tests
             Assert.Equal("Small Potion", _text("getRewardModal/rewardItemList[0]/txtRewardNameList[0]"));
             Assert.Equal(gold + 1500, PlayerInfo.Instance.HaveGold);
             Assert.False(GameObject.Find("btnTreasureList[0]").GetComponent<BtnCommon>().isEnable);
+
+            // The next stage's party starts it, then its battle.
+            Assert.Null(_commands.Tap("getRewardModal/btnClose"));
+            Assert.Null(_commands.Tap("btnStageList[1]"));
+            Assert.True(_shown("characterPiece(Clone)"));
+            Assert.Null(_commands.Tap("characterPiece(Clone)#1"));
+            Assert.Null(_commands.Tap("btnStartBattle"));
+            Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "BattleScene", 10f));
+            Assert.Equal("302", _server.Requests.Single(r => r.Path == "api/Expedition/Start").Field("StageID"));
         }
     }
 }

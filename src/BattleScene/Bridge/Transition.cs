@@ -64,6 +64,11 @@ namespace Elsavio.BattleScene.Bridge
 			_transit(BattleCategory.Story, stageID, playerCharacterIDs, mercenaryID);
 		}
 
+		public static void TransitToExpeditionBattle(uint stageID, uint[] playerCharacterIDs, uint mercenaryID)
+		{
+			_transit(BattleCategory.Expedition, stageID, playerCharacterIDs, mercenaryID);
+		}
+
 		private static void _transit(BattleCategory battleCategory, uint id, uint[] playerCharacterIDs, uint mercenaryID)
 		{
 			BattleCategory = battleCategory;
