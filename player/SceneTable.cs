@@ -247,6 +247,19 @@ namespace Elsavio.Player
                 Click("Main/_gameStoryView/btnScreen", "Main/_gameStoryView", "Elsavio.UI.GameStory.GameStoryUIView", "OcClickScreen");
                 Click("Main/_gameStoryView/_topContainer/btnSkip", "Main/_gameStoryView/_topContainer", "Elsavio.UI.GameStory.TopContainer", "OnClickSkipButton");
             }),
+            // The support contact form, opened from the system error panel (GlobalModalHandler names its scene): its
+            // confirmation holds the typed address and message with its OK and cancel; alerts, confirmation and processing
+            // are saved inactive.
+            ("Contact", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.ContactController" }, () =>
+            {
+                Into("ContactController/confirmPanel", "ContactController/txtConfirmMailAddress", "ContactController/txtConfirmMessage",
+                    "ContactController/btnOK", "ContactController/btnCancel");
+                Inactive("ContactController/confirmPanel", "ContactController/alertInputMailAddress", "ContactController/alertInputMessage",
+                    "ContactController/alertCompleteSendMessage", "ContactController/processing");
+            }),
+            // The opening movie (scene name assumed: none in the tree). Nothing loads it: LoginController._loadOpeningMovie
+            // is never called. Its controller sets its parts' states itself.
+            ("OpeningMovie", new[] { "Elsavio.UI.OpeningMovieController" }, null),
             ("BattleScene", new[]
             {
                 "Elsavio.BattleScene.MonoBehaviours.Factory", "Elsavio.BattleScene.MonoBehaviours.FieldView",
