@@ -519,19 +519,26 @@ namespace Elsavio.Player
 
         static Type GameType(string name) => typeof(Elsavio.Container).Assembly.GetType(name);
 
-        /// <summary>The title's player-debug button and the home page's debug container: a button a tool's scene, loaded as
-        /// the other scenes are. The title's opens the story debug, the tool of the player's own progress (assumed).</summary>
+        /// <summary>The title's player-debug button and the home page's debug container: a button a tool's scene. The battle and
+        /// purchase debug hide the loading screen themselves and are loaded through it; the other tools never hide it, so they are
+        /// loaded without it. The title's opens the story debug, the tool of the player's own progress (assumed).</summary>
         static void DebugButtons()
         {
-            GameObject.Find("LoginController/_btnPlayerDebug")?.GetComponent<BtnCommon>().OnEnableClick.Subscribe(_ => Elsavio.UI.UILoading.Instance.LoadScene("StoryDebug"));
+            GameObject.Find("LoginController/_btnPlayerDebug")?.GetComponent<BtnCommon>().OnEnableClick.Subscribe(_ => LoadDebugScene("StoryDebug"));
             var container = GameObject.Find("MyPageController/debugButtonContainer");
             if (container == null) return;
             foreach (var (scene, _, _) in DebugScenes)
             {
                 var button = new GameObject("btn" + scene);
                 button.transform.SetParent(container.transform);
-                button.AddComponent<Button>().onClick.AddListener(() => Elsavio.UI.UILoading.Instance.LoadScene(scene));
+                button.AddComponent<Button>().onClick.AddListener(() => LoadDebugScene(scene));
             }
+        }
+
+        static void LoadDebugScene(string scene)
+        {
+            if (scene == "BattleDebug" || scene == "PurchaseDebug") Elsavio.UI.UILoading.Instance.LoadScene(scene);
+            else UnityEngine.SceneManagement.SceneManager.LoadScene(scene);
         }
 
         // The party panel's parts sit inside its panel object, which is saved inactive.
