@@ -246,8 +246,12 @@ namespace Elsavio.CharacterList
 			btnPromotionUp.SetEnable(false);
 			Elsavio.Character.WebApiRequester.UpPromotionLevel(selected.ID)
 				.Do(res => {
+					// The effect shows the score before at once and reads the same data again for the score after.
+					var before = charaData;
 					UpdateCharacter(res.PlayerCharacter);
-					promotionInfoPanel.StartPromotionUpEffect(charaData);
+					promotionInfoPanel.StartPromotionUpEffect(before);
+					before.promotionLv = charaData.promotionLv;
+					before.score = charaData.score;
 				})
 				.Subscribe(_ => { });
 		}

@@ -36,6 +36,7 @@ namespace Elsavio.Tests
             Assert.True(Host.RunUntil(() => GameObject.Find("promotionInfoPanel/promotionUpParticle") != null, 10f));
             Assert.Equal("5002", _server.Requests.Single(r => r.Path == "api/Character/UpPromotionLevel").Field("PlayerCharacterID"));
             Assert.Equal("2", _text("CharacterPanel/txtPromotionLevel"));
+            Assert.Equal(new[] { "80\r", "61\r" }, new[] { "txtOldScore", "txtNewScore" }.Select(t => _text("promotionInfoPanel/" + t)));
             // The new rank's gears are not equipped yet, so the next promotion waits for them.
             Assert.False(_enabled("CharacterPanel/btnPromotionUp"));
         }
