@@ -42,6 +42,7 @@ namespace Elsavio.UI
 			btnBattle.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(2001005u)).AddTo(this);
 			quickBattleController.OnPlayQuickBattle.Subscribe(playCount => {
 				stageData.PlayCount = playCount;
+				quickBattleController.SetQuickBattle(stageData);
 			}).AddTo(this);
 			quickBattleController.OnNoChance.Subscribe(_ => {
 				battleNumResetPanel.Open(stageData.StageID, stageData.ResetNum);

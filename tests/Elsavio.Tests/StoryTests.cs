@@ -152,6 +152,7 @@ namespace Elsavio.Tests
             Assert.Equal(new[] { "60", "300", "", "x2", "x3" }, new[] { "txtEXP", "txtGold", "txtGetItemNumList[0]", "txtGetItemNumList[1]",
                 "txtGetDrugNumList[0]" }.Select(t => _text("quickBattleResult/" + t)));
             Assert.Equal(tickets - 1, Elsavio.UI.ItemListManager.Instance.GetItemCount(70000001)); // a ticket a battle
+            Assert.Equal((tickets - 1).ToString(), _text("quickBattleController/txtHaveTicket")); // the open panel redrawn
             Assert.Equal(drugs + 3, Elsavio.UI.ItemListManager.Instance.GetItemCount(20000001));
             Assert.Null(_commands.Tap("quickBattleResult/btnClose"));
             Assert.True(Host.RunUntil(() => GameObject.Find("quickBattleController/quickBattleResult") == null, 5f));
