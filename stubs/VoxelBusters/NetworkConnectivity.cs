@@ -1,5 +1,6 @@
-// Stand-in for Voxel Busters Native Plugins (NetworkConnectivity): the network is connected; Initialise
-// reports that through NetworkConnectivityChangedEvent.
+// Stand-in for Voxel Busters Native Plugins (NetworkConnectivity): the network is connected, unless the setting
+// ELSAVIO_OFFLINE is 1 (an offline device); Initialise reports that through NetworkConnectivityChangedEvent.
+using System;
 using UnityEngine;
 
 namespace VoxelBusters.NativePlugins
@@ -10,7 +11,7 @@ namespace VoxelBusters.NativePlugins
 
         public static event NetworkConnectivityChanged NetworkConnectivityChangedEvent;
 
-        public bool IsConnected { get { return true; } }
+        public bool IsConnected { get { return Environment.GetEnvironmentVariable("ELSAVIO_OFFLINE") != "1"; } }
 
         public void Initialise()
         {

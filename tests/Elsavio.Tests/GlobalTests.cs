@@ -224,6 +224,27 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void AnOfflineDeviceGetsTheNoInternetPanelAndItsRetrySendsAgainOnceOnline()
+        {
+            _await(GlobalContainer.LoadMinimum());
+            var loaded = false;
+            try
+            {
+                Environment.SetEnvironmentVariable("ELSAVIO_OFFLINE", "1");
+                UniRx.ObservableExtensions.Subscribe(GlobalContainer.MasterManager.GameStoryMaster.Load(GlobalContainer.WebApiRequester), _ => loaded = true);
+                Assert.True(Host.RunUntil(() => UnityEngine.Object.FindObjectOfType<SystemErrorPanel>() != null, 15f), "no error panel");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ELSAVIO_OFFLINE", null);
+            }
+            Assert.Equal((GlobalModalPanel.SystemErrorPanel, "NoInternet"), (GlobalContainer.GlobalModalHandler.CurrentPanel, GlobalContainer.GlobalModalHandler.CurrentTextKey));
+            Assert.False(loaded);
+            _button(UnityEngine.Object.FindObjectOfType<SystemErrorPanel>(), "_retryButton").Press();
+            Assert.True(Host.RunUntil(() => loaded, 15f), "not loaded after retry");
+        }
+
+        [Fact]
         public void TwoRequestsInFlightAreSentOneAfterTheOther()
         {
             _await(GlobalContainer.LoadMinimum());
