@@ -437,8 +437,39 @@ namespace Elsavio.Player
                 var types = names.Select(n => (Name: n, Type: game.GetType(n))).ToList();
                 foreach (var missing in types.Where(t => t.Type == null))
                     Console.Error.WriteLine("scene " + scene + ": " + missing.Name + " is not in the build yet");
-                Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray(), setup);
+                Host.RegisterScene(scene, types.Where(t => t.Type != null).Select(t => t.Type).ToArray(), () =>
+                {
+                    foreach (var (alert, textID) in AlertMessages) AlertMessage(alert, textID);
+                    setup?.Invoke();
+                });
             }
+        }
+
+        // Each alert's message, in every scene that holds the alert: its text id (ids assumed: no scene file is in the tree),
+        // whose text LocalizationUIText sets when the alert first opens.
+        static readonly (string Alert, string TextID)[] AlertMessages =
+        {
+            ("LoginController/ngWordAlert", "UI.Alert.NgWordInName"), ("playerStatusController/ngWordAlert", "UI.Alert.NgWordInName"),
+            ("PlayerInfo/notEnoughGemModal", "UI.Alert.NotEnoughGem"), ("PlayerInfo/bpRecoverModal", "UI.Alert.NotEnoughBPRecoveryItem"),
+            ("GachaController/notEnoughGoldAlert", "UI.Alert.NotEnoughGold"), ("GachaController/notEnoughMedalAlert", "UI.Alert.NotEnoughMedal"),
+            ("ShopController/notEnoughGoldAlert", "UI.Alert.NotEnoughGold"), ("ShopController/notEnoughMedalAlert", "UI.Alert.NotEnoughMedal"),
+            ("ShopController/noSellableItemAlert", "UI.Alert.NoSellableItem"), ("shopUnlockSoul/alertNotEnoughGem", "UI.Alert.NotEnoughGem"),
+            ("ContactController/alertInputMailAddress", "UI.Alert.InputMailAddress"), ("ContactController/alertInputMessage", "UI.Alert.InputMessage"),
+            ("ContactController/alertCompleteSendMessage", "UI.Alert.CompleteSendMessage"),
+            ("ExpeditionController/cannotResetAlert", "UI.Alert.CannotResetExpedition"), ("ArenaController/shopNotOpenAlert", "UI.Alert.ShopNotOpen"),
+            ("TrainingController/noChanceAlert", "UI.Alert.NoChance"), ("TrialController/noChanceAlert", "UI.Alert.NoChance"),
+            ("quickBattleController/noTicketAlert", "UI.Alert.NoTicket"),
+        };
+
+        /// <summary>The alert's message: a Text (LocalizationUIText requires it) under the alert, with the text id set.</summary>
+        static void AlertMessage(string alert, string textID)
+        {
+            var parent = Find(alert);
+            if (parent == null) return;
+            var message = new GameObject("txtMessage");
+            message.transform.SetParent(parent.transform);
+            message.AddComponent<Elsavio.Localization.LocalizationUIText>();
+            Set(alert + "/txtMessage", "Elsavio.Localization.LocalizationUIText", "_textID", textID);
         }
 
         // The debug tools' scenes (a debug build's), each with what it holds: its tool, a button a public method.
