@@ -128,6 +128,10 @@ namespace Elsavio.Character {
 		/// a later pause measures total elapsed time.
 		/// </summary>
 		void _startPlaySound (float usedSecond) {
+			if (_onPlayAnimationSoundDisposable != null) {
+				_onPlayAnimationSoundDisposable.Dispose();
+				_onPlayAnimationSoundDisposable = null;
+			}
 			// With no sounds, the start time stays as it was and no timers are created.
 			if (_currentAnimationSounds != null && _currentAnimationSounds.Count() > 0) {
 				_animationStartTime = Time.time - usedSecond;
