@@ -104,7 +104,7 @@ namespace Elsavio.CharacterList
 
         public void StartPromotionUpEffect(CharacterPanel.CharaData charaData) {
             btnClose.SetEnable(false);
-            btnBackground.SetEnable(true);
+            btnBackground.SetEnable(false);
             promotionPanelScroller.enabled = false;
             scoreArrow.SetActive(false);
             txtNewScore.gameObject.SetActive(false);
