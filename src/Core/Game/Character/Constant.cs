@@ -57,10 +57,10 @@ namespace Elsavio.Core.Game.Character
 		/// </summary>
 		public static readonly byte[] GEAR_NOS = Enumerable.Range(1, Constant.MAX_EQUIPPABLE_GEAR_NUM).Select(no => (byte)no).ToArray();
 		/// <summary>
-		/// Range(1, 5 - 1) yields 1 to 4, so MAX_LEVEL_UPPABLE_ACTION_NO itself is not in this
+		/// Range(1, 5) yields 1 to 5, so MAX_LEVEL_UPPABLE_ACTION_NO itself is in this
 		/// array.
 		/// </summary>
-		public static readonly byte[] LEVEL_UPPABLE_ACTION_NOS = Enumerable.Range(1, Constant.MAX_LEVEL_UPPABLE_ACTION_NO - 1).Select(no => (byte)no).ToArray();
+		public static readonly byte[] LEVEL_UPPABLE_ACTION_NOS = Enumerable.Range(1, Constant.MAX_LEVEL_UPPABLE_ACTION_NO).Select(no => (byte)no).ToArray();
 		public static readonly Dictionary<byte, uint> PROMOTION_RANK_MAP = new Dictionary<byte, uint>
 		{
 			{ 1, 1 },
