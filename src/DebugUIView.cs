@@ -21,7 +21,7 @@ namespace Elsavio
 
 				private void Start() {
 					// Sample half a second of frames, so 30 frames at a target of 60.
-					var frameCount = (int)(Application.targetFrameRate * 0.5f);
+					var frameCount = Mathf.Max(2, (int)(Application.targetFrameRate * 0.5f));
 					Observable.EveryUpdate()
 						.Select(_ => Time.time)
 						.Buffer(frameCount)
