@@ -258,7 +258,7 @@ namespace Elsavio
 			{
 				// A live skeleton that has lost its data asset means the characters must be
 				// destroyed and loaded again. This check needs at least one loaded character.
-				if (skeletonAnimationList[0] != null && skeletonAnimationList[0].skeletonDataAsset == null)
+				if (skeletonAnimationList.Count > 0 && skeletonAnimationList[0] != null && skeletonAnimationList[0].skeletonDataAsset == null)
 				{
 					for (int i = characterList.Count - 1; i > -1; i--)
 					{
