@@ -33,12 +33,20 @@ namespace Elsavio.UI{
 		private uint orderInLayer;
 		private bool isSetData = false;
 		private int charaSize = 25;
+		private int loadVersion = 0;
 
 		private void CreateCharacter() {
-			// Loading is asynchronous; a second SetInfo before this finishes can leave an earlier
-			// instance behind, since only the stored reference is destroyed.
+			// Loading is asynchronous; only the most recent request instantiates a model, so an
+			// overlapping SetInfo leaves no earlier instance behind.
+			int version = ++loadVersion;
 			GlobalContainer.AssetBundleManager.LoadAsyncFromCharacterPrefab<GameObject>(characterID, "UICharacter")
 				.Do(c => { 
+					if(version != loadVersion) {
+						return;
+					}
+					if(character != null) {
+						Destroy(character);
+					}
 					character = Instantiate(c);	
 					skeletonAnimation = character.GetComponent<SkeletonAnimation>();	
 
