@@ -39,15 +39,24 @@ namespace Elsavio.UI{
 
 		RepeatablePaymentCalculator repeatablePaymentCalculator;
 
-		void Start () {
-			// First() lets OK fire only once per component lifetime, which guards against sending
-			// the paid reset twice.
-			btnOK.OnEnableClick.First().Subscribe(_ => {
+		System.IDisposable okSubscription;
+
+		void SubscribeOK() {
+			if (okSubscription != null) {
+				okSubscription.Dispose();
+			}
+			okSubscription = btnOK.OnEnableClick.First().Subscribe(_ => {
 				ResetPlayCount();
 			});
+		}
+
+		void Start () {
+			// First() lets OK fire only once per opening, which guards against sending the
+			// paid reset twice.
+			SubscribeOK();
 
 			// プレイ回数回復ボタンのSE
-			btnOK.OnPlaySE.First().Subscribe(_ => {
+			btnOK.OnPlaySE.Subscribe(_ => {
 				SoundController.Instance.PlaySE(2001009);
 			});
 
@@ -108,6 +117,8 @@ namespace Elsavio.UI{
 				enoughWrapper.SetActive(true);
 				notEnoughWrapper.SetActive(false);
 			}
+
+			SubscribeOK();
 
 			this.gameObject.SetActive(true);
 
