@@ -57,10 +57,11 @@ namespace Elsavio.UI
                     if(playerCharacter.CharacterID == avatarID)
                     {
                         btnAvatar.SetAvatarSelect(true);
+                        playerCharacterID = (uint)playerCharacter.ID;
                     }
 
-                    // Selecting stores both IDs, so deciding without any click sends whatever pair
-                    // was last stored, which is zero for playerCharacterID until a click.
+                    // Selecting stores both IDs, so deciding without any click sends the pair
+                    // of the avatar the panel was opened with.
                     btnAvatar.OnEnableClick.Subscribe(id => 
                     {
                         playerCharacterID = (uint)id;
@@ -118,8 +119,8 @@ namespace Elsavio.UI
         }
 
         /// <summary>
-        /// id is a character ID, not a player character ID; playerCharacterID keeps its previous
-        /// value until a button is clicked.
+        /// id is a character ID, not a player character ID; playerCharacterID is taken from the
+        /// button that matches it.
         /// </summary>
         public void OpenChangeAvatarPanel(uint id)
         {
@@ -127,6 +128,10 @@ namespace Elsavio.UI
             foreach (var btn in btnAvatarList)
             {
                 btn.SetAvatarSelect(btn.characterID == id);
+                if (btn.characterID == id)
+                {
+                    playerCharacterID = (uint)btn.id;
+                }
             }
 
             isOpen = true;

@@ -49,6 +49,19 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void ProfileDecidedWithoutAPickSendsTheCurrentAvatarsId()
+        {
+            _startHome();
+            Assert.Null(_commands.Tap("btnOpenPlayerStatus"));
+            Assert.Null(_commands.Tap("playerStatusController/btnChangeAvatar"));
+            Assert.True(_shown("avatarListWrapper/btnCharacterAvatarPref(Clone)", 5f));
+            Assert.Null(_commands.Tap("changeAvatarPanel/btnDecideAvatar"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeAvatar"), 10f));
+            // The avatar is character 101, the player's character 5001.
+            Assert.Equal("5001", _server.Requests.Single(r => r.Path == "api/Player/ChangeAvatar").Field("PlayerCharacterID"));
+        }
+
+        [Fact]
         public void ArenaFightsWithThePartyMemberPickedFromSeveral()
         {
             _startHome();
