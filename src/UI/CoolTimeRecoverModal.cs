@@ -45,16 +45,25 @@ namespace Elsavio.UI{
 
 		RepeatablePaymentCalculator repeatablePaymentCalculator;
 
-		void Start () {
+		System.IDisposable okSubscription;
 
-			// First() limits OK to one paid recovery per component lifetime, so a double tap sends
-			// one request.
-			btnOK.OnEnableClick.First().Subscribe(_ => {
+		void SubscribeOK() {
+			if (okSubscription != null) {
+				okSubscription.Dispose();
+			}
+			okSubscription = btnOK.OnEnableClick.First().Subscribe(_ => {
 				RecoverCoolTime();
 			});
+		}
+
+		void Start () {
+
+			// First() limits OK to one paid recovery per opening, so a double tap sends
+			// one request.
+			SubscribeOK();
 
 			// クールタイム回復のSE
-			btnOK.OnPlaySE.First().Subscribe(_ => {
+			btnOK.OnPlaySE.Subscribe(_ => {
 				SoundController.Instance.PlaySE(2001009);
 			});
 
@@ -117,6 +126,8 @@ namespace Elsavio.UI{
 				enoughWrapper.SetActive(true);
 				notEnoughWrapper.SetActive(false);
 			}
+
+			SubscribeOK();
 
 			this.gameObject.SetActive(true);
 
