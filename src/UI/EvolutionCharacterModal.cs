@@ -165,6 +165,7 @@ namespace Elsavio.UI
         private GameObject prevCharacter;
         private GameObject newCharacter;
         private GameObject newStar;
+        private IDisposable reloadStatusSubscription;
         int characterSize = 40;
 
         void Start()
@@ -620,6 +621,11 @@ namespace Elsavio.UI
         void CloseModal()
         {
             OnCloseEvolutionCharacterModal.OnNext(true);
+            if (reloadStatusSubscription != null)
+            {
+                reloadStatusSubscription.Dispose();
+                reloadStatusSubscription = null;
+            }
             gameObject.SetActive(false);
             // Character assets are unloaded only in the Gacha scene. In other scenes, the loaded
             // character bundle is left in memory.
@@ -717,7 +723,11 @@ namespace Elsavio.UI
                             // OnReloadStatus after ReloadCharacter. Subscribing first ensures the
                             // reload result is not missed, and AddTo ties the subscription's
                             // lifetime to this component.
-                            BattleCharacterSelect.Instance.OnReloadStatus.Subscribe(newStatus =>
+                            if (reloadStatusSubscription != null)
+                            {
+                                reloadStatusSubscription.Dispose();
+                            }
+                            reloadStatusSubscription = BattleCharacterSelect.Instance.OnReloadStatus.Subscribe(newStatus =>
                             {
                                 SetNewStatus(newStatus, characterData);
                             })
