@@ -238,20 +238,21 @@ namespace Elsavio.UI
 				});
 				btnCloseConfirmList[i].OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(SECollection.SE003));
 
-				// This subscription and the ad panel setup run once per gacha button, so the ad
-				// button receives one handler per loop pass.
-				btnWatchAdsG.OnEnableClick.Subscribe(_ =>
-				{
-					showAdsPanel.Init("WatchToEarnCoins_Button");
-					if (!UnityAdsController.Instance.isAdReady())
-					{
-						btnWatchAdsG.gameObject.SetActive(false);
-					}
-				});
-				btnWatchAdsG.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(SECollection.SE001));
-
-				showAdsPanel.Init("WatchToEarnCoins");
 			}
+
+			// This subscription and the ad panel setup run once, so the ad button receives a
+			// single handler.
+			btnWatchAdsG.OnEnableClick.Subscribe(_ =>
+			{
+				showAdsPanel.Init("WatchToEarnCoins_Button");
+				if (!UnityAdsController.Instance.isAdReady())
+				{
+					btnWatchAdsG.gameObject.SetActive(false);
+				}
+			});
+			btnWatchAdsG.OnPlaySE.Subscribe(_ => SoundController.Instance.PlaySE(SECollection.SE001));
+
+			showAdsPanel.Init("WatchToEarnCoins");
 
 			// Draw again from the result screen; the tutorial and first rare draw cases are
 			// absent, so those types do nothing here.
@@ -368,7 +369,8 @@ namespace Elsavio.UI
 						txtNeedGoldToNormalMulti.color = Constant.TEXT_COLOR_NORMAL_WHITE;
 					}
 				}
-			});
+			})
+			.AddTo(this);
 
 			//戻るボタン
 			BackButtonController.Instance.OnBack.Subscribe(_ =>
@@ -1158,22 +1160,22 @@ namespace Elsavio.UI
 				uint useGem = PlayerInfo.Instance.HaveGem - res.GachaEntryPoint.Payment.PossessingNum;
 				PlayerInfo.Instance.ChangeHaveGem(-(int)useGem);
 
-				// Here the buttons are disabled, while the other draw handlers clear canLotList.
+				// As in the other draw handlers, canLotList is cleared here.
 				if (res.GachaEntryPoint.Payment.PossessingNum < needGemToHero)
 				{
-					btnGachaList[2].SetEnable(false);
+					canLotList[2] = false;
 					txtNeedGemToHero.color = Constant.TEXT_COLOR_NEGATIVE_LIGHT;
 				}
 
 				if (res.GachaEntryPoint.Payment.PossessingNum < needGemToHeroMulti)
 				{
-					btnGachaList[3].SetEnable(false);
+					canLotList[3] = false;
 					txtNeedGemToHeroMulti.color = Constant.TEXT_COLOR_NEGATIVE_LIGHT;
 				}
 
 				if (res.GachaEntryPoint.Payment.PossessingNum < needGemToFirstHeroMulti)
 				{
-					btnGachaList[6].SetEnable(false);
+					canLotList[6] = false;
 					txtNeedGemToFirstHeroMulti.color = Constant.TEXT_COLOR_NEGATIVE_LIGHT;
 				}
 
