@@ -59,7 +59,10 @@ namespace Elsavio.UI
 				.Then(() =>
 				{
 					this.stateIndex = (int)state;
-					gameObject.SetActive(false);
+					string talkAnim = state == AnimState.Normal
+						? normalAnimList[UnityEngine.Random.Range(0, normalAnimList.Length)]
+						: ANIM_TALK + this.stateIndex;
+					skeletonAnimation.state.SetAnimation(0, talkAnim, false);
 				});
 
 
