@@ -205,7 +205,7 @@ namespace Elsavio.UI.GameStory
 				}
 				// This is assigned even when bgmId is null. A null clears any pending track, so
 				// the stop callback then starts nothing.
-				_nextBgmId = bgmId;
+				_nextBgmId = _isRunningFadeOutSound ? bgmId : null;
 			}
 			#endregion
 
