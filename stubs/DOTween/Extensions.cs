@@ -137,6 +137,16 @@ namespace DG.Tweening
 
         public static void Complete(this Tween t) { t.CompleteNow(); }
 
+        // Back to where it started, paused.
+        public static void Rewind(this Tween t, bool includeDelay = true)
+        {
+            if (t.killed) return;
+            t.Rewind();
+            t.elapsed = 0f;
+            t.isComplete = false;
+            t.isPlaying = false;
+        }
+
         public static bool IsPlaying(this Tween t) { return !t.killed && t.isPlaying; }
 
         public static bool IsComplete(this Tween t) { return t.isComplete; }

@@ -65,14 +65,29 @@ namespace Elsavio.UI.GameStory
 		public IObservable<bool> ShakeByOwnCharacter(ICharacterView characterView, ShakeParam shakeParam)
 		{
 			var onShakeCompleteSubject = new Subject<bool>();
-			// A null view makes _shakeByCharacter return null. This subject then never emits, and
-			// observers wait forever.
-			_doTweenOwnCharacterSequence = _shakeByCharacter(characterView, shakeParam, () =>
+			// A null view has nothing to shake, so completion is reported at once.
+			if (characterView == null)
+			{
+				return Observable.Return(true);
+			}
+			var previous = _doTweenOwnCharacterSequence;
+			if (previous != null)
+			{
+				previous.Rewind();
+				previous.Complete();
+				previous.Kill();
+			}
+			Sequence sequence = null;
+			sequence = _shakeByCharacter(characterView, shakeParam, () =>
 			{
 				onShakeCompleteSubject.OnNext(true);
 				onShakeCompleteSubject.OnCompleted();
-				_doTweenOwnCharacterSequence = null;
+				if (_doTweenOwnCharacterSequence == sequence)
+				{
+					_doTweenOwnCharacterSequence = null;
+				}
 			});
+			_doTweenOwnCharacterSequence = sequence;
 
 			return onShakeCompleteSubject.AsObservable();
 		}
@@ -86,12 +101,28 @@ namespace Elsavio.UI.GameStory
 		public IObservable<bool> ShakeByEnemyCharacter(ICharacterView characterView, ShakeParam shakeParam)
 		{
 			var onShakeCompleteSubject = new Subject<bool>();
-			_doTweenEnemyCharacterSequence = _shakeByCharacter(characterView, shakeParam, () =>
+			if (characterView == null)
+			{
+				return Observable.Return(true);
+			}
+			var previous = _doTweenEnemyCharacterSequence;
+			if (previous != null)
+			{
+				previous.Rewind();
+				previous.Complete();
+				previous.Kill();
+			}
+			Sequence sequence = null;
+			sequence = _shakeByCharacter(characterView, shakeParam, () =>
 				{
 					onShakeCompleteSubject.OnNext(true);
 					onShakeCompleteSubject.OnCompleted();
-					_doTweenEnemyCharacterSequence = null;
+					if (_doTweenEnemyCharacterSequence == sequence)
+					{
+						_doTweenEnemyCharacterSequence = null;
+					}
 				});
+			_doTweenEnemyCharacterSequence = sequence;
 
 			return onShakeCompleteSubject.AsObservable();
 		}
@@ -178,9 +209,10 @@ namespace Elsavio.UI.GameStory
 					Observable.Timer(System.TimeSpan.FromSeconds(shakeParam.OverallTime))
 						.Subscribe(_ =>
 						{
-							// Stop stops every shake in this controller, not just this
-							// character's, and clears the timers, including this one.
-							Stop();
+							// Only this character's sequence is stopped, after returning it to
+							// the landing point.
+							sequence.Rewind();
+							sequence.Kill();
 							if (onComplete != null)
 							{
 								onComplete();
@@ -220,6 +252,7 @@ namespace Elsavio.UI.GameStory
 
 			if (_doTweenOwnCharacterSequence != null)
 			{
+				_doTweenOwnCharacterSequence.Rewind();
 				_doTweenOwnCharacterSequence.Complete();
 				_doTweenOwnCharacterSequence.Kill();
 				_doTweenOwnCharacterSequence = null;
@@ -227,6 +260,7 @@ namespace Elsavio.UI.GameStory
 
 			if (_doTweenEnemyCharacterSequence != null)
 			{
+				_doTweenEnemyCharacterSequence.Rewind();
 				_doTweenEnemyCharacterSequence.Complete();
 				_doTweenEnemyCharacterSequence.Kill();
 				_doTweenEnemyCharacterSequence = null;
