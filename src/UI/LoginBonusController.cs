@@ -129,7 +129,7 @@ namespace Elsavio.UI
             // Seven days per tab: threshold 10 gives tab 1 and actionIndex (10 - 1) % 4 = 3 % 4 =
             // 3. Threshold is a byte promoted to int, so a threshold of 0 gives an actionIndex of
             // -1.
-            int tabIndex = monthlyLoginBonusThreshold / 7;
+            int tabIndex = (monthlyLoginBonusThreshold - 1) / 7;
             int actionIndex = (monthlyLoginBonusThreshold - 1) % 4;
 
             // The reward is shown and credited through OpenGetPanel at once, without waiting for
