@@ -391,14 +391,15 @@ namespace Elsavio.UI
                 }
                 am.tryDownloadAssets();
                 _showLoading();
-                // These subscriptions are not added to this object, so they stay alive after the
-                // page is destroyed.
-                am.assetBundleLoadProgress.Subscribe(_onProgressLoadStatus);
-                am.assetBundleDownloadProgress.Subscribe(_onDownloadProgress);
+                // These subscriptions are added to this object, so they end when the page is
+                // destroyed.
+                am.assetBundleLoadProgress.Subscribe(_onProgressLoadStatus).AddTo(this);
+                am.assetBundleDownloadProgress.Subscribe(_onDownloadProgress).AddTo(this);
                 am.DidCompleteDownload.Subscribe(_ => 
                     {
                         _loadEnd();
-                    });
+                    })
+                    .AddTo(this);
             }
 
 
