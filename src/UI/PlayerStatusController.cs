@@ -328,9 +328,8 @@ namespace Elsavio.UI
         public void SetPlayerStatus(PlayerStatus playerStatus)
         {
             var playerLevel = GlobalContainer.MasterManager.LevelMaster.GetPlayerLevelByLevel(playerStatus.Level);
-            // The VIP level row is looked up by the player's Level, not by VipLevel, while the
-            // number shown is VipLevel.
-            var playerVipLevel = GlobalContainer.MasterManager.LevelMaster.GetPlayerVipLevelByLevel(playerStatus.Level);
+            // The VIP level row is looked up by VipLevel, the same number that is shown.
+            var playerVipLevel = GlobalContainer.MasterManager.LevelMaster.GetPlayerVipLevelByLevel(playerStatus.VipLevel);
 
             txtFacePlayerLevel.text = playerStatus.Level.ToString();
             txtFacePlayerName.text = playerStatus.Name.ToString();
