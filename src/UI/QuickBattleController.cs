@@ -87,7 +87,7 @@ namespace Elsavio.UI {
 			btnQuickBattle.OnPlaySE.Subscribe(_ => {
 				// Picks the sound by the same stamina and ticket checks that StartQuickBattle
 				// runs.
-				if (PlayerInfo.Instance.CurrentStamina < stageData.Stamina || ticketNum < lotQuickBattleNum) {
+				if (PlayerInfo.Instance.CurrentStamina < stageData.Stamina || ticketNum < lotQuickBattleNum || lotQuickBattleNum < 1) {
 					SoundController.Instance.PlaySE(2001004u);
 				} else {
 					SoundController.Instance.PlaySE(2001005u);
@@ -137,7 +137,7 @@ namespace Elsavio.UI {
 				return;
 			}
 
-			if(ticketNum < num) {
+			if(ticketNum < num || num < 1) {
 				noTicketAlert.OnOpen(null);
 				return;
 			}
@@ -286,6 +286,23 @@ namespace Elsavio.UI {
 						}
 					});
 				}
+			}
+
+			// With no drugs, the buttons are enabled after the last item is shown.
+			if(res.DrugRewards.Length == 0) {
+				Observable.Timer(System.TimeSpan.FromSeconds(0.25f * itemInfoList.Count)).Subscribe(_ => {
+					btnClose.SetEnable(true);
+					btnCloseOverlay.SetEnable(true);
+
+					foreach (var raidboss in res.RaidBossAtDiscoveries) {
+						var appearModal = Instantiate<AppearRaidBossModal>(Resources.Load<AppearRaidBossModal>("UI/AppearRaidBossModal"));
+						TweenNull
+							.Add(gameObject, 0.5f)
+							.Then(() => {
+								appearModal.OpenModal(raidboss, null);
+							});
+					}
+				});
 			}
 
 			// Kept so the experience is applied when the result is closed.

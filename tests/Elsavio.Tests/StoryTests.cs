@@ -188,6 +188,24 @@ namespace Elsavio.Tests
             Assert.Null(_commands.Tap("quickBattleController/btnQuickBattle"));
             Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Story/ExecuteQuickBattle"), 5f));
             Assert.Equal("3", _server.Requests.Single(r => r.Path == "api/Story/ExecuteQuickBattle").Field("Num"));
+            // This set's result has no drugs: the result still gets its close buttons after the last drop.
+            Assert.True(Host.RunUntil(() => GameObject.Find("quickBattleResult/btnClose")?.GetComponent<BtnCommon>().isEnable == true, 5f));
+        }
+
+        [Fact]
+        public void QuickBattleWithNoTicketLeftAlertsAndSendsNothing()
+        {
+            _openStory("quickbattle");
+            _commands.Wait(1f);
+            Elsavio.UI.ItemListManager.Instance.ChangeItemCount(70000001, -5, false); // the five raid tickets used up
+            Assert.Null(_commands.Tap("ChapterPanel1(Clone)/normalEpisodeList[1]/btnEpisode"));
+            Assert.True(Host.RunUntil(() => GameObject.Find("btnStageList[0]") != null, 10f));
+            _commands.Wait(1f);
+            Assert.Null(_commands.Tap("btnStageList[0]"));
+            Assert.True(Host.RunUntil(() => _text("quickBattleController/txtHaveTicket") == "0", 5f));
+            Assert.Null(_commands.Tap("quickBattleController/btnQuickBattle"));
+            Assert.True(_shown("quickBattleController/noTicketAlert/txtMessage"));
+            Assert.DoesNotContain(_server.Requests, r => r.Path == "api/Story/ExecuteQuickBattle");
         }
     }
 }
