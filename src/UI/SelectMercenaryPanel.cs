@@ -119,6 +119,10 @@ namespace Elsavio.UI
 		{
 			// Kept so Start can apply it if the pieces are not built yet.
 			dispatchCharacterIDList = idList;
+			// The last pick can no longer be decided once that character is hidden.
+			if (dispatchCharacterIDList.Contains (mercenaryCharacterID)) {
+				btnDecideMercenary.SetEnable (false);
+			}
 			if (isSetCharacterList) {
 				// Show every piece first so characters no longer dispatched reappear.
 				foreach (SelectMercenaryPiece BtnMercenaryCharacter in btnCharacterList) {
