@@ -23,39 +23,46 @@ namespace Elsavio.UI
 
         private bool isOpen;
 
+        private readonly CompositeDisposable initSubscriptions = new CompositeDisposable();
+
+        private void OnDestroy() {
+            initSubscriptions.Dispose();
+        }
+
         public void Init(string reward) {
+            initSubscriptions.Clear();
 
 			btnWatchAds.OnEnableClick.Subscribe (_ => {
                 UnityAdsController.Instance.showAds(reward);
 				CloseAdsPanel();
-			});
+			}).AddTo(initSubscriptions);
 
             btnWatchAds.OnPlaySE.Subscribe(_ => 
             {
                 Elsavio.UI.SoundController.Instance.PlaySE(2001001);
-            });
+            }).AddTo(initSubscriptions);
 
             btnCloseAdsPanel.OnEnableClick.Subscribe(_ => 
             {
 				CloseAdsPanel();
-			});
+			}).AddTo(initSubscriptions);
 
             btnCloseAdsPanel.OnPlaySE.Subscribe(_ => 
             {
                 Elsavio.UI.SoundController.Instance.PlaySE(2001003);
-            });
+            }).AddTo(initSubscriptions);
 
             btnAdsOverlay.OnPlaySE.Subscribe(_ => 
             {
                 Elsavio.UI.SoundController.Instance.PlaySE(2001003);
-            });
+            }).AddTo(initSubscriptions);
 
             BackButtonController.Instance.OnCloseModalChild
                 .Subscribe(_ => {
                     if (!isOpen) return;
                     CloseAdsPanel();
                     Elsavio.UI.SoundController.Instance.PlaySE(2001003);
-                }).AddTo(this);
+                }).AddTo(initSubscriptions);
 
             updatePanel(reward);   
 
@@ -67,7 +74,7 @@ namespace Elsavio.UI
                     {
                         ShowIfReady ();
                     }
-                });
+                }).AddTo(initSubscriptions);
             }
 			else if (reward.Equals ("WatchToEarnCoins_Button") || reward.Equals("WatchToEarnCoins_Pinch"))
 			{
@@ -80,7 +87,7 @@ namespace Elsavio.UI
                     {
                         ShowIfReady();
                     }
-                });
+                }).AddTo(initSubscriptions);
             }
         }
 
