@@ -182,8 +182,6 @@ namespace Elsavio.Player
             ("Story", new[] { "Elsavio.UI.PlayerInfo", "Elsavio.UI.BattleCharacterSelect", "Elsavio.UI.StoryController" }, () =>
             {
                 Set("storyMap/btnElite", "Elsavio.BtnCommon", "id", 1);
-                // The prologue button also loads the cut-scene (StoryMap sets its queries).
-                GameObject.Find("storyMap/btnPrologue").GetComponent<BtnCommon>().OnEnableClick.Subscribe(_ => Elsavio.UI.UILoading.Instance.LoadScene("GameStory"));
                 // The quick battle's result shows its figures, drops and close buttons.
                 var result = GameObject.Find("quickBattleController/quickBattleResult").transform;
                 foreach (var part in new[] { "txtEXP", "txtGold", "btnClose", "btnCloseOverlay" }.Select(p => "quickBattleController/" + p)

@@ -199,6 +199,7 @@ namespace Elsavio.UI
         UILoading.Instance.SetQuery("SelectedEpisode", (int)chapterData.EpisodeDataList[episodeIndex].ID);
         UILoading.Instance.SetQuery("WorldType", worldType);
         UILoading.Instance.SetQuery("GameStoryID", (int)chapterData.EpisodeDataList[episodeIndex].GameStoryID);
+        UILoading.Instance.LoadScene("GameStory");
       });
 
       btnAchievement.OnEnableClick.Subscribe(_ =>
