@@ -258,8 +258,8 @@ namespace Elsavio.UI
 			for (int i = 0, max = panelList.Length; i < max; i++)
 			{
 				var isOpen = false;
-				// Stays 0 when no entry matches nextDayOfWeek, so the first entry in the list is
-				// shown in that case.
+				// When no entry matches nextDayOfWeek, the first entry of this panel's type is
+				// shown.
 				var todayIndex = 0;
 				var panelData = new TrialTrainingPanel.PanelData();
 				var notOpenData = new NotOpenModal.StageData();
@@ -305,7 +305,7 @@ namespace Elsavio.UI
 							damageTrainingStageData = ArrangeTrainingStageData(trainingData.Trainings[j]);
 							txtDescription.text = GlobalContainer.LocalizationManager.GetText(trainingData.Trainings[j].TextKey + ".Description");
 						}
-						if (nextDayOfWeek == trainingData.Trainings[j].OpenDayOfWeeks[0])
+						if (nextDayOfWeek == trainingData.Trainings[j].OpenDayOfWeeks[0] || todayIndex < defeatNumCharacterIDList.Length)
 						{
 							todayIndex = j;
 						}
