@@ -125,7 +125,9 @@ namespace fenvanor
 						if (success) {
 							_loginProgress.OnNext (NPBinding.GameServices.LocalUser.Identifier);
 						} else {
-							_loginProgress.OnError(new ServiceException(error));
+							Subject<string> _failedLogin = _loginProgress;
+							_loginProgress = new Subject<string> ();
+							_failedLogin.OnError(new ServiceException(error));
 						}
 					}
 				);
