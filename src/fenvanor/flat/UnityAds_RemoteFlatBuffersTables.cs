@@ -318,7 +318,7 @@ namespace fenvanor.flat {
 			csAction.Intercept3 = flata.Intercept3;
 			csAction.Slope3 = flata.Slope3;
 			csAction.HitCharacterEffectID = flata.HitCharacterEffectID;
-			if(csAction.HitSoundID != 0){
+			if(flata.HitSoundID != 0){
 				csAction.HitSoundID = flata.HitSoundID;
 			}
 			return csAction;
