@@ -3,7 +3,7 @@ namespace fenvanor.flat
 
 /// <summary>
 /// Stored as one signed byte; the values match Elsavio.Core.Game.Sound.SoundPlayType, which the
-/// converters in UnityAds_RemoteFlatBuffersTables.cs cast to by number.
+/// converters in Helpers.cs cast to by number.
 /// </summary>
 public enum SoundPlayType : sbyte
 {
