@@ -377,7 +377,7 @@ namespace Elsavio.UI
                 sm.LoadTexts();
             }
 
-            if(am.isAssetDownloadComplete())
+            if(am.isAssetDownloadNeeded())
             {
                 // Players past Battle3 get the full size figure, earlier ones the smaller tutorial
                 // figure. These values only scale the displayed MB and bar.

@@ -233,7 +233,7 @@ namespace fenvanor
             }
         }
 
-        public bool isAssetDownloadComplete()
+        public bool isAssetDownloadNeeded()
         {
             int num = getDownloadCompleteStatus();
             TutorialStep tutorialStep = PlayerInfo.Instance.GetTutorialStep();
