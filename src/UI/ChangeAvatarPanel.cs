@@ -57,7 +57,7 @@ namespace Elsavio.UI
                     if(playerCharacter.CharacterID == avatarID)
                     {
                         btnAvatar.SetAvatarSelect(true);
-                        playerCharacterID = (uint)playerCharacter.ID;
+                        playerCharacterID = playerCharacter.ID;
                     }
 
                     // Selecting stores both IDs, so deciding without any click sends the pair
