@@ -268,21 +268,7 @@ namespace Elsavio.UI {
 						SoundController.Instance.PlaySE(2002024u);
 						// 最後のアイテム表示後にボタン有効
 						if(index == drugInfoList.Count -1) {
-							btnClose.SetEnable(true);
-							btnCloseOverlay.SetEnable(true);
-
-							if (res.RaidBossAtDiscoveries.Length > 0) {
-								foreach (var raidboss in res.RaidBossAtDiscoveries) {
-									var appearModal = Instantiate<AppearRaidBossModal>(Resources.Load<AppearRaidBossModal>("UI/AppearRaidBossModal"));
-									// Each discovered raid boss opens its own modal 0.5 s after
-									// the last reveal.
-									TweenNull
-										.Add(gameObject, 0.5f)
-										.Then(() => {
-											appearModal.OpenModal(raidboss, null);
-										});
-								}
-							}
+							EnableCloseAndShowRaidBosses(res);
 						}
 					});
 				}
@@ -290,23 +276,29 @@ namespace Elsavio.UI {
 
 			// With no drugs, the buttons are enabled after the last item is shown.
 			if(res.DrugRewards.Length == 0) {
-				Observable.Timer(System.TimeSpan.FromSeconds(0.25f * itemInfoList.Count)).Subscribe(_ => {
-					btnClose.SetEnable(true);
-					btnCloseOverlay.SetEnable(true);
-
-					foreach (var raidboss in res.RaidBossAtDiscoveries) {
-						var appearModal = Instantiate<AppearRaidBossModal>(Resources.Load<AppearRaidBossModal>("UI/AppearRaidBossModal"));
-						TweenNull
-							.Add(gameObject, 0.5f)
-							.Then(() => {
-								appearModal.OpenModal(raidboss, null);
-							});
-					}
-				});
+				Observable.Timer(System.TimeSpan.FromSeconds(0.25f * itemInfoList.Count)).Subscribe(_ => EnableCloseAndShowRaidBosses(res));
 			}
 
 			// Kept so the experience is applied when the result is closed.
 			addPlayerExpResult = res.AddPlayerExpResult;
+		}
+
+		void EnableCloseAndShowRaidBosses(ExecuteQuickBattleResponse res) {
+			btnClose.SetEnable(true);
+			btnCloseOverlay.SetEnable(true);
+
+			if (res.RaidBossAtDiscoveries.Length > 0) {
+				foreach (var raidboss in res.RaidBossAtDiscoveries) {
+					var appearModal = Instantiate<AppearRaidBossModal>(Resources.Load<AppearRaidBossModal>("UI/AppearRaidBossModal"));
+					// Each discovered raid boss opens its own modal 0.5 s after
+					// the last reveal.
+					TweenNull
+						.Add(gameObject, 0.5f)
+						.Then(() => {
+							appearModal.OpenModal(raidboss, null);
+						});
+				}
+			}
 		}
 
 		/// <summary>
