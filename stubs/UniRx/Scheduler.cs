@@ -121,6 +121,12 @@ namespace UniRx
             return work;
         }
 
+        /// <summary>Drops the timed work of an earlier run (Host.Reset), as it would go with the process that scheduled it.</summary>
+        internal void Reset()
+        {
+            lock (_gate) _timed.Clear();
+        }
+
         void Tick()
         {
             var now = Now;

@@ -111,6 +111,7 @@ namespace UnityEngine
         {
             while (_posted.TryDequeue(out _)) { }
             HttpCore.Reset();
+            UniRx.MainThreadScheduler.Instance.Reset();
             Updating = null;
             QuitRequested = false;
             _mainThreadId = Thread.CurrentThread.ManagedThreadId;
