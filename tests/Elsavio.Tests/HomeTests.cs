@@ -18,6 +18,8 @@ namespace Elsavio.Tests
             Assert.Null(_commands.Tap("btnStartGame"));
             Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 10f));
             Assert.True(Host.RunUntil(() => GameObject.Find("UILoading/_loadingScreen") == null, 10f));
+            // The page takes taps as soon as it is there; the player's status reaches it a moment later.
+            Assert.True(Host.RunUntil(() => !string.IsNullOrEmpty(_text("playerStatusController/txtFacePlayerName")), 10f));
         }
 
         [Fact]
