@@ -239,10 +239,10 @@ namespace Elsavio.CharacterList
 		{
 			uint necessaryGold = 0;
 			uint holdExp = 0;
-			float exp = this.currentExp;
+			float exp = playerGearData.Exp;
 			// Only the Exp the selected materials add is charged for, not the Exp the gear already
 			// had.
-			uint material = (uint)(totalExp - currentExp);
+			uint material = (uint)(totalExp - exp);
 			for (int i = 0; i < GetMaxLevel(); i++) {
 				holdExp += gearData.GearEnchantLevels[i].Exp;
 				if(holdExp > exp) {

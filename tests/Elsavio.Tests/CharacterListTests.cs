@@ -57,6 +57,20 @@ namespace Elsavio.Tests
             Assert.Equal(new[] { "1.2", "1.7", "2.3", "2.8", "3.3", "3.6" }, rows.Select(i => _text("txtStrengthGrowthList[" + i + "]")));
         }
 
+        [Fact]
+        public void EnchantOfAGearAboveLevelZeroCostsOnlyTheGoldOfTheAddedExp()
+        {
+            _pick(1);
+            // The second gear has 120 Exp: enchant level 1, 20 of its 200.
+            Assert.Null(_commands.Tap("btnGearList[1]"));
+            Assert.True(_shown("enchantItemPref(Clone)/btnEnchantItem", 5f));
+            Assert.Equal("20", _text("gearEnchantPanel/txtCurrentExp"));
+            Assert.Equal("0\r", _text("gearEnchantPanel/txtCost"));
+            Assert.Null(_commands.Tap("btnEnchantItem#1"));
+            // A 50 Exp material, a quarter of level 2's 200 Exp for 1000 gold.
+            Assert.Equal("250\r", _text("gearEnchantPanel/txtCost"));
+        }
+
         [Theory]
         [InlineData(1, "Kingdom", "Male", "Sword")]
         [InlineData(2, "Kingdom", "Female", "Healer")]
