@@ -223,7 +223,7 @@ namespace fenvanor
 		private void FinishedSharing(eShareResult _result){
 			Debug.Log ("Finished sharing. Free Coins Earned");
 			Debug.Log ("Share Result = " + _result);
-			AddGold (10000);
+			if (_result == eShareResult.COMPLETED) AddGold (10000);
 		}
 
 		public bool isConnectedToInternet(){

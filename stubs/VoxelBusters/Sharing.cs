@@ -1,5 +1,5 @@
 // Stand-in for Voxel Busters Native Plugins (Sharing, UI): there is no share sheet here, so a shown share
-// view finishes as closed (cancelled) in a later frame.
+// view finishes in a later frame as ShareAnswer says, closed (cancelled) unless a test sets another answer.
 using UnityEngine;
 
 namespace VoxelBusters.NativePlugins
@@ -17,9 +17,13 @@ namespace VoxelBusters.NativePlugins
 
     public class Sharing
     {
+        // How the share sheet ends. Only tests set it.
+        public static eShareResult ShareAnswer { get; set; } = eShareResult.CLOSED;
+
         public void ShowView(IShareView shareView, SharingCompletion onCompletion)
         {
-            Host.Post(() => onCompletion?.Invoke(eShareResult.CLOSED));
+            var answer = ShareAnswer;
+            Host.Post(() => onCompletion?.Invoke(answer));
         }
     }
 

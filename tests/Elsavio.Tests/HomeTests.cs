@@ -194,15 +194,18 @@ namespace Elsavio.Tests
             Assert.Equal(new[] { "6" }, configure.Fields["TimeFlags"]);
         }
 
-        [Fact]
-        public void ShareAndEarnSendsTheGoldTotalAndHidesTheButtonForADay()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ShareAndEarnSendsTheGoldTotalOnlyForACompletedShareAndHidesTheButtonForADay(bool completed)
         {
+            VoxelBusters.NativePlugins.Sharing.ShareAnswer = completed ? VoxelBusters.NativePlugins.eShareResult.COMPLETED : VoxelBusters.NativePlugins.eShareResult.CLOSED;
             _startHome();
             Assert.Null(_commands.Tap("shareController/btnShare"));
             Assert.True(_shown("shareAndEarnPanel/btnShareAndEarn", 5f));
             Assert.Null(_commands.Tap("shareAndEarnPanel/btnShareAndEarn"));
-            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeGold"), 5f));
-            Assert.Equal("35000", _server.Requests.Single(r => r.Path == "api/Player/ChangeGold").Field("Gold"));
+            Assert.Equal(completed, Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeGold"), 5f));
+            if (completed) Assert.Equal("35000", _server.Requests.Single(r => r.Path == "api/Player/ChangeGold").Field("Gold"));
             Assert.Null(GameObject.Find("shareController/btnShare"));
             Assert.True(DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("Cooldown"))) > DateTime.Now.AddHours(23));
         }

@@ -20,6 +20,7 @@ namespace Elsavio.Tests
             _server?.Dispose();
             Environment.SetEnvironmentVariable("ELSAVIO_DATA_DIR", null);
             Environment.SetEnvironmentVariable("ELSAVIO_DEBUG_BUILD", null); // a release build, unless a test turns it on
+            VoxelBusters.NativePlugins.Sharing.ShareAnswer = VoxelBusters.NativePlugins.eShareResult.CLOSED;
             PlayerPrefs.Reload();
             if (Directory.Exists(_data)) Directory.Delete(_data, true);
         }
