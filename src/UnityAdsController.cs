@@ -94,7 +94,7 @@ public class UnityAdsController : MonoBehaviour {
 	
 	public uint GetWTECoinRewardValue()
 	{
-		uint ret = 30000;
+		uint ret = 300000;
 		foreach (var pair in _levelToCoinGrantTable)
 		{
 			if (_playerLevel < pair.Key)

@@ -44,6 +44,18 @@ namespace Elsavio.Tests
         }
 
         [Fact]
+        public void GachasCoinAdGivesALevel59PlayerTheTopReward()
+        {
+            _open("btnGacha", "Gacha", "toplevel");
+            Assert.Null(_commands.Tap("btnWatchAdsG"));
+            Assert.True(_shown("showAdsPanel/btnWatchAds"));
+            Assert.Equal("300000", _text("showAdsPanel/rewardCountText"));
+            Assert.Null(_commands.Tap("showAdsPanel/btnWatchAds"));
+            Assert.True(Host.RunUntil(() => _server.Requests.Any(r => r.Path == "api/Player/ChangeGold"), 5f));
+            Assert.Equal("325000", _server.Requests.Single(r => r.Path == "api/Player/ChangeGold").Field("Gold"));
+        }
+
+        [Fact]
         public void NotEnoughGemsOpensTheGemShopWhoseVipButtonShowsTheVipTable()
         {
             _open("btnGacha", "Gacha");
