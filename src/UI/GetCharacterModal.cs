@@ -806,8 +806,8 @@ namespace Elsavio.UI
         {
             var characterData = GlobalContainer.MasterManager.CharacterMaster.Get(cID);
             // With no BattleCharacterSelect instance the array is empty, so the character counts
-            // as not owned and goes down the summon path. That path then calls SetNewCharacter on
-            // the same instance unless isFake is set.
+            // as not owned and goes down the summon path, which then has no list to mark the new
+            // character in.
             var playerCharacterId = BattleCharacterSelect.Instance == null ? new uint[0] : BattleCharacterSelect.Instance.GetPlayerCharacterId(new uint[]{cID});
             this.characterID = cID;
             this.tagFlags = new Core.Game.Character.CharacterTagSet(characterData.TagFlags);
@@ -864,7 +864,7 @@ namespace Elsavio.UI
                                 this.SetGetCardPanel(characterData);
                                 this.SetSummonPanel(characterData);
 
-                                if (!isFake)
+                                if (!isFake && BattleCharacterSelect.Instance != null)
                                 {
                                     BattleCharacterSelect.Instance.SetNewCharacter(this.characterID);
                                 }
@@ -882,7 +882,7 @@ namespace Elsavio.UI
                                 this.SetGetCardPanel(characterData);
                                 this.SetSummonPanel(characterData);
 
-                                if (!isFake)
+                                if (!isFake && BattleCharacterSelect.Instance != null)
                                 {
                                     BattleCharacterSelect.Instance.SetNewCharacter(this.characterID);
                                 }
